@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+namespace EvvaNix
+{
+    public class LockTransaction : EncryptTransaction
+    {
+        public override int Initialize()
+        {
+            DecryptedFilesManager.Update();
+            FileNames = DecryptedFilesManager.DecryptedFilesList;
+            return base.Initialize();
+        }
+        public override int Cleanup()
+        {
+            // Standby and app lock are requested only after an error-free, uninterrupted run;
+            // Cleanup itself always returns NO_ERROR.
+            if (Result == NO_ERROR && ! Interrupt)
+            {
+                GoToStandby = true;
+                LockApp = true;
+            }
+            return NO_ERROR;
+        }
+    }
+}

@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace EvvaNix
+{
+	/// <summary>
+	/// Exports the items in MetaDataList into TargetPath. Initialize reads DataSize, NumFiles and
+	/// NumDirectories, so set them before it runs.
+	/// </summary>
+	public class WindowsExportTransaction : TransactionBase
+	{
+		private List<MetaData> _metadatalist = null;
+
+		private List<MetaData> _filesintarget = null;
+
+		private long _datasize = 0L;
+
+		private string _targetpath = null;
+
+		private int _numfiles = 0;
+
+		private int _numdirectories = 0;
+
+		private bool _protectoriondetected = false;
+
+		private bool _interntransfer = false;
+
+		private string _transfercode = "";
+
+		private string _keyhint = "";
+
+		private bool _done = false;
+
+		public List<MetaData> MetaDataList
+		{
+			get
+			{
+				return this._metadatalist;
+			}
+			set
+			{
+				this._metadatalist = value;
+			}
+		}
+
+		public List<MetaData> FilesInTarget
+		{
+			get
+			{
+				return this._filesintarget;
+			}
+			set
+			{
+				this._filesintarget = value;
+			}
+		}
+
+		public long DataSize
+		{
+			get
+			{
+				return this._datasize;
+			}
+			set
+			{
+				this._datasize = value;
+			}
+		}
+
+		public string TargetPath
+		{
+			get
+			{
+				return this._targetpath;
+			}
+			set
+			{
+				this._targetpath = value;
+			}
+		}
+
+		public int NumFiles
+		{
+			get
+			{
+				return this._numfiles;
+			}
+			set
+			{
+				this._numfiles = value;
+			}
+		}
+
+		public int NumDirectories
+		{
+			get
+			{
+				return this._numdirectories;
+			}
+			set
+			{
+				this._numdirectories = value;
+			}
+		}
+
+		public bool ProtectorionDetected
+		{
+			get
+			{
+				return this._protectoriondetected;
+			}
+			set
+			{
+				this._protectoriondetected = value;
+			}
+		}
+
+		public bool InternTransfer
+		{
+			get
+			{
+				return this._interntransfer;
+			}
+			set
+			{
+				this._interntransfer = value;
+			}
+		}
+
+		public string TransferCode
+		{
+			get
+			{
+				return this._transfercode;
+			}
+			set
+			{
+				this._transfercode = value;
+				// Setting TransferCode recomputes KeyHint, so a KeyHint set earlier is lost.
+				this.KeyHint = ConfigurationManager.KeyHint(this._transfercode);
+			}
+		}
+
+		public string KeyHint
+		{
+			get
+			{
+				return this._keyhint;
+			}
+			set
+			{
+				this._keyhint = value;
+			}
+		}
+
+		public bool Done
+		{
+			get
+			{
+				return this._done;
+			}
+			set
+			{
+				this._done = value;
+			}
+		}
+
+		public WindowsExportTransaction()
+		{
+		}
+
+		public override void Initialize()
+		{
+			base.Progress.MaxProgress = this.DataSize;
+			base.Progress.Progress = 0L;
+			// The size string is appended to the localized template before formatting.
+			// Placeholders {0} and {1} receive NumFiles and NumDirectories.
+			base.Progress.Description = string.Format(Program.LA.TRANExportDescription + MetaData.ToFormattedSizeString(this.DataSize), this.NumFiles, this.NumDirectories);
+			base.Progress.Activity = Program.LA.TRANExportActivity;
+		}
+
+		public override void Cleanup()
+		{
+			// Termination or any skipped item takes precedence over the success dialog.
+			// ProtectorionDetected shows a restore hint instead.
+			if (base.Terminate || base.FilesSkipped)
+			{
+				this.Done = true;
+				ExportTerminatedDialog exportTerminatedDialog = new ExportTerminatedDialog();
+				exportTerminatedDialog.ShowDialog();
+			}
+			else if (!this.ProtectorionDetected)
+			{
+				this.Done = true;
+				ExportSuccessfulDialog exportSuccessfulDialog = new ExportSuccessfulDialog();
+				exportSuccessfulDialog.ShowDialog();
+			}
+			else
+			{
+				this.Done = true;
+				System.Windows.Forms.MessageBox.Show(Program.LA.TRANUseRestore, Program.LA.ERRProtectorionAttention, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+			this.Done = true;
+		}
+
+		public override void Execute()
+		{
+			base.Progress.PushStart();
+			// The target is listed once, before anything is written. Duplicate checks see only
+			// items that existed before this export.
+			this.FilesInTarget = FileManager.GetFilesAndFolderListing(this.TargetPath);
+			try
+			{
+				// HandleDuplicateNames resets this on every call; only folders use the value.
+				string namereplace = "";
+				foreach (MetaData current in this.MetaDataList)
+				{
+					if (base.Terminate)
+					{
+						break;
+					}
+					if (current.Type == FSEntityType.File || current.Type == FSEntityType.Document)
+					{
+						if (this.HandleDuplicateNames(current, ref namereplace))
+						{
+							this.ExportFile(current, this.TargetPath);
+						}
+					}
+					else if (current.Type == FSEntityType.Folder && this.HandleDuplicateNames(current, ref namereplace))
+					{
+						this.ExportDirectory(current, this.TargetPath, namereplace);
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+				base.Terminate = true;
+			}
+			if (!base.Terminate)
+			{
+				base.Progress.PushEnd();
+			}
+		}
+
+		public override bool ShowProgress()
+		{
+			// Progress is shown only above the configured size threshold or for more than 100
+			// files.
+			if (this.DataSize > ConfigurationManager.ProgressDisplaySize() || this.NumFiles > 100)
+			{
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The folder is built under XName and renamed once its contents are written. Nested calls
+		/// pass "", so only top-level folders get a clash name. The source is FilePath if that
+		/// directory exists, otherwise XFilePath.
+		/// </summary>
+		private void ExportDirectory(MetaData meta, string targetpath, string namereplace)
+		{
+			Directory.CreateDirectory(Path.Combine(targetpath, meta.XName));
+			if (System.IO.Directory.Exists(meta.FilePath))
+			{
+				List<MetaData> folderListing = FileManager.GetFolderListing(meta.FilePath);
+				foreach (MetaData current in folderListing)
+				{
+					this.ExportDirectory(current, Path.Combine(targetpath, meta.XFileName), "");
+				}
+				List<MetaData> fileListing = FileManager.GetFileListing(meta.FilePath);
+				foreach (MetaData current2 in fileListing)
+				{
+					this.ExportFile(current2, Path.Combine(targetpath, meta.XFileName));
+				}
+			}
+			else
+			{
+				List<MetaData> folderListing2 = FileManager.GetFolderListing(meta.XFilePath);
+				foreach (MetaData current3 in folderListing2)
+				{
+					this.ExportDirectory(current3, Path.Combine(targetpath, meta.XFileName), "");
+				}
+				List<MetaData> fileListing2 = FileManager.GetFileListing(meta.XFilePath);
+				foreach (MetaData current4 in fileListing2)
+				{
+					this.ExportFile(current4, Path.Combine(targetpath, meta.XFileName));
+				}
+			}
+			// Directory.Move throws if the destination already exists. The exception reaches
+			// Execute and terminates the export.
+			if (!string.IsNullOrEmpty(namereplace))
+			{
+				Directory.Move(Path.Combine(targetpath, meta.XName), Path.Combine(targetpath, namereplace));
+				return;
+			}
+			Directory.Move(Path.Combine(targetpath, meta.XName), Path.Combine(targetpath, meta.Name));
+		}
+
+		/// <summary>
+		/// When ReadLockFile returns non-null, the file at FilePath is copied unchanged; otherwise
+		/// XFilePath is decrypted with Keyphrase. An existing target file is never overwritten
+		/// here. Errors are shown per file and leave Terminate unset.
+		/// </summary>
+		private void ExportFile(MetaData meta, string targetpath)
+		{
+			try
+			{
+				string[] array = FileManager.ReadLockFile(meta.FilePath);
+				if (array != null)
+				{
+					string text = meta.FilePath;
+					string text2 = Path.Combine(targetpath, meta.FileName);
+					if (System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
+					{
+						this.CopyAndDoNothingElse(text, text2);
+					}
+				}
+				else
+				{
+					string text3 = meta.XFilePath;
+					string text4 = Path.Combine(targetpath, meta.FileName);
+					if (System.IO.File.Exists(text3) && !System.IO.File.Exists(text4))
+					{
+						this.CopyAndDecrypt(text3, text4, ConfigurationManager.Keyphrase);
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+				System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		/// <summary>
+		/// Returns whether meta should be exported. If several entries share the name, the last one
+		/// found is used. The comparison is ordinal and case-sensitive.
+		/// </summary>
+		private bool HandleDuplicateNames(MetaData meta, ref string namereplace)
+		{
+			namereplace = "";
+			MetaData metaData = null;
+			foreach (MetaData current in this.FilesInTarget)
+			{
+				if (current.FileName.Equals(meta.FileName))
+				{
+					metaData = current;
+				}
+			}
+			if (metaData != null)
+			{
+				// A file or document clashing with a folder, or a folder clashing with a document,
+				// is skipped silently.
+				if (meta.Type == FSEntityType.Document && metaData.Type == FSEntityType.Folder)
+				{
+					return false;
+				}
+				if (meta.Type == FSEntityType.File && metaData.Type == FSEntityType.Folder)
+				{
+					return false;
+				}
+				if (meta.Type == FSEntityType.Folder && metaData.Type == FSEntityType.Document)
+				{
+					return false;
+				}
+				// Picks the first free suffix starting at 2. For example, with "Photos" and
+				// "Photos(2)" present, the result is "Photos(3)".
+				if (metaData.Type == FSEntityType.Folder)
+				{
+					int num = 2;
+					bool flag = true;
+					while (flag)
+					{
+						namereplace = string.Format("{0}({1})", meta.FileName, num++);
+						flag = false;
+						foreach (MetaData current2 in this.FilesInTarget)
+						{
+							if (current2.FileName.Equals(namereplace))
+							{
+								flag = true;
+							}
+						}
+					}
+				}
+				if (metaData.Type == FSEntityType.File)
+				{
+					// Once RepeatDecision is set, the earlier choice is reused without asking.
+					if (base.RepeatDecision && base.ReplaceFiles)
+					{
+						// If erasing fails, the item is skipped and FilesSkipped makes Cleanup
+						// show the terminated dialog.
+						if (!FileManager.Erase(metaData))
+						{
+							System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							base.FilesSkipped = true;
+							return false;
+						}
+						return true;
+					}
+					else
+					{
+						if (base.RepeatDecision && !base.ReplaceFiles)
+						{
+							return false;
+						}
+						FilesystemOverwriteDialog filesystemOverwriteDialog = new FilesystemOverwriteDialog();
+						filesystemOverwriteDialog.Label = Program.LA.TRANDocumentExists;
+						filesystemOverwriteDialog.DocumentName = meta.FileName;
+						filesystemOverwriteDialog.SourceDate = meta.DateAndTimeStr;
+						filesystemOverwriteDialog.SourceSize = MetaData.ToFormattedSizeString(meta.Size);
+						filesystemOverwriteDialog.SourceDescription = meta.Description;
+						filesystemOverwriteDialog.TargetDate = metaData.DateAndTimeStr;
+						filesystemOverwriteDialog.TargetSize = MetaData.ToFormattedSizeString(metaData.Size);
+						filesystemOverwriteDialog.TargetDescription = metaData.Description;
+						System.Windows.Forms.DialogResult dialogResult = filesystemOverwriteDialog.ShowDialog();
+						// Abort means replace, Ignore means skip, and any other result terminates
+						// the export.
+						if (dialogResult == System.Windows.Forms.DialogResult.Abort)
+						{
+							base.ReplaceFiles = true;
+							base.RepeatDecision = filesystemOverwriteDialog.AutoRepeat;
+							if (!FileManager.Erase(metaData))
+							{
+								System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								base.FilesSkipped = true;
+								return false;
+							}
+							return true;
+						}
+						else
+						{
+							if (dialogResult == System.Windows.Forms.DialogResult.Ignore)
+							{
+								base.ReplaceFiles = false;
+								base.FilesSkipped = true;
+								base.RepeatDecision = filesystemOverwriteDialog.AutoRepeat;
+								return false;
+							}
+							base.Terminate = true;
+							return false;
+						}
+					}
+				}
+			}
+			return true;
+		}
+	}
+}

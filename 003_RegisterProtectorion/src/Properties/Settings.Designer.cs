@@ -1,0 +1,31 @@
+namespace RegisterProtectorion.Properties
+{
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        #region Properties, public static
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        #endregion Properties
+
+        #region Constructor
+
+        public Settings()
+        {
+        }
+
+        #endregion Constructor
+
+        #region Data, private
+
+        private static Settings defaultInstance =
+          ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        #endregion Data
+    }
+}
