@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using Protectorion;
+using Raldevan;
 
 namespace RegisterProtectorion
 {
@@ -99,15 +99,15 @@ namespace RegisterProtectorion
 
         private void RegisterButton_Click(object sender, EventArgs e)
         {
-            ProtectorionLicense License = new ProtectorionLicense();
+            RaldevanLicense License = new RaldevanLicense();
             License.Owner = LicenseOwnerEdit.Text;
             License.Key = LicenseKeyEdit.Text;
 
-            if (KeyManager.Verify(License))
+            if (KeyManager.Verify(ref License))
             {
                 // The licence file is written from the owner name alone. The relative path puts it
                 // in the current working directory, not necessarily beside the executable.
-                KeyManager.Generate(LicenseOwnerEdit.Text, "./license.key");
+                KeyManager.Generate(LicenseOwnerEdit.Text, "./license.key", License.NumUsers);
                 MessageBox.Show(OKMessage, StatusText, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The modal message box has already closed here, so the process ends only after
                 // the user confirms the success text.

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Suite.Tests
+{
+    /// <summary>Runs window code on its own STA thread and answers the modal windows it opens.</summary>
+    static class Ui
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(180000)) throw new TimeoutException("UI thread did not finish");
+            if (error != null) throw new Exception("UI thread failed: " + error.Message, error);
+        }
+
+        /// <summary>The text a window shows: a message box's message, otherwise its title.</summary>
+        public static string TextOf(Form form)
+        {
+            FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return message != null ? (string)message.GetValue(form) : form.Text;
+        }
+
+        /// <summary>
+        /// Runs body while answering the modal windows it opens, in order, with the given answers
+        /// (a window beyond them is closed). Returns the texts of the windows seen.
+        /// </summary>
+        public static List<string> Answering(Action body, params Action<Form>[] answers)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
+                if (form == null) return;
+                handled.Add(form);
+                seen.Add(TextOf(form));
+                if (seen.Count <= answers.Length) answers[seen.Count - 1](form);
+                else form.DialogResult = DialogResult.Cancel;
+                // A window shown again later (same instance) counts as new.
+                form.VisibleChanged += (o, a) => handled.Remove(form);
+            };
+            timer.Start();
+            try { body(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        public static Action<Form> Press(DialogResult result)
+        {
+            return form => form.DialogResult = result;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+
+    /// <summary>Starts the built programs as a user would, with mono, in a folder of their own.</summary>
+    static class Programs
+    {
+        public static string BuildDir
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "suite-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static int Run(string exe, string args, string workdir, IDictionary<string, string> env, out string output)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + args)
+            {
+                WorkingDirectory = workdir,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            if (env != null)
+                foreach (KeyValuePair<string, string> pair in env) info.EnvironmentVariables[pair.Key] = pair.Value;
+            using (Process process = Process.Start(info))
+            {
+                StringBuilder text = new StringBuilder();
+                process.OutputDataReceived += (s, e) => { lock (text) text.AppendLine(e.Data); };
+                process.ErrorDataReceived += (s, e) => { lock (text) text.AppendLine(e.Data); };
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                if (!process.WaitForExit(150000)) { process.Kill(); throw new TimeoutException(exe); }
+                process.WaitForExit();
+                lock (text) output = text.ToString();
+                return process.ExitCode;
+            }
+        }
+
+        /// <summary>Runs a program's Main under the test driver, which answers its windows from the steps.</summary>
+        public static int Drive(string exe, string programArgs, string workdir, IDictionary<string, string> env, out string output, params string[] steps)
+        {
+            string args = "\"" + exe + "\" \"" + programArgs + "\" " + string.Join(" ", steps.Select(s => "\"" + s + "\""));
+            return Run(Path.Combine(BuildDir, "Driver.exe"), args, workdir, env, out output);
+        }
+    }
+
+    /// <summary>
+    /// A stand-in web proxy on this machine: programs started with http_proxy pointing here reach it
+    /// for every address. It answers each request with the body registered for the path's end.
+    /// </summary>
+    sealed class FakeWeb : IDisposable
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
+
+        public FakeWeb()
+        {
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public string ProxyUrl
+        {
+            get { return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/"; }
+        }
+
+        void Serve()
+        {
+            try
+            {
+                while (true)
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (NetworkStream stream = client.GetStream())
+                    {
+                        StreamReader reader = new StreamReader(stream);
+                        string request = reader.ReadLine() ?? "";
+                        while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                        string path = request.Split(' ').Length > 1 ? request.Split(' ')[1] : "";
+                        string body = Pages.Where(p => path.EndsWith(p.Key)).Select(p => p.Value).FirstOrDefault() ?? "";
+                        byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n" + body);
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+}
