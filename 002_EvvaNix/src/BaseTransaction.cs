@@ -588,7 +588,7 @@ namespace EvvaNix
                     {
                         if (!Erase(targetmeta))
                         {
-                            MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRRaldevanError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             FilesSkipped = true;
                             return false;
                         }
@@ -620,7 +620,7 @@ namespace EvvaNix
                             RepeatDecision = dlg.AutoRepeat;
                             if (!Erase(targetmeta))
                             {
-                                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRRaldevanError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 FilesSkipped = true;
                                 return false;
                             }
@@ -653,7 +653,7 @@ namespace EvvaNix
             }
             catch (Exception)
             {
-                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, Path.GetFileName(path)), Program.LA.ERRRaldevanError, MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, Path.GetFileName(path)), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error); 
                 return false;
             }
         }
@@ -930,7 +930,7 @@ namespace EvvaNix
             }
             catch (Exception)
             {
-                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, filename), Program.LA.ERRRaldevanError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, filename), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Interrupt = true;
                 return false;
             }
@@ -1147,6 +1147,9 @@ namespace EvvaNix
                 {
                     srcfile = sourcemeta.FilePath;
                 }
+                sourcemeta.HasDecrypted = false;
+                sourcemeta.TempFolder = "";
+                sourcemeta.KeyHint = ConfigurationManager.KeyHint(keyphrase);
                 using (FileStream fs = new FileStream(srcfile, FileMode.Open, FileAccess.Read, FileShare.Read, BUFFERSIZE, false))
                 {
                     using (FileStream fd = new FileStream(targetfile, FileMode.Create, FileAccess.Write, FileShare.Write, BUFFERSIZE, false))

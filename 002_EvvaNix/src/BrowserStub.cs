@@ -31,8 +31,8 @@ namespace EvvaNix
 		{
 			Transaction.Run();
 
-			TransactionThread.Abort();
 			Transaction = null;
+			TransactionThread.Abort();
 		}
 
 		public void StartScanTransaction()

@@ -154,7 +154,7 @@ namespace EvvaNix
             ShowSafeManagerContextMenuItem.Text =
                  Program.LA.STShowSafeManagerContextMenuItem;
             QuitRaldevanContextMenuItem.Text =
-                 Program.LA.STQuitRaldevanContextMenuItem;
+                 Program.LA.STQuitProtectorionContextMenuItem;
 
             this.SafesPage.Text         = Program.LA.CPSafesPage;
             this.OptionsPage.Text       = Program.LA.CPOptionsPage;
@@ -663,7 +663,7 @@ namespace EvvaNix
             PasswordHint           = ConfigurationManager.PasswordHint;
         }
 
-        private void OnResetUserHints(object sender, EventArgs e)
+        public void OnResetUserHints(object sender, EventArgs e)
         {
             ConfigurationManager.DoNotShowEMailHint = false;
             ConfigurationManager.DoNotShowFastImportHint = false;
@@ -1593,7 +1593,7 @@ namespace EvvaNix
 
         private void OnBuyNowButtonClicked(object sender, EventArgs e)
         {
-            FileManager.OpenFile(ConfigurationManager.BuyNowURL());
+            FileManager.Open(ConfigurationManager.BuyNowURL());
 
             ShowAddsWindow();
         }

@@ -247,7 +247,7 @@ namespace EvvaNix
             {
                 // A failed file move only shows a message; Interrupt stays unset, so later entries
                 // are still moved.
-                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRRaldevanError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

@@ -305,7 +305,7 @@ namespace EvvaNix
 		{
 			this.Text = Program.LA.FODCaption;
 			FileToBeCopiedLabel.Text = Program.LA.FODFileToBeCopied;
-			FileInRaldevanLabel.Text = Program.LA.FODFileInRaldevan;
+			FileInRaldevanLabel.Text = Program.LA.FODFileInProtectorion;
 			RepeatCheckBox.Text = Program.LA.FODRepeatCheckBox;
 			ReplaceButton.Text = Program.LA.FODReplaceButton;
 			SkipButton.Text = Program.LA.FODSkipButton;

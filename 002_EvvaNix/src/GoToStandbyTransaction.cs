@@ -1,15 +1,14 @@
-using RaldevanProtocol;
-
 namespace EvvaNix
 {
     public class GoToStandbyTransaction : EncryptTransaction
     {
+        public GoToStandbyTransaction(int id) : base(id) { }
+
         public override int Initialize()
         {
             // Refreshes first so FileNames holds current decrypted files before base
             // initialization uses them.
-            DecryptedFilesManager.Update();
-            FileNames = DecryptedFilesManager.DecryptedFilesList;           
+            FileNames = DecryptedFilesManager.GetDecryptedDocumentsListing(BrowserID);
             return base.Initialize();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RaldevanProtocol;
 using System.Drawing;
 
 namespace EvvaNix

@@ -123,6 +123,16 @@ namespace EvvaNix
         public string AFUDFreeUseRadioButton = "I do not use Protectorion commercially and want to continue with the free version";
         public string AFUDOKButton = "OK";
 
+// AboutDialog
+        public string ADCaption = "About Protectorion";
+        public string ADOKButton = "Close";
+        /// <summary>
+        /// {0} is the license owner, the only argument formatted in. It is appended below the
+        /// version lines of a licensed copy; the free edition gets ADDemo instead.
+        /// </summary>
+        public string ADLicense = "License owner: {0}";
+        public string ADDemo = "Protectorion free edition";
+
         // General - password assessment
         public string GACFalseCode = "False password";
         public string GACFalseAccessCode = "False password";
@@ -145,6 +155,11 @@ namespace EvvaNix
         public string GACSecurityRating7 = "Password Security Rating: Very High";
         public string GACSecurityRating8 = "Password Security Rating: Excellent";
         /// <summary>
+        /// Not one of the eight ranked bands above: it replaces the band text once the password is
+        /// 32 characters or longer.
+        /// </summary>
+        public string GACSecurityRating9 = "Password Security Rating: Ultra high";
+        /// <summary>
         /// This is a short suffix with a leading space, like the one above, but for the password
         /// safe's own rating line.
         /// </summary>
@@ -162,6 +177,26 @@ namespace EvvaNix
         public string GACPWSecurityRating7 = "Security: Very High";
         public string GACPWSecurityRating8 = "Security: Excellent";
         public string GACPWSecurityRating9 = "Security: Ultra high";
+
+        // General - code assessment (export code)
+        /// <summary>
+        /// Leading space and dash as in GACCodesDoNotMatch: this suffix is appended to a rating.
+        /// </summary>
+        public string GACCodesDoNotMatch2 = " - Codes do not match";
+        /// <summary>
+        /// The export dialog's rating of a separate code. Rating1 is shown when the code equals the
+        /// master password, 2 to 8 are the bands from "Too Low" to "Excellent", and 9 replaces the
+        /// band text once the code is 32 characters or longer.
+        /// </summary>
+        public string GACCodeSecurityRating1 = "Code Security Rating: Code is equal to the master password";
+        public string GACCodeSecurityRating2 = "Code Security Rating: Too Low";
+        public string GACCodeSecurityRating3 = "Code Security Rating: Very Low";
+        public string GACCodeSecurityRating4 = "Code Security Rating: Low";
+        public string GACCodeSecurityRating5 = "Code Security Rating: Average";
+        public string GACCodeSecurityRating6 = "Code Security Rating: High";
+        public string GACCodeSecurityRating7 = "Code Security Rating: Very High";
+        public string GACCodeSecurityRating8 = "Code Security Rating: Excellent";
+        public string GACCodeSecurityRating9 = "Code Security Rating: Ultra high";
 
 // Change password
         public string CACCaption = "Change master password";
@@ -218,6 +253,44 @@ namespace EvvaNix
         public string ETCDCancelDialogButton = "Cancel";
         public string ETCDOKButton = "OK";
 
+// ExportDataDialog
+        public string EDDCaption = "Protectorion data export";
+        public string EDDInfoLabel = "Welcome to the Protectorion data export.\r\n\r\n" +
+                                     "Choose the target folder below. The selected data will be exported to this folder.";
+        public string EDDLocationBox = "Export location";
+        public string EDDOKButton = "Export data";
+        public string EDDCancelDialogButton = "Cancel";
+
+// ExportDialog
+        public string EXDCaption = "Export options";
+        public string EXDEncryptedButton = "Save as encrypted - descriptions included";
+        public string EXDUnencryptedButton = "Save as unencrypted - descriptions not included";
+        public string EXDUseAccessCodeButton = "Master password - personal use (e.g. backups)";
+        public string EXDUseDifferentCodeButton = "New code - for document exchange (e.g. E-Mail)";
+        public string EXDNewCodeBox1 = "New code - for document exchange";
+        public string EXDNewCodeBox2 = "New code (repeat)";
+        public string EXDAccessCodeSecurityBox = "Code Security Index";
+        /// <summary>
+        /// The leading spaces keep the caption clear of the help icon on the button.
+        /// </summary>
+        public string EXDDialogHelpButton = "   Help";
+        public string EXDIncludeVersionsBox = "Include versions if they exist";
+        public string EXDCancelDialogButton = "Cancel";
+        public string EXDOKButton = "OK";
+
+// ExportSuccessfulDialog
+        public string ESDCaption = "Export summary";
+        public string ESDHeadline1Label = "Export completed!";
+        public string ESDMessageLabel = "The selected file(s)/folder(s) have been exported\r\nand the protection has been removed\r\n";
+        public string ESDHeadline2Label = "Status of exported data";
+        /// <summary>
+        /// ESDStatusLabel1 and ESDStatusLabel2 are shown side by side: each line of the second is
+        /// the value of the same line of the first, so both keep three lines in the same order.
+        /// </summary>
+        public string ESDStatusLabel1 = "Password protection:\r\nData encryption:\r\nName encryption:";
+        public string ESDStatusLabel2 = "inactive\r\ninactive\r\ninactive";
+        public string ESDCancelDialogButton = "OK";
+
 // FileOverwriteDialog
         public string FODCaption = "Protectorion warning - duplicate name";
         public string FODDate = "Date";
@@ -237,6 +310,38 @@ namespace EvvaNix
         public string FSDConnectToSafeRadioButton = "Connect to an existing safe in the cloud or in the network";
         public string FSDStartEmptyRadioButton = "Start without creating or connecting to a safe";
         public string FSDOKButton = "Continue...";
+
+// ImportSuccessfulDialog
+        public string ISDCaption = "Import summary";
+        public string ISDHeadline1Label = "Import completed";
+        public string ISDMessageLabel = "The selected file(s)/folder(s) have been\r\nimported and protected\r\n";
+        public string ISDHeadline2Label = "Status of imported data";
+        /// <summary>
+        /// Side by side like ESDStatusLabel1/2: one value line per label line, in the same order.
+        /// </summary>
+        public string ISDStatusLabel1 = "Password protection:\r\nData encryption:\r\nName encryption:";
+        public string ISDStatusLabel2 = "active\r\nactive\r\nactive";
+        public string ISDHeadline3Label = "Erase all source data?";
+        public string ISDDeleteDataButton = "Yes";
+        public string ISDDontDeleteButton = "No";
+        public string ISDCancelDialogButton = "OK";
+
+// ImportTerminatedDialog
+        public string ITDCaption = "Import summary";
+        public string ITDQuestionLabel = "Import cancelled!\r\n\r\nSome file(s)/folder(s) have not been copied!";
+        /// <summary>
+        /// Replaces ITDQuestionLabel when files were skipped during the import.
+        /// </summary>
+        public string ITDQuestionLabel2 = "Import incomplete!\r\n\r\nSome file(s) have been skipped and have not been copied!";
+        public string ITDCancelDialogButton = "OK";
+
+// InstallToGoDialog
+        public string ITGDCaption = "Install Protectorion ToGo";
+        public string ITGDInfoLabel = "Install Protectorion ToGo on USB flash drives, external hard disks or any other mobile storage devices.\r\n\r\n" +
+                                      "Choose the target folder below and click on 'Install Protectorion ToGo'.";
+        public string ITGDLocationBox = "Install location";
+        public string ITGDOKButton = "Install Protectorion ToGo";
+        public string ITGDCancelDialogButton = "Cancel";
         
 // KeyStatusDialog
         public string KSDHeadlineLabel = "Print or save the safe configuration!";
@@ -250,12 +355,95 @@ namespace EvvaNix
         public string KSDDismissButton1 = "Finish";
         public string KSDDismissButton2 = "Close";
 
+// MailOptionsDialog
+        public string MODCaption = "Mail options";
+        public string MODEncryptedButton = "Send encrypted - descriptions included";
+        public string MODUnencryptedButton = "Send unencrypted - descriptions not included";
+        public string MODNewCodeBox1 = "E-Mail code";
+        public string MODNewCodeBox2 = "E-Mail code (repeat)";
+        public string MODAccessCodeSecurityBox = "Code Security Index";
+        /// <summary>
+        /// The leading spaces keep the caption clear of the help icon on the button.
+        /// </summary>
+        public string MODDialogHelpButton = "   Help";
+        /// <summary>
+        /// ArchiveNameBox1 is the normal caption; ArchiveNameBox2 replaces it while the name is
+        /// empty or contains characters not allowed in file names.
+        /// </summary>
+        public string MODArchiveNameBox1 = "Name of attachment - versions are not included";
+        public string MODArchiveNameBox2 = "Name of attachment - the name is empty or contains forbidden characters";
+        public string MODCancelDialogButton = "Cancel";
+        public string MODOKButton = "OK";
+
+// OptionsDialog
+        public string ODCaption = "Options";
+        public string ODTitleBox = "Main window title";
+        /// <summary>
+        /// The size choices (5 MB, 15 MB, 30 MB) follow this caption as radio buttons.
+        /// </summary>
+        public string ODShowProgressBox = "Show progress display for transactions handling more than";
+        public string ODStatusUpdateBox = "Update status bar";
+        public string ODUpdateStatusBarAutomaticallyButton = "automatically";
+        public string ODUpdateStatusBarManuallyButton = "manually (F5)";
+        public string ODDisplayFolderSizeBox = "Display folder size and status icons";
+        public string ODDisplayFolderSizeAutomaticallyButton = "automatically";
+        public string ODDisplayFolderSizeManuallyButton = "manually (F5)";
+        public string ODDisplayFolderSizeNeverButton = "never";
+        public string ODCancelDialogButton = "Cancel";
+        public string ODOKButton = "OK";
+
 // ProtectorionMainWindow        
         public string MWDSelectFile = "Choose target file";
 
 // ProtectorionMessageDialog
         public string PMDDoNotShowAgainCheckBox ="Do not show again";
         public string PMDOKButton = "OK";
+
+// ProgressDlg
+        public string PDCaption = "Protectorion Progress Display";
+        public string PDDescriptionBox = "Task description";
+        public string PDActivityBox = "Current activity";
+        public string PDProgressBox = "Progress:";
+        public string PDCancelTransactionButton = "Cancel";
+        /// <summary>
+        /// No format slots: the total size is appended to PDStartProgress, and the progress line
+        /// is built as PDProgress + percent + PDRemaining + remaining size, e.g.
+        /// "Progress: 25% - remaining: 1.5 MB". Keep the spaces at the joins.
+        /// </summary>
+        public string PDStartProgress = "Progress: 0% - total: ";
+        public string PDProgress = "Progress: ";
+        public string PDRemaining = "% - remaining: ";
+        public string PDEndProgress = "Progress: 100%";
+
+// PropertiesDialog
+        public string PRDCaption = "Properties";
+        public string PRDLocationBox = "Location";
+        /// <summary>
+        /// The rows are addressed by position: 1 encrypted, 2 unencrypted, 3 versions, 4 total, in
+        /// both groups.
+        /// </summary>
+        public string PRDSizeGroup = "Size of";
+        public string PRDSizeGroup1 = "Encrypted files";
+        public string PRDSizeGroup2 = "Unencrypted files";
+        public string PRDSizeGroup3 = "Versions";
+        public string PRDSizeGroup4 = "Total size (rounded)";
+        public string PRDNumberGroup = "Number of";
+        public string PRDNumberGroup1 = "Encrypted files";
+        public string PRDNumberGroup2 = "Unencrypted files";
+        public string PRDNumberGroup3 = "Versions";
+        public string PRDNumberGroup4 = "Total number";
+        public string PRDCloseButton = "Close";
+        public string PRDScanCompleted = "Scan completed";
+        public string PRDScanInterupted = "Scan interrupted - the values shown may be incomplete";
+        /// <summary>
+        /// No trailing space: the code appends " 0.01 MB".
+        /// </summary>
+        public string PRDLessThan = "less than";
+
+// QuestionDialog
+        public string QDCaption = "Protectorion Encryption Suite";
+        public string QDOKButton = "Yes";
+        public string QDCancelDialogButton = "No";
 
 // QuitProtectorion
         public string QPDCaption = "Quit Protectorion";
@@ -339,12 +527,37 @@ namespace EvvaNix
 		                               "grant access to this safe.";
         public string SICDCancelDialogButton = "Hide this window";
 
+// SplashScreen (free edition)
+        public string SCBuyNow = "Buy now";
+        public string SCBuyNow2 = "Buy a license now";
+        public string SCContinue = "Continue";
+        /// <summary>
+        /// {0} is the number of seconds left before Continue can be clicked.
+        /// </summary>
+        public string SCContinue2 = "Continue ({0})";
+        /// <summary>
+        /// {0} is the overtaxed count, the only slot: one call formats SCOvertaxedBuffer2 with the
+        /// count alone, so a {1} would throw there. SCOvertaxedBuffer2 is shown during the
+        /// countdown, SCOvertaxedBuffer3 after it.
+        /// </summary>
+        public string SCOvertaxedBuffer2 = "You have exceeded the limits of the Protectorion free edition ({0}).\r\n\r\n" +
+                                           "Purchase a license in order to use Protectorion without restrictions.\r\n\r\n" +
+                                           "Please wait a moment until you can continue with the free edition.";
+        public string SCOvertaxedBuffer3 = "You have exceeded the limits of the Protectorion free edition ({0}).\r\n\r\n" +
+                                           "Purchase a license in order to use Protectorion without restrictions.\r\n\r\n" +
+                                           "Click on 'Continue' in order to continue with the free edition.";
+        public string SCSplashReleaseBufferFree2 = "Protectorion Encryption Suite - free edition";
+
 // START SetAccessCodeDialog
         public string SACDCaption = "Protectorion Encryption Suite";
         public string SACDInfoLabelPC = "Protectorion master password specification:\r\n\r\n" +
 		                                  "Choose your personal master password for Protectorion. This password protects your data in Protectorion.\r\n\r\n" +
 		                                  "The master password should be at least 6 characters long and it should contain two different numbers ( e.g. 2 or 7 ) or special characters ( e.g. # or $ ).\r\n\r\n" +
 		                                  "Choose a password you can memorize easily but which is hard to guess for others.";
+        public string SACDInfoLabelToGo = "Protectorion ToGo master password specification:\r\n\r\n" +
+                                          "Choose your personal master password for Protectorion ToGo. This password protects your data in Protectorion ToGo.\r\n\r\n" +
+                                          "The master password should be at least 6 characters long and it should contain two different numbers ( e.g. 2 or 7 ) or special characters ( e.g. # or $ ).\r\n\r\n" +
+                                          "Do not lose this password - you cannot access your Protectorion ToGo data without it!";
         public string SACDAccessCode1Box = "Choose your master password";
         public string SACDAccessCode2Box = "Repeat your master password";
         public string SACDAccessCodeSecurityBox = "Password Security Index";
@@ -364,6 +577,66 @@ namespace EvvaNix
         public string STCDAccessCodeSecurityBox = "Connection code security index";
         public string STCDCancelDialogButton = "Cancel";
         public string STCDOKButton = "Invite";
+
+// SafeInvitationDialog
+        public string SIDCaption = "Protectorion Encryption Suite";
+        public string SIDNextButton = "Next";
+        /// <summary>
+        /// The caption of the same button on the last tab, where it closes the dialog.
+        /// </summary>
+        public string SIDNextButton2 = "OK";
+        public string SIDHeadline1Label = "Share a Protectorion safe in the cloud or in a local network";
+        public string SIDDescription1Label = "Where is the safe you wish to share located? Please select an option below.";
+        public string SIDChooseCloudRadioButton = "In the cloud (e.g. Dropbox, Microsoft SkyDrive or Google Drive)";
+        public string SIDChooseNetworkRadioButton = "In a local network (e.g. Windows server, shared folder)";
+        /// <summary>
+        /// In SIDHeadline2Label to SIDHeadline5Label2 and SIDDescription2Label, {0} is the safe
+        /// name, the only argument passed.
+        /// </summary>
+        public string SIDHeadline2Label = "Share the safe \"{0}\" in a local network";
+        public string SIDDescription2Label = "Enter your name and choose the location of the safe \"{0}\" you wish to share.";
+        public string SIDInvitorNameBox1 = "Your name";
+        public string SIDNetworkLocationBox = "Choose a safe location";
+        public string SIDContactInformationBox1 = "Add your contact information (e.g. phone / E-Mail) - optional";
+        public string SIDHeadline3Label = "Share the folder of the safe \"{0}\" in your cloud service";
+        public string SIDDescription3Label = "Before you send the invitation, share the safe folder with the persons you wish to invite, using the sharing function of your cloud service.\r\n\r\n" +
+                                             "The invited persons have to accept this sharing so that the safe folder becomes visible on their computers.";
+        public string SIDShareSentConfirmationCheckBox = "Sharing information has been sent or is not necessary (recipient is already connected)";
+        public string SIDHeadline4Label = "Share the safe \"{0}\" in the cloud";
+        public string SIDDescription4Label = "Enter your name and choose the cloud service containing the safe you wish to share.";
+        public string SIDInvitorNameBox2 = "Your name";
+        public string SIDCloudLocationBox = "Choose a cloud service";
+        public string SIDContactInformationBox2 = "Add your contact information (e.g. phone / E-Mail) - optional";
+        /// <summary>
+        /// Label1 heads the last tab for a safe in the network, Label2 for a safe in the cloud.
+        /// </summary>
+        public string SIDHeadline5Label1 = "Important: send this invitation to all persons you wish to invite to the safe \"{0}\"";
+        public string SIDHeadline5Label2 = "Important: send this invitation to all persons with whom you shared the safe \"{0}\"";
+        public string SIDEMailInvitationBox = "Your E-Mail invitation";
+        public string SIDCopyEMailTextButton = "Copy the invitation text for pasting into webmail (e.g. GMail, Hotmail, etc.)";
+        public string SIDSaveInvitationButton = "Save the invitation text for transport on a storage medium (e.g. USB stick)";
+        /// <summary>
+        /// The invitation texts take four slots: {0} the inviting person's name, {1} the safe
+        /// location (network path in Template1, cloud service in Template2), {2} the connection
+        /// code (the safe key) and {3} the contact information. Any literal brace added to the
+        /// text must be doubled.
+        /// </summary>
+        public string SIDEMailTemplate1 = "Hello,\r\n\r\n" +
+                                          "{0} invites you to a Protectorion safe in the local network.\r\n\r\n" +
+                                          "Safe location: {1}\r\n" +
+                                          "Connection code: {2}\r\n\r\n" +
+                                          "In order to accept the invitation, start Protectorion, click on 'Accept invitation' in the safe manager and enter the connection code above.\r\n\r\n" +
+                                          "Contact information: {3}";
+        public string SIDEMailTemplate2 = "Hello,\r\n\r\n" +
+                                          "{0} invites you to a Protectorion safe in the cloud ({1}).\r\n\r\n" +
+                                          "Connection code: {2}\r\n\r\n" +
+                                          "Please make sure that the safe folder shared with you in {1} is visible on your computer. Then start Protectorion, click on 'Accept invitation' in the safe manager and enter the connection code above.\r\n\r\n" +
+                                          "Contact information: {3}";
+
+// TransactionTerminatedDialog
+        public string TTDCaption = "Transaction cancelled!";
+        public string TTDViewLogButton = "View log";
+        public string TTDCancelDialogButton = "OK";
 
 // WizardDialog
         public string WDCaption = "Create a Protectorion Safe";
@@ -447,6 +720,12 @@ namespace EvvaNix
         /// </summary>
         public string TRANDeleteDescription = "Deleting {0} files(s) and {1} folders: ";
         public string TRANDeleteActivity = "File are being moved to the wastebin";
+        /// <summary>
+        /// The same two slots as TRANDeleteDescription: {0} files, {1} folders. The formatted total
+        /// size is appended to this text before formatting, so it ends with ": ".
+        /// </summary>
+        public string TRANExportDescription = "Exporting {0} file(s) and {1} folders: ";
+        public string TRANExportActivity = "Files are being exported to Windows";
 
         // Progress messages
         public string TRANInitializingChangeAccessCode = "\r\nInitializing the change of the master password and scanning data...";
@@ -480,6 +759,12 @@ namespace EvvaNix
         /// </summary>
         public string TRANExportComplete1 = "Data export incomplete. Some files have not been exported.";
         public string TRANExportComplete2 = "Data export complete. The selected files and folders have been exported to Windows.";
+        /// <summary>
+        /// Shown instead of the export summary when the exported data contains Protectorion safe
+        /// data.
+        /// </summary>
+        public string TRANUseRestore = "The exported data contains Protectorion safe data, which cannot be used directly in Windows.\r\n\r\n" +
+                                       "Please use the restore function of Protectorion (e.g. 'Recover a safe' in the safe manager) in order to access these data.";
         public string TRANInitializingImport = "\r\nInitializing import process and scanning data...";
         public string TRANExecutingImport = "\r\nInitializing import process and scanning data...\r\n\r\nImporting data and encrypting contents and names\r\nProcessing file: ";
         public string TRANEraseData = "The selected files and folders will be encrypted and copied to your Protectorion safe.\r\n\r\nDo you want to erase the source data afer the import?";
@@ -513,6 +798,35 @@ namespace EvvaNix
         public string ERRForbiddenChars = "The folder name or file name contains forbidden characters - the following characters must not be used:\n \\ / : * ? \" < > |";
         public string ERRFolderExists = "A folder with this name already exists.";
         public string ERRFileExists = "A file with this name already exists.";
+
+        /// <summary>
+        /// Indexed by the ErrorHandler codes (NotAccessibleError = 1 ... MailArchiveCorrupted = 19),
+        /// so the order must follow those constants. Entry 0 means no error. Entries 2, 3, 4, 5,
+        /// 14 and 18 repeat ERRPathTooLong, ERRForbiddenChars, ERRFolderExists, ERRFileExists,
+        /// ERRCopyItemOntoItself and ERRNotEnoughSpaceOnTargetDevice word for word.
+        /// </summary>
+        public string[] ERRMessage = {
+            "",
+            "The file or folder is not accessible.",
+            "A file's or folder's path length exceeds the maximum length allowed by the Windows file system (248 characters). Try to create a safe with a short path length (e.g. on the root directory C:).",
+            "The folder name or file name contains forbidden characters - the following characters must not be used:\n \\ / : * ? \" < > |",
+            "A folder with this name already exists.",
+            "A file with this name already exists.",
+            "Access to the folder has been denied. Check if you have appropriate access rights for this folder.",
+            "The file or folder cannot be renamed.",
+            "The folder cannot be created.",
+            "The new code is identical to the current code.",
+            "A file or folder with this name already exists in the target folder.",
+            "The content of the file is not accessible.",
+            "The file is in use by another application. Close the file and repeat the procedure.",
+            "The file extension has been changed.",
+            "You cannot copy a file or folder onto itself or on one of its own subfolders.",
+            "The documents folder cannot be deleted.",
+            "The templates folder cannot be deleted.",
+            "The templates folder cannot be moved.",
+            "There is not enough space left on the target device.",
+            "The mail archive is corrupted and cannot be opened."
+        };
 
         /// <summary>
         /// Shown while a transaction runs. It is plain text with no format slots.

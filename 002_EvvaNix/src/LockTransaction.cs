@@ -3,10 +3,10 @@ namespace EvvaNix
 {
     public class LockTransaction : EncryptTransaction
     {
+        public LockTransaction(int id) : base(id) { }
         public override int Initialize()
         {
-            DecryptedFilesManager.Update();
-            FileNames = DecryptedFilesManager.DecryptedFilesList;
+            FileNames = DecryptedFilesManager.GetDecryptedDocumentsListing(BrowserID);
             return base.Initialize();
         }
         public override int Cleanup()

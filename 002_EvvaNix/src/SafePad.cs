@@ -185,7 +185,7 @@ namespace EvvaNix
 			// The menu is rebuilt on every drop, so it always reflects the current folder tree.
 			FolderMenu.Items.Clear();
 			ToolStripMenuItem Item = new ToolStripMenuItem(
-				Program.LA.FileSafe, 
+				Program.LA.CPFileSafe, 
 				SafeImageList.Images[1],
 				new EventHandler(this.OnFolderDrop));
 			Item.Tag = PathFactory.DataDirectory;

@@ -42,6 +42,44 @@ namespace EvvaNix
             dohide = true;
         }
 
+        /// <summary>
+        /// The search the safe window asks for; SearchManager reads it when the search starts.
+        /// </summary>
+        public string[] NameSearchTerms = new string[0];
+        public string[] DescriptionSearchTerms = new string[0];
+        public string[] ExtensionSearchTerms = new string[0];
+        public DateTime SearchBackTo = DateTime.MinValue;
+        public long MinimumSearchSize = 0;
+        public long MaximumSearchSize = 0;
+        public bool SearchVersions = false;
+        public bool UseDateTime = false;
+
+        public void SetFont(Font font)
+        {
+            this.Font = font;
+        }
+
+        /// <summary>
+        /// This window lists no results (the safe window selects each hit in its file list), so
+        /// it has no grid to switch.
+        /// </summary>
+        public void SetGridMode(bool mode)
+        {
+        }
+
+        public void ClearSearchResults()
+        {
+            this.SearchingLabel.Text = Program.LA.SDSearchingLabel;
+        }
+
+        /// <summary>
+        /// Shows how many files and folders were found so far.
+        /// </summary>
+        public void RefreshSearchResultsView()
+        {
+            this.SearchingLabel.Text = Program.LA.SDSearchingLabel + " " + (SearchManager.FoundDocuments + SearchManager.FoundFolders);
+        }
+
         private void CancelButton_Click(object sender, EventArgs e)
         {
             // This only raises the flag; the search stops wherever the browser window checks it.

@@ -37,16 +37,22 @@ namespace EvvaNix
         }
 
 
-        private static SearchDialog _searchdialog = new SearchDialog();
+        /// <summary>
+        /// The search window and the data folder of the safe whose window starts a search.
+        /// </summary>
+        private static SearchDialog _searchdialog = null;
         public static SearchDialog SearchWindow
         {
             get { return _searchdialog; }
+            set { _searchdialog = value; }
         }
 
 
+        private static string _searchlocation = "";
         public static string SearchLocation
         {
-            get { return PathFactory.DataDirectory; }
+            get { return _searchlocation; }
+            set { _searchlocation = value; }
         }
        
 
@@ -348,7 +354,7 @@ namespace EvvaNix
                     // The root itself is never reported as a folder match. The comparison is exact
                     // and case-sensitive, so a differently written root path would be matched as a
                     // folder.
-                    if (!path.Equals(PathFactory.DataDirectory))
+                    if (!path.Equals(SearchLocation))
                     {
                         result = MatchDirectory(path);
                         if (result.Rating > 0)
@@ -457,7 +463,7 @@ namespace EvvaNix
                 result.Type = Path.GetExtension(FileNameManager.ExtractFilename(data.FileName));
                 // Shows the location relative to the vault root. Replace acts on every occurrence
                 // of the root string in the path, not only a leading one.
-                result.Location = Path.GetDirectoryName(path).Replace(PathFactory.DataDirectory, @"Documents:\");
+                result.Location = Path.GetDirectoryName(path).Replace(SearchLocation, @"Documents:\");
 
                 exist1 = CountOccurrance(NameSearchTerms, result.Name);
                 exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);
@@ -573,7 +579,7 @@ namespace EvvaNix
                 MetaData data = MetaData.Create(path);
                 result.Name = FileNameManager.ExtractFilename(data.Name);
                 result.Description = data.Description;
-                result.Location = Path.GetDirectoryName(path).Replace(PathFactory.DataDirectory, @"Documents:\");
+                result.Location = Path.GetDirectoryName(path).Replace(SearchLocation, @"Documents:\");
 
                 exist1 = CountOccurrance(NameSearchTerms, result.Name);
                 exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);

@@ -9,7 +9,7 @@ namespace EvvaNix
 	/// Exports the items in MetaDataList into TargetPath. Initialize reads DataSize, NumFiles and
 	/// NumDirectories, so set them before it runs.
 	/// </summary>
-	public class WindowsExportTransaction : TransactionBase
+	public class WindowsExportTransaction : BaseTransaction
 	{
 		private List<MetaData> _metadatalist = null;
 
@@ -167,28 +167,29 @@ namespace EvvaNix
 			}
 		}
 
-		public WindowsExportTransaction()
+		public WindowsExportTransaction(int id) : base(id)
 		{
 		}
 
-		public override void Initialize()
+		public override int Initialize()
 		{
-			base.Progress.MaxProgress = this.DataSize;
-			base.Progress.Progress = 0L;
+			base.MaxProgress = this.DataSize;
+			base.RunProgress = 0L;
 			// The size string is appended to the localized template before formatting.
 			// Placeholders {0} and {1} receive NumFiles and NumDirectories.
-			base.Progress.Description = string.Format(Program.LA.TRANExportDescription + MetaData.ToFormattedSizeString(this.DataSize), this.NumFiles, this.NumDirectories);
-			base.Progress.Activity = Program.LA.TRANExportActivity;
+			base.Status = string.Format(Program.LA.TRANExportDescription + MetaData.ToFormattedSizeString(this.DataSize), this.NumFiles, this.NumDirectories);
+			base.StatusPrefix = Program.LA.TRANExportActivity;
+			return NO_ERROR;
 		}
 
-		public override void Cleanup()
+		public override int Cleanup()
 		{
 			// Termination or any skipped item takes precedence over the success dialog.
 			// ProtectorionDetected shows a restore hint instead.
-			if (base.Terminate || base.FilesSkipped)
+			if (base.Interrupt || base.FilesSkipped)
 			{
 				this.Done = true;
-				ExportTerminatedDialog exportTerminatedDialog = new ExportTerminatedDialog();
+				TransactionTerminatedDialog exportTerminatedDialog = new TransactionTerminatedDialog(Program.LA.TTDCaption, Program.LA.TRANExportComplete1);
 				exportTerminatedDialog.ShowDialog();
 			}
 			else if (!this.ProtectorionDetected)
@@ -203,11 +204,12 @@ namespace EvvaNix
 				System.Windows.Forms.MessageBox.Show(Program.LA.TRANUseRestore, Program.LA.ERRProtectorionAttention, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			this.Done = true;
+			return NO_ERROR;
 		}
 
-		public override void Execute()
+		public override int Execute()
 		{
-			base.Progress.PushStart();
+			base.RunProgress = 0L;
 			// The target is listed once, before anything is written. Duplicate checks see only
 			// items that existed before this export.
 			this.FilesInTarget = FileManager.GetFilesAndFolderListing(this.TargetPath);
@@ -217,7 +219,7 @@ namespace EvvaNix
 				string namereplace = "";
 				foreach (MetaData current in this.MetaDataList)
 				{
-					if (base.Terminate)
+					if (base.Interrupt)
 					{
 						break;
 					}
@@ -236,15 +238,16 @@ namespace EvvaNix
 			}
 			catch (System.Exception)
 			{
-				base.Terminate = true;
+				base.Interrupt = true;
 			}
-			if (!base.Terminate)
+			if (!base.Interrupt)
 			{
-				base.Progress.PushEnd();
+				base.RunProgress = base.MaxProgress;
 			}
+			return NO_ERROR;
 		}
 
-		public override bool ShowProgress()
+		public bool ShowProgress()
 		{
 			// Progress is shown only above the configured size threshold or for more than 100
 			// files.
@@ -270,7 +273,7 @@ namespace EvvaNix
 				{
 					this.ExportDirectory(current, Path.Combine(targetpath, meta.XFileName), "");
 				}
-				List<MetaData> fileListing = FileManager.GetFileListing(meta.FilePath);
+				List<MetaData> fileListing = FileManager.GetFileListing(meta.FilePath, BrowserID);
 				foreach (MetaData current2 in fileListing)
 				{
 					this.ExportFile(current2, Path.Combine(targetpath, meta.XFileName));
@@ -283,7 +286,7 @@ namespace EvvaNix
 				{
 					this.ExportDirectory(current3, Path.Combine(targetpath, meta.XFileName), "");
 				}
-				List<MetaData> fileListing2 = FileManager.GetFileListing(meta.XFilePath);
+				List<MetaData> fileListing2 = FileManager.GetFileListing(meta.XFilePath, BrowserID);
 				foreach (MetaData current4 in fileListing2)
 				{
 					this.ExportFile(current4, Path.Combine(targetpath, meta.XFileName));
@@ -300,18 +303,17 @@ namespace EvvaNix
 		}
 
 		/// <summary>
-		/// When ReadLockFile returns non-null, the file at FilePath is copied unchanged; otherwise
-		/// XFilePath is decrypted with Keyphrase. An existing target file is never overwritten
-		/// here. Errors are shown per file and leave Terminate unset.
+		/// A document with a decrypted working copy is exported as that copy, unchanged; otherwise
+		/// XFilePath is decrypted with the safe's key. An existing target file is never overwritten
+		/// here. Errors are shown per file and leave Interrupt unset.
 		/// </summary>
 		private void ExportFile(MetaData meta, string targetpath)
 		{
 			try
 			{
-				string[] array = FileManager.ReadLockFile(meta.FilePath);
-				if (array != null)
+				if (meta.HasDecrypted)
 				{
-					string text = meta.FilePath;
+					string text = meta.TempFilePath;
 					string text2 = Path.Combine(targetpath, meta.FileName);
 					if (System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
 					{
@@ -324,7 +326,7 @@ namespace EvvaNix
 					string text4 = Path.Combine(targetpath, meta.FileName);
 					if (System.IO.File.Exists(text3) && !System.IO.File.Exists(text4))
 					{
-						this.CopyAndDecrypt(text3, text4, ConfigurationManager.Keyphrase);
+						this.CopyAndDecrypt(text3, text4, BrowserManager.Browsers[BrowserID].SafeCode);
 					}
 				}
 			}
@@ -391,7 +393,7 @@ namespace EvvaNix
 					{
 						// If erasing fails, the item is skipped and FilesSkipped makes Cleanup
 						// show the terminated dialog.
-						if (!FileManager.Erase(metaData))
+						if (!this.Erase(metaData))
 						{
 							System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							base.FilesSkipped = true;
@@ -410,10 +412,8 @@ namespace EvvaNix
 						filesystemOverwriteDialog.DocumentName = meta.FileName;
 						filesystemOverwriteDialog.SourceDate = meta.DateAndTimeStr;
 						filesystemOverwriteDialog.SourceSize = MetaData.ToFormattedSizeString(meta.Size);
-						filesystemOverwriteDialog.SourceDescription = meta.Description;
 						filesystemOverwriteDialog.TargetDate = metaData.DateAndTimeStr;
 						filesystemOverwriteDialog.TargetSize = MetaData.ToFormattedSizeString(metaData.Size);
-						filesystemOverwriteDialog.TargetDescription = metaData.Description;
 						System.Windows.Forms.DialogResult dialogResult = filesystemOverwriteDialog.ShowDialog();
 						// Abort means replace, Ignore means skip, and any other result terminates
 						// the export.
@@ -421,7 +421,7 @@ namespace EvvaNix
 						{
 							base.ReplaceFiles = true;
 							base.RepeatDecision = filesystemOverwriteDialog.AutoRepeat;
-							if (!FileManager.Erase(metaData))
+							if (!this.Erase(metaData))
 							{
 								System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								base.FilesSkipped = true;
@@ -438,7 +438,7 @@ namespace EvvaNix
 								base.RepeatDecision = filesystemOverwriteDialog.AutoRepeat;
 								return false;
 							}
-							base.Terminate = true;
+							base.Interrupt = true;
 							return false;
 						}
 					}

@@ -115,11 +115,6 @@ namespace EvvaNix
 
             if (MainTabControl.SelectedIndex == 1)
             {
-                NextButton.Enabled = true;
-            }
-
-            if (MainTabControl.SelectedIndex == 2)
-            {
                 NextButton.Enabled = false;
                 if ((!string.IsNullOrEmpty(SafeName)) && (!string.IsNullOrEmpty(SafeLocation)))
                 {

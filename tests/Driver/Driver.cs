@@ -6,6 +6,7 @@
 // Every newly shown form is printed as "FORM <type>|<text>" (a message box prints its message).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,7 +16,14 @@ static class Driver
     [STAThread]
     static int Main(string[] args)
     {
-        Assembly program = Assembly.LoadFrom(args[0]);
+        string path = Path.GetFullPath(args[0]);
+        if (AppDomain.CurrentDomain.FriendlyName != "program")
+        {
+            // The program runs in a domain of its own, with its folder and its configuration file.
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(path), ConfigurationFile = path + ".config" };
+            return AppDomain.CreateDomain("program", null, setup).ExecuteAssembly(typeof(Driver).Assembly.Location, args);
+        }
+        Assembly program = Assembly.LoadFrom(path);
         string[] programArgs = args[1].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         Queue<string> steps = new Queue<string>(args.Skip(2));
         HashSet<Form> visible = new HashSet<Form>();
