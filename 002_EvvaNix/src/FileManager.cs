@@ -223,13 +223,13 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// The folders in dir.
+        /// The folders in dir (their names decoded when dir is in a safe).
         /// </summary>
         public static List<MetaData> GetFolderListing(string dir)
         {
             if (!Directory.Exists(dir))
                 return new List<MetaData>();
-            return Directory.GetDirectories(dir).Select(folder => MetaData.Create(folder, -1)).ToList();
+            return Directory.GetDirectories(dir).Select(folder => MetaData.Create(folder)).ToList();
         }
 
         /// <summary>

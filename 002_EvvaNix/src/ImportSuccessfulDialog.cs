@@ -49,9 +49,10 @@ namespace EvvaNix
             DeleteDataButton.Enabled = false;
             DontDeleteButton.Enabled = true;
 
-            MainTable.RowStyles[1] = new RowStyle(SizeType.Absolute, 0);
-            // Subtracts the same 36 pixels the collapsed row had.
-            Height -= 36;
+            QuestionTable.RowStyles[4] = new RowStyle(SizeType.Absolute, 0);
+            QuestionTable.RowStyles[5] = new RowStyle(SizeType.Absolute, 0);
+            // Subtracts the 53 pixels the two collapsed rows (question and answers) had.
+            Height -= 53;
             DeleteDataButton.Visible = false;
             DontDeleteButton.Visible = false;
         }

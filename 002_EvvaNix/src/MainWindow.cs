@@ -46,16 +46,21 @@ namespace EvvaNix
         private ContextMenuStrip ItemMenu;
         private ContextMenuStrip WastebinMenu;
         private TreeNode WastebinNode;
-        private System.Windows.Forms.Timer TransactionTimer;
-        private System.Windows.Forms.Timer SearchTimer;
+        /// <summary>
+        /// Poll a running transaction or search. They are thread timers that post to this window,
+        /// because Mono's window timers do not tick while the safe manager (the main form) has never
+        /// been shown, as when it starts in the tray.
+        /// </summary>
+        private System.Threading.Timer TransactionTimer;
+        private System.Threading.Timer SearchTimer;
 
         private ToolStripMenuItem OpenMenuItem, NewFolderMenuItem, RenameMenuItem, EncryptMenuItem, CloseSafeMenuItem;
         private ToolStripMenuItem CutMenuItem, CopyMenuItem, PasteMenuItem, DeleteMenuItem, SelectAllMenuItem, InvertSelectionMenuItem, SendByEMailMenuItem;
         private ToolStripMenuItem GridMenuItem, PathMenuItem, UpdateViewsMenuItem;
         private ToolStripMenuItem OptionsMenuItem, SafeManagerMenuItem, BuyNowMenuItem, LicenseMenuItem, ChangeMasterPasswordMenuItem, ShowUserHintsMenuItem;
         private ToolStripMenuItem AboutMenuItem, WebsiteMenuItem, ManualMenuItem;
-        private ToolStripButton OpenButton, EncryptButton, EncryptAllButton, NewFolderButton, RenameButton, DeleteButton, CutButton, CopyButton, PasteButton;
-        private ToolStripButton SearchButton, PasswordSafeButton, InviteToSafeButton, SafeManagerButton, BuyNowButton, LicenseButton, MinimizeButton, EraseButton;
+        private ToolStripButton OpenButton, EncryptButton, EncryptAllButton, NewFolderButton, DeleteButton, PasteButton;
+        private ToolStripButton SearchButton, PasswordSafeButton, InviteToSafeButton, SafeManagerButton, MinimizeButton, EraseButton;
         private ToolStripMenuItem OpenContextMenuItem, EncryptContextMenuItem, RenameContextMenuItem, CutContextMenuItem, CopyContextMenuItem, PasteContextMenuItem, DeleteContextMenuItem;
         private ToolStripMenuItem SendByEMailContextMenuItem, UnencryptedExportContextMenuItem, PropertiesContextMenuItem, EmptyWastebinContextMenuItem;
 
@@ -111,23 +116,17 @@ namespace EvvaNix
             EncryptButton = Button("EncryptButton", OnEncrypt);
             EncryptAllButton = Button("EncryptAllButton", OnEncryptAll);
             NewFolderButton = Button("NewFolderButton", OnNewFolder);
-            RenameButton = Button("RenameButton", OnRename);
             DeleteButton = Button("DeleteButton", OnDelete);
-            CutButton = Button("CutButton", OnCut);
-            CopyButton = Button("CopyButton", OnCopy);
             PasteButton = Button("PasteButton", OnPaste);
             SearchButton = Button("SearchButton", OnSearch);
             PasswordSafeButton = Button("PasswordSafeButton", OnPasswordSafe);
             InviteToSafeButton = Button("InviteToSafeButton", OnInviteToSafe);
             SafeManagerButton = Button("SafeManagerButton", OnSafeManager);
-            BuyNowButton = Button("BuyNowButton", OnBuyNow);
-            LicenseButton = Button("LicenseButton", OnLicense);
             MinimizeButton = Button("MinimizeButton", OnMinimize);
             EraseButton = Button("EraseButton", OnEraseSetting);
             ToolBar.Items.AddRange(new ToolStripItem[] { OpenButton, EncryptButton, EncryptAllButton, new ToolStripSeparator(),
-                NewFolderButton, RenameButton, DeleteButton, new ToolStripSeparator(), CutButton, CopyButton, PasteButton, new ToolStripSeparator(),
-                SearchButton, EraseButton, new ToolStripSeparator(), PasswordSafeButton, InviteToSafeButton, SafeManagerButton,
-                new ToolStripSeparator(), BuyNowButton, LicenseButton, MinimizeButton });
+                NewFolderButton, DeleteButton, PasteButton, new ToolStripSeparator(), SearchButton, EraseButton, new ToolStripSeparator(),
+                PasswordSafeButton, InviteToSafeButton, SafeManagerButton, MinimizeButton });
 
             OpenContextMenuItem = Item("OpenContextMenuItem", OnOpen, Keys.None);
             EncryptContextMenuItem = Item("EncryptContextMenuItem", OnEncrypt, Keys.None);
@@ -159,7 +158,7 @@ namespace EvvaNix
             FilesView = new ListView { Name = "FilesView", Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, AllowDrop = true };
             for (int i = 0; i < 6; i++)
             {
-                FilesView.Columns.Add("", i == 0 ? 220 : i == 4 ? 160 : 100);
+                FilesView.Columns.Add("", i == 0 ? 220 : i == 3 ? 130 : i == 4 ? 160 : 90);
             }
             FilesView.ListViewItemSorter = new FileViewItemComparer();
             FilesView.ColumnClick += OnFilesViewColumnClick;
@@ -173,7 +172,7 @@ namespace EvvaNix
             FilesBox.Controls.Add(FilesView);
             FilesBox.Controls.Add(EmptySafeLabel);
 
-            Split = new SplitContainer { Name = "Split", Dock = DockStyle.Fill, SplitterDistance = 220 };
+            Split = new SplitContainer { Name = "Split", Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             Split.Panel1.Controls.Add(FoldersBox);
             Split.Panel2.Controls.Add(FilesBox);
 
@@ -181,10 +180,8 @@ namespace EvvaNix
             StatusBar = new StatusStrip { Name = "StatusBar" };
             StatusBar.Items.Add(StatusLabel);
 
-            TransactionTimer = new System.Windows.Forms.Timer { Interval = 200 };
-            TransactionTimer.Tick += OnTransactionTick;
-            SearchTimer = new System.Windows.Forms.Timer { Interval = 200 };
-            SearchTimer.Tick += OnSearchTick;
+            TransactionTimer = new System.Threading.Timer(state => Post(OnTransactionTick));
+            SearchTimer = new System.Threading.Timer(state => Post(OnSearchTick));
 
             Controls.Add(Split);
             Controls.Add(ToolBar);
@@ -192,13 +189,35 @@ namespace EvvaNix
             Controls.Add(StatusBar);
             MainMenuStrip = MainMenu;
             Name = "MainWindow";
-            Size = new Size(980, 640);
+            Size = new Size(1100, 680);
+            Split.SplitterDistance = 240;
             StartPosition = FormStartPosition.CenterScreen;
             KeyPreview = true;
             VisibleChanged += (s, e) => { if (Visible) RefreshViews(); };
             Activated += (s, e) => Program.MainWin = this;
             Resize += (s, e) => { if (WindowState == FormWindowState.Minimized && Visible) OnMinimize(null, null); };
             FormClosing += OnFormClosing;
+        }
+
+        private void Post(MethodInvoker tick)
+        {
+            try
+            {
+                BeginInvoke(tick);
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
+        private static void Start(System.Threading.Timer timer)
+        {
+            timer.Change(200, 200);
+        }
+
+        private static void Stop(System.Threading.Timer timer)
+        {
+            timer.Change(Timeout.Infinite, Timeout.Infinite);
         }
 
         private ToolStripMenuItem Item(string name, EventHandler handler, Keys keys)
@@ -263,18 +282,13 @@ namespace EvvaNix
             EncryptAllButton.Text = la.MWEncryptAllButton;
             EncryptAllButton.ToolTipText = la.MWEncryptAll;
             NewFolderButton.Text = la.MWNewFolderButton;
-            RenameButton.Text = la.MWRenameButton;
             DeleteButton.Text = la.MWDeleteButton;
-            CutButton.Text = la.MWCutButton;
-            CopyButton.Text = la.MWCopyButton;
             PasteButton.Text = la.MWPasteButton;
             SearchButton.Text = la.MWSearch;
             SearchButton.ToolTipText = la.MWSearchButtonToolTip;
             PasswordSafeButton.Text = la.MWPasswordSafeButton;
             InviteToSafeButton.Text = la.MWInviteToSafeButton;
             SafeManagerButton.Text = la.MWSafeManagerButton;
-            BuyNowButton.Text = la.MWBuyNowButton;
-            LicenseButton.Text = la.MWLicenseButton;
             MinimizeButton.Text = la.MWMinimize;
             EraseButton.Text = la.MWEraseButton;
             EraseButton.ToolTipText = EraseAfterImport ? la.MWEraseOn : la.MWEraseOff;
@@ -519,10 +533,10 @@ namespace EvvaNix
             EncryptMenuItem.Enabled = EncryptButton.Enabled = EncryptContextMenuItem.Enabled = idle && state.ContainsUnencrypted;
             EncryptAllButton.Enabled = idle;
             NewFolderMenuItem.Enabled = NewFolderButton.Enabled = idle && !InWastebin;
-            RenameMenuItem.Enabled = RenameButton.Enabled = RenameContextMenuItem.Enabled = idle && one && !InWastebin;
+            RenameMenuItem.Enabled = RenameContextMenuItem.Enabled = idle && one && !InWastebin;
             DeleteMenuItem.Enabled = DeleteButton.Enabled = DeleteContextMenuItem.Enabled = idle && any;
-            CutMenuItem.Enabled = CutButton.Enabled = CutContextMenuItem.Enabled = idle && any && !InWastebin;
-            CopyMenuItem.Enabled = CopyButton.Enabled = CopyContextMenuItem.Enabled = idle && any && !InWastebin;
+            CutMenuItem.Enabled = CutContextMenuItem.Enabled = idle && any && !InWastebin;
+            CopyMenuItem.Enabled = CopyContextMenuItem.Enabled = idle && any && !InWastebin;
             PasteMenuItem.Enabled = PasteButton.Enabled = PasteContextMenuItem.Enabled = idle && !InWastebin;
             SendByEMailMenuItem.Enabled = SendByEMailContextMenuItem.Enabled = idle && documents && !InWastebin;
             UnencryptedExportContextMenuItem.Enabled = idle && any;
@@ -614,12 +628,16 @@ namespace EvvaNix
             Browser.TransactionThread.SetApartmentState(ApartmentState.STA);
             Browser.TransactionThread.Start();
             UpdateGUIState();
-            TransactionTimer.Start();
+            Start(TransactionTimer);
         }
 
-        private void OnTransactionTick(object sender, EventArgs e)
+        private void OnTransactionTick()
         {
             BaseTransaction transaction = Running;
+            if (transaction == null)
+            {
+                return;
+            }
             if (Progress == null && !transaction.Finished
                 && (transaction.MaxProgress > ConfigurationManager.ProgressDisplaySize() || DateTime.Now - RunningSince > TimeSpan.FromSeconds(1)))
             {
@@ -640,7 +658,7 @@ namespace EvvaNix
             {
                 return;
             }
-            TransactionTimer.Stop();
+            Stop(TransactionTimer);
             if (Progress != null)
             {
                 Progress.PushEnd();
@@ -1195,7 +1213,7 @@ namespace EvvaNix
             if (SearchActive)
             {
                 Browser.SearchWindow.Show();
-                SearchTimer.Start();
+                Start(SearchTimer);
                 return;
             }
             if (SearchManager.SearchRunning)
@@ -1220,11 +1238,15 @@ namespace EvvaNix
             SearchManager.StartSearch();
             SearchActive = true;
             Browser.SearchWindow.Show(this);
-            SearchTimer.Start();
+            Start(SearchTimer);
         }
 
-        private void OnSearchTick(object sender, EventArgs e)
+        private void OnSearchTick()
         {
+            if (!SearchActive)
+            {
+                return;
+            }
             if (InteruptSearch)
             {
                 SearchManager.Interupted = false;
@@ -1237,7 +1259,7 @@ namespace EvvaNix
             {
                 // Pause the search at each file found; the next click goes on.
                 SearchManager.Interupted = true;
-                SearchTimer.Stop();
+                Stop(SearchTimer);
                 Browser.SearchWindow.Hide();
                 Select(result.FullPath);
                 return;
@@ -1253,7 +1275,7 @@ namespace EvvaNix
 
         private void EndSearch()
         {
-            SearchTimer.Stop();
+            Stop(SearchTimer);
             SearchActive = false;
             Browser.SearchWindow.Hide();
         }
