@@ -15,14 +15,47 @@ namespace Suite.Tests
     /// <summary>Runs window code on its own STA thread and answers the modal windows it opens.</summary>
     static class Ui
     {
+        /// <summary>
+        /// Runs body on the one window thread of the tests, where every window must be made. It is
+        /// one thread for all tests because Mono's window synchronization context marshals to the
+        /// thread that first made a window.
+        /// </summary>
         public static void Run(Action body)
         {
+            if (Thread.CurrentThread == thread)
+            {
+                body();
+                return;
+            }
             Exception error = null;
-            Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() =>
+                {
+                    try { body(); } catch (Exception e) { error = e; }
+                    done.Set();
+                });
+                if (!done.WaitOne(180000)) throw new TimeoutException("UI thread did not finish");
+            }
+            if (error != null) throw new Exception("UI thread failed: " + error.Message, error);
+        }
+
+        static Thread thread;
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = StartThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartThread()
+        {
+            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+            thread = new Thread(() =>
+            {
+                // As under Application.Run: work finished in the background comes back to this thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action body in queue.GetConsumingEnumerable()) body();
+            });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(180000)) throw new TimeoutException("UI thread did not finish");
-            if (error != null) throw new Exception("UI thread failed: " + error.Message, error);
+            return queue;
         }
 
         /// <summary>The text a window shows: a message box's message, otherwise its title.</summary>
@@ -34,33 +67,101 @@ namespace Suite.Tests
 
         /// <summary>
         /// Runs body while answering the modal windows it opens, in order, with the given answers
-        /// (a window beyond them is closed). Returns the texts of the windows seen.
+        /// (a window beyond them is cancelled). Returns the texts of the windows seen; an answer
+        /// that fails (e.g. an assertion about its window) fails the call.
         /// </summary>
         public static List<string> Answering(Action body, params Action<Form>[] answers)
         {
             List<string> seen = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
+                Form form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Modal && f.Visible && !handled.Contains(f));
                 if (form == null) return;
                 handled.Add(form);
+                // A window shown again later (the same instance) counts as new.
+                form.VisibleChanged += (o, a) => { if (!form.Visible) handled.Remove(form); };
+                if (form.GetType().Name == "AskFreeUserDialog")
+                {
+                    // The free edition's random question: answered "free use", not counted.
+                    ((RadioButton)form.Controls.Find("FreeUseRadioButton", true).Single()).Checked = true;
+                    form.DialogResult = DialogResult.OK;
+                    return;
+                }
                 seen.Add(TextOf(form));
-                if (seen.Count <= answers.Length) answers[seen.Count - 1](form);
-                else form.DialogResult = DialogResult.Cancel;
-                // A window shown again later (same instance) counts as new.
-                form.VisibleChanged += (o, a) => handled.Remove(form);
+                Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : Press(DialogResult.Cancel);
+                // Answered after this tick, so that a window the answer opens is answered too.
+                form.BeginInvoke(new Action(() =>
+                {
+                    try { answer(form); }
+                    catch (Exception error)
+                    {
+                        failure = failure ?? error;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             };
             timer.Start();
             try { body(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new Exception("An answer failed: " + failure.Message, failure);
             return seen;
+        }
+
+        /// <summary>Runs action on this thread once condition holds (polled while windows are shown).</summary>
+        public static void When(Func<bool> condition, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (!condition()) return;
+                timer.Stop();
+                timer.Dispose();
+                action();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Types text into a named control of a window.</summary>
+        public static void Type(Control window, string name, string text)
+        {
+            window.Controls.Find(name, true).Single().Text = text;
+        }
+
+        /// <summary>Clicks a named button of a window.</summary>
+        public static void Click(Control window, string name)
+        {
+            ((Button)window.Controls.Find(name, true).Single()).PerformClick();
         }
 
         public static Action<Form> Press(DialogResult result)
         {
             return form => form.DialogResult = result;
+        }
+
+        /// <summary>Answers a folder or file dialog with path, as if chosen and confirmed.</summary>
+        public static Action<Form> Choose(string path)
+        {
+            return form =>
+            {
+                object owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                if (owner is FolderBrowserDialog) ((FolderBrowserDialog)owner).SelectedPath = path;
+                else ((FileDialog)owner).FileName = path;
+                form.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>Sets the texts of named controls of a window, then closes it with result.</summary>
+        public static Action<Form> Fill(DialogResult result, params string[] namesAndTexts)
+        {
+            return form =>
+            {
+                for (int i = 0; i < namesAndTexts.Length; i += 2)
+                    form.Controls.Find(namesAndTexts[i], true).Single().Text = namesAndTexts[i + 1];
+                form.DialogResult = result;
+            };
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

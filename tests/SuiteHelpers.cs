@@ -52,8 +52,29 @@ namespace Suite.Tests
         /// <summary>A new safe of this user, made as the safe manager makes it.</summary>
         public BrowserStub NewSafe(string name)
         {
-            BrowserManager.CreateBrowser(name, Path.Combine(Home, name), BrowserManager.CreateSafeCode(), "Alice", true, "");
+            Ui.Run(() => BrowserManager.CreateBrowser(name, Path.Combine(Home, name), BrowserManager.CreateSafeCode(), "Alice", true, ""));
             return BrowserManager.Browsers.Last();
+        }
+
+        /// <summary>
+        /// The safe manager as the program makes it (on the window thread): the master password is
+        /// asked for and given; it is shown.
+        /// </summary>
+        public Cockpit OpenCockpit()
+        {
+            Cockpit cockpit = null;
+            Ui.Answering(() => cockpit = new Cockpit(), Ui.Fill(DialogResult.OK, "AccessCodeEdit", Password));
+            Program.TheCockpit = cockpit;
+            cockpit.Show();
+            cockpit.Show();
+            return cockpit;
+        }
+
+        /// <summary>Selects the safe with this ID in the safe manager's list.</summary>
+        public static void Select(Cockpit cockpit, int id)
+        {
+            foreach (ListViewItem item in Forms.Get<ListView>(cockpit, "SafeView").Items)
+                item.Selected = (int)item.Tag == id;
         }
 
         /// <summary>Starts EvvaNix.exe as the launcher does, answering its windows with the steps.</summary>

@@ -14,13 +14,30 @@ namespace EvvaNix
     {
         public static string ShortcutAlias = "CheckUpdateConnect.exe";
         public static string ShortcutName = "Raldevan Encryption Suite.lnk";
-        
+
+        /// <summary>
+        /// The user's Startup folder. Mono has none (its path is empty), so there the desktop's
+        /// autostart folder is used (~/.config/autostart).
+        /// </summary>
+        private static string StartupFolder
+        {
+            get
+            {
+                string folder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+                if (folder.Length == 0)
+                {
+                    folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "autostart");
+                    Directory.CreateDirectory(folder);
+                }
+                return folder;
+            }
+        }
 
         public static void CreateStartupFolderShortcut()
         {
             WshRuntimeLibrary::WshShellClass o_WshShell = new WshRuntimeLibrary::WshShellClass();
             WshRuntimeLibrary::IWshShortcut o_Shortcut;
-            string s_StartupFolder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            string s_StartupFolder = StartupFolder;
 
             o_Shortcut = (WshRuntimeLibrary::IWshShortcut)o_WshShell.CreateShortcut(s_StartupFolder + "\\" + ShortcutName);
             // The target is CheckUpdateConnect.exe next to the running executable, the name
@@ -57,7 +74,7 @@ namespace EvvaNix
         /// </summary>
         public static void DeleteStartupFolderShortcut()
         {
-            string s_StartupFolder = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+            string s_StartupFolder = StartupFolder;
             DirectoryInfo o_SattupDirectory = new DirectoryInfo(s_StartupFolder);
 
             FileInfo[] l_Files = o_SattupDirectory.GetFiles("*.lnk");
