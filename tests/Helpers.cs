@@ -35,17 +35,21 @@ namespace Suite.Tests
                     try { body(); } catch (Exception e) { error = e; }
                     done.Set();
                 });
-                if (!done.WaitOne(180000)) throw new TimeoutException("UI thread did not finish");
+                if (!done.WaitOne(90000))
+                {
+                    // A window left open for ever: later tests get a window thread of their own.
+                    StartThread(work);
+                    throw new TimeoutException("UI thread did not finish");
+                }
             }
             if (error != null) throw new Exception("UI thread failed: " + error.Message, error);
         }
 
         static Thread thread;
-        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = StartThread();
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = StartThread(new System.Collections.Concurrent.BlockingCollection<Action>());
 
-        static System.Collections.Concurrent.BlockingCollection<Action> StartThread()
+        static System.Collections.Concurrent.BlockingCollection<Action> StartThread(System.Collections.Concurrent.BlockingCollection<Action> queue)
         {
-            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
             thread = new Thread(() =>
             {
                 // As under Application.Run: work finished in the background comes back to this thread.
@@ -110,6 +114,26 @@ namespace Suite.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Waits for a window of type T that a program shows on a thread of its own, closes it and
+        /// returns whether it appeared.
+        /// </summary>
+        public static bool CloseOtherThreadsWindow<T>() where T : Form
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                Thread.Sleep(100);
+                Form form = Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    form.BeginInvoke(new Action(form.Close));
+                    Thread.Sleep(300);
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>Runs action on this thread once condition holds (polled while windows are shown).</summary>
         public static void When(Func<bool> condition, Action action)
         {
@@ -147,9 +171,16 @@ namespace Suite.Tests
             return form =>
             {
                 object owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                if (owner is FolderBrowserDialog) ((FolderBrowserDialog)owner).SelectedPath = path;
-                else ((FileDialog)owner).FileName = path;
-                form.DialogResult = DialogResult.OK;
+                if (owner is FolderBrowserDialog)
+                {
+                    ((FolderBrowserDialog)owner).SelectedPath = path;
+                    form.DialogResult = DialogResult.OK;
+                    return;
+                }
+                // A file dialog takes only a name typed and confirmed with its own button.
+                BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", field).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", field).GetValue(owner)).PerformClick();
             };
         }
 
@@ -266,6 +297,36 @@ namespace Suite.Tests
         public void Dispose()
         {
             listener.Stop();
+        }
+    }
+
+    /// <summary>
+    /// A stand-in "xdg-open" first on the PATH of this process: it records what the programs ask
+    /// the system to open, instead of opening it.
+    /// </summary>
+    static class Shell
+    {
+        static string log;
+
+        public static void Install()
+        {
+            if (log != null) return;
+            string dir = Programs.NewFolder();
+            string script = Path.Combine(dir, "xdg-open");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(dir, "opened.log") + "\"\n");
+            Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            log = Path.Combine(dir, "opened.log");
+        }
+
+        /// <summary>The targets opened so far, waiting a moment for the last one.</summary>
+        public static string[] Opened
+        {
+            get
+            {
+                Thread.Sleep(500);
+                return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+            }
         }
     }
 }

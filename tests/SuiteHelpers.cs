@@ -20,6 +20,7 @@ namespace Suite.Tests
         /// <summary>A user whose configuration exists: name Alice, master password, hint "usual".</summary>
         public SuiteUser()
         {
+            Shell.Install();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
             Program.LA = new LanguageAtoms();
@@ -68,6 +69,12 @@ namespace Suite.Tests
             cockpit.Show();
             cockpit.Show();
             return cockpit;
+        }
+
+        /// <summary>Shows a page of the safe manager (its buttons work only while shown).</summary>
+        public static void ShowPage(Cockpit cockpit, string page)
+        {
+            Forms.Get<TabControl>(cockpit, "MainTabControl").SelectedTab = Forms.Get<TabPage>(cockpit, page);
         }
 
         /// <summary>Selects the safe with this ID in the safe manager's list.</summary>
