@@ -117,7 +117,8 @@ namespace Suite.Tests
                 Assert.NotEqual("", BrowserManager.Browsers[0].LastAccess);
                 SuiteUser.Select(cockpit, 0);
                 Ui.Answering(() => Forms.Click(cockpit, "OpenPasswordSafeButton"));
-                Assert.Contains(Application.OpenForms.Cast<Form>(), form => form is PasswordSafeDialog && form.Visible);
+                PasswordSafeDialog passwords = Application.OpenForms.OfType<PasswordSafeDialog>().Single(form => form.Visible);
+                passwords.Dispose();
 
                 SuiteUser.Select(cockpit, 1);
                 var seen = Ui.Answering(() => Forms.Click(cockpit, "OpenFileSafeButton"), Ui.Press(DialogResult.OK));

@@ -62,11 +62,12 @@ namespace Suite.Tests
             return queue;
         }
 
-        /// <summary>The text a window shows: a message box's message, otherwise its title.</summary>
+        /// <summary>The text a window shows: a message box's message or question, otherwise its title.</summary>
         public static string TextOf(Form form)
         {
             FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return message != null ? (string)message.GetValue(form) : form.Text;
+            PropertyInfo question = form.GetType().GetProperty("QText");
+            return message != null ? (string)message.GetValue(form) : question != null ? (string)question.GetValue(form) : form.Text;
         }
 
         /// <summary>
@@ -132,6 +133,18 @@ namespace Suite.Tests
                 }
             }
             return false;
+        }
+
+        /// <summary>Handles the window messages of this thread until done holds (at most a minute).</summary>
+        public static void Pump(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
         }
 
         /// <summary>Runs action on this thread once condition holds (polled while windows are shown).</summary>
