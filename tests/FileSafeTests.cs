@@ -343,5 +343,133 @@ namespace Suite.Tests
                 scene.Close();
             });
         }
+
+        [Fact]
+        public void UnencryptedExportWritesThePlainFilesAndFolders()
+        {
+            Scene scene = new Scene();
+            string target = Path.Combine(scene.User.Home, "exported");
+            Directory.CreateDirectory(target);
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.ImportBoth();
+                foreach (ListViewItem item in scene.Files.Items) item.Selected = true;
+                var seen = scene.Do("UnencryptedExportContextMenuItem",
+                    form => { ((ExportDataDialog)form).InstallLocation = target; form.DialogResult = DialogResult.OK; },
+                    form => { Assert.IsType<ExportSuccessfulDialog>(form); form.DialogResult = DialogResult.OK; });
+                Assert.Equal(2, seen.Count);
+                scene.Close();
+            });
+            Assert.Equal("top secret report", File.ReadAllText(Path.Combine(target, "report.txt")));
+            Assert.Equal("inner secret", File.ReadAllText(Path.Combine(target, "Folder A", "inner.txt")));
+        }
+
+        [Fact]
+        public void SendByEMailPutsTheFilesInTheOutlookFolderAndOnTheClipboardWithAHintUnlessHidden()
+        {
+            Scene scene = new Scene();
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.ImportBoth();
+                scene.Select("report.txt");
+                var seen = scene.Do("SendByEMailMenuItem",
+                    form => { ((MailOptionsDialog)form).Encrypted = false; form.DialogResult = DialogResult.OK; },
+                    form => { ((RaldevanMessageBox)form).DoNotShowAgain = true; form.DialogResult = DialogResult.OK; });
+                Assert.Equal(2, seen.Count);
+                string sent = Clipboard.GetFileDropList().Cast<string>().Single();
+                Assert.StartsWith(scene.Safe.OutlookDirectory, sent);
+                Assert.Equal("top secret report", File.ReadAllText(sent));
+                Assert.True(ConfigurationManager.DoNotShowEMailHint);
+
+                scene.Select("report.txt");
+                seen = scene.Do("SendByEMailMenuItem", form => { ((MailOptionsDialog)form).Encrypted = false; form.DialogResult = DialogResult.OK; });
+                Assert.Equal(1, seen.Count);
+                scene.Close();
+            });
+        }
+
+        [Fact]
+        public void PropertiesCountTheSelectedFilesAndFolders()
+        {
+            Scene scene = new Scene();
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.ImportBoth();
+                foreach (ListViewItem item in scene.Files.Items) item.Selected = true;
+                ListView rows = null;
+                scene.Do("PropertiesContextMenuItem", form => { rows = Forms.Get<ListView>(form, "PropertiesListView"); form.DialogResult = DialogResult.Cancel; });
+                Assert.Equal(new[] { "2", "0", "0", "2" }, rows.Groups[1].Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
+                Assert.Equal(Program.LA.PRDLessThan + " 0.01 MB", rows.Groups[0].Items[0].SubItems[1].Text);
+                scene.Close();
+            });
+        }
+
+        [Fact]
+        public void SearchSelectsEachFileFoundAndSaysWhenItIsDone()
+        {
+            Scene scene = new Scene();
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.ImportBoth();
+                List<string> found = new List<string>();
+                // Each click (the first asks what to find) selects the next file found.
+                for (int i = 0; i < 2; i++)
+                {
+                    foreach (ListViewItem item in scene.Files.Items) item.Selected = false;
+                    Ui.Answering(() =>
+                    {
+                        Forms.Click(scene.Window, "SearchButton");
+                        Ui.Pump(() => scene.Files.SelectedItems.Count == 1);
+                    }, Ui.Fill(DialogResult.OK, "TextLineEdit", "TXT"));
+                    found.Add(scene.Files.SelectedItems[0].Text);
+                }
+                var seen = Ui.Answering(() =>
+                {
+                    Forms.Click(scene.Window, "SearchButton");
+                    Ui.Pump(() => !Forms.Get<bool>(scene.Window, "SearchActive"));
+                }, Ui.Press(DialogResult.OK));
+                Assert.Equal(new[] { "inner.txt", "report.txt" }, found);
+                Assert.Equal(new[] { Program.LA.MWSearchFinished }, seen);
+                scene.Close();
+            });
+        }
+
+        [Fact]
+        public void OptionsAboutExtrasHelpAndInvitationAreReachedFromTheWindow()
+        {
+            Scene scene = new Scene();
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.Do("OptionsMenuItem", form =>
+                {
+                    ((OptionsDialog)form).WindowTitle = "Office";
+                    ((OptionsDialog)form).ProgressDisplayIndex = 3;
+                    form.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal("Office - Work", scene.Window.Text);
+                string about = null;
+                scene.Do("AboutMenuItem", form => { about = Forms.Get<TextBox>(form, "TextEdit").Text; form.DialogResult = DialogResult.OK; });
+                Assert.EndsWith(Program.LA.ADDemo, about);
+                var seen = scene.Do("InviteToSafeButton", Ui.Press(DialogResult.Cancel));
+                Assert.Equal(new[] { Program.LA.SIDCaption }, seen);
+
+                scene.Cockpit.Hide();
+                scene.Do("LicenseMenuItem");
+                Assert.True(scene.Cockpit.Visible);
+                Assert.Equal("LicensePage", Forms.Get<TabControl>(scene.Cockpit, "MainTabControl").SelectedTab.Name);
+                scene.Do("ManualMenuItem");
+                Assert.Equal("HelpPage", Forms.Get<TabControl>(scene.Cockpit, "MainTabControl").SelectedTab.Name);
+                scene.Do("WebsiteMenuItem");
+                scene.Close();
+            });
+            ConfigurationManager.Initialize();
+            Assert.Equal(5L * 1024 * 1024, ConfigurationManager.ProgressDisplaySize());
+            Assert.Contains("http://" + Program.LA.HMWebsite, Shell.Opened);
+        }
     }
 }
