@@ -70,6 +70,9 @@ namespace Suite.Tests
             return message != null ? (string)message.GetValue(form) : question != null ? (string)question.GetValue(form) : form.Text;
         }
 
+        /// <summary>How often the free edition's question was shown (and answered "free use").</summary>
+        public static int FreeEditionQuestions = 0;
+
         /// <summary>
         /// Runs body while answering the modal windows it opens, in order, with the given answers
         /// (a window beyond them is cancelled). Returns the texts of the windows seen; an answer
@@ -90,7 +93,8 @@ namespace Suite.Tests
                 form.VisibleChanged += (o, a) => { if (!form.Visible) handled.Remove(form); };
                 if (form.GetType().Name == "AskFreeUserDialog")
                 {
-                    // The free edition's random question: answered "free use", not counted.
+                    // The free edition's random question: answered "free use", counted apart.
+                    FreeEditionQuestions++;
                     ((RadioButton)form.Controls.Find("FreeUseRadioButton", true).Single()).Checked = true;
                     form.DialogResult = DialogResult.OK;
                     return;

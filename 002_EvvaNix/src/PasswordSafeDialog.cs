@@ -285,7 +285,7 @@ namespace EvvaNix
 					== DialogResult.OK)
 				{
 					// Delete group node with record nodes
-					PasswordTreeView.Nodes.Remove(PasswordTreeView.SelectedNode);
+					PasswordTreeView.SelectedNode.Remove();
 					try
 					{
 						// Recursive delete removes the group's record files with the directory.
@@ -298,7 +298,7 @@ namespace EvvaNix
 			else
 			{
 				// Delete group node
-				PasswordTreeView.Nodes.Remove(PasswordTreeView.SelectedNode);
+				PasswordTreeView.SelectedNode.Remove();
 				try
 				{
 					Directory.Delete(groupdirectory, true);
@@ -463,7 +463,16 @@ namespace EvvaNix
 					}
 				}
 				// The tree is cleared only after a matching key is found, so cancelling leaves the
-				// current tree untouched.
+				// current tree untouched. The restored passwords replace the current ones.
+				if (MessageBox.Show(Program.LA.PSDRestoreWarningMessage, Program.LA.PSDCaption,
+					MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+				{
+					return;
+				}
+				foreach (string entry in Directory.GetFileSystemEntries(BrowserManager.Browsers[ID].PasswordDirectory))
+				{
+					if (Directory.Exists(entry)) Directory.Delete(entry, true); else File.Delete(entry);
+				}
 				RootNode.Nodes.Clear();
 				string[] content = FileManager.ReadPPDF(dlg.FileName, key);
 				SetPWFileContent(content);
@@ -487,10 +496,11 @@ namespace EvvaNix
 					DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year, "txt");
 				dlg.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				dlg.OverwritePrompt = true;
-				if (dlg.ShowDialog() == DialogResult.OK)
+				if (dlg.ShowDialog() != DialogResult.OK)
 				{
-					File.WriteAllText(dlg.FileName, GetTextFileContent());
-				}			
+					return;
+				}
+				File.WriteAllText(dlg.FileName, GetTextFileContent());
 			}
 			catch (Exception)
 			{
@@ -571,6 +581,7 @@ namespace EvvaNix
 
 		private void OnUnlock(object sender, EventArgs e)
 		{
+			LastRecordAccess = GetLastRecordAccessTime();
 			SetUnlockStatus(false);
 			SetEditRecordStatus(true);
 		}
@@ -811,7 +822,7 @@ namespace EvvaNix
 		/// </summary>
 		private void PasswordTitleEdit_TextChanged(object sender, EventArgs e)
 		{
-			SaveButton.Enabled = true;
+			SetControlsStatus();
 			if (string.IsNullOrEmpty(PasswordTitleEdit.Text))
 			{
 				SaveButton.Enabled = false;
@@ -1020,7 +1031,7 @@ namespace EvvaNix
 			PasswordRecord record = (dragnode.Tag as PasswordRecord);
 			record.ID = FileNameManager.NextID();
 			// Removes the node from its current parent so it can be added at the target.
-			dragnode.Nodes.Remove(dragnode);
+			dragnode.Remove();
 			if (targetnode.ImageIndex == 1)
 			{
 				targetnode.Parent.Nodes.Add(dragnode);
