@@ -136,7 +136,10 @@ namespace Suite.Tests
             {
                 scene.Open();
                 Forms.Click(scene.Window, "EraseButton");
-                var seen = scene.ImportBoth(form => { ((RadioButton)form.Controls.Find("DeleteDataButton", true).Single()).Checked = true; form.DialogResult = DialogResult.OK; });
+                System.Collections.Specialized.StringCollection paths = new System.Collections.Specialized.StringCollection();
+                paths.AddRange(new[] { scene.Report, scene.Folder });
+                Clipboard.SetFileDropList(paths);
+                var seen = scene.Do("PasteMenuItem", form => { ((RadioButton)form.Controls.Find("DeleteDataButton", true).Single()).Checked = true; form.DialogResult = DialogResult.OK; });
                 Assert.Equal(new[] { Program.LA.ISDCaption }, seen);
                 scene.WaitIdle();
                 Assert.Equal("top secret report", scene.Content(scene.Item("report.txt")));
@@ -470,6 +473,32 @@ namespace Suite.Tests
             ConfigurationManager.Initialize();
             Assert.Equal(5L * 1024 * 1024, ConfigurationManager.ProgressDisplaySize());
             Assert.Contains("http://" + Program.LA.HMWebsite, Shell.Opened);
+        }
+
+        [Fact]
+        public void CutAndPasteMovesInsideTheSafeAndCopyAndPasteCopies()
+        {
+            Scene scene = new Scene();
+            Ui.Run(() =>
+            {
+                scene.Open();
+                scene.ImportBoth();
+                scene.Select("report.txt");
+                scene.Do("CopyMenuItem");
+                scene.Folders.SelectedNode = scene.Folders.Nodes[0].Nodes[0];
+                scene.Do("PasteMenuItem", Ui.Press(DialogResult.OK));
+                Assert.Equal(new[] { "inner.txt", "report.txt" }, scene.Files.Items.Cast<ListViewItem>().Select(item => item.Text));
+                Assert.Equal("top secret report", scene.Content(scene.Item("report.txt")));
+
+                scene.Select("inner.txt");
+                scene.Do("CutMenuItem");
+                scene.Folders.SelectedNode = scene.Folders.Nodes[0];
+                scene.Do("PasteMenuItem");
+                Assert.Equal(new[] { "Folder A", "inner.txt", "report.txt" }, scene.Files.Items.Cast<ListViewItem>().Select(item => item.Text));
+                scene.Folders.SelectedNode = scene.Folders.Nodes[0].Nodes[0];
+                Assert.Equal(new[] { "report.txt" }, scene.Files.Items.Cast<ListViewItem>().Select(item => item.Text));
+                scene.Close();
+            });
         }
     }
 }

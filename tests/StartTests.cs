@@ -40,6 +40,10 @@ namespace Suite.Tests
             code = user.Start("", out output, "EnterAccessCodeDialog>!CancelDialogButton");
             Assert.DoesNotContain("FORM Cockpit", output);
             Assert.Equal(0, code);
+
+            // Where the system language is German, so are the texts.
+            Programs.Drive(Path.Combine(Programs.BuildDir, "EvvaNix.exe"), "", user.Home, new System.Collections.Generic.Dictionary<string, string>(user.Environment_) { { "LANG", "de_DE.UTF-8" } }, out output, "EnterAccessCodeDialog>!CancelDialogButton");
+            Assert.Contains("FORM EnterAccessCodeDialog|" + new LanguageAtomsDE().EACDMessagePC, output);
         }
 
         [Theory]
