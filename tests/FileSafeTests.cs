@@ -219,7 +219,7 @@ namespace Suite.Tests
                 scene.Window.RefreshViews();
                 scene.Select("report.txt");
                 var seen = scene.Do("OpenMenuItem", Ui.Press(DialogResult.OK));
-                Assert.Equal(1, seen.Count);
+                Assert.Single(seen);
                 string readOnly = Path.Combine(scene.Safe.ReadOnlyTempDirectory, "report.txt");
                 Assert.Equal("top secret report", File.ReadAllText(readOnly));
                 Assert.Contains(readOnly, Shell.Opened);
@@ -388,7 +388,7 @@ namespace Suite.Tests
 
                 scene.Select("report.txt");
                 seen = scene.Do("SendByEMailMenuItem", form => { ((MailOptionsDialog)form).Encrypted = false; form.DialogResult = DialogResult.OK; });
-                Assert.Equal(1, seen.Count);
+                Assert.Single(seen);
                 scene.Close();
             });
         }

@@ -651,8 +651,10 @@ namespace EvvaNix
             {
                 Progress.MaxProgress = transaction.MaxProgress;
                 Progress.Progress = transaction.RunProgress;
-                Progress.Description = transaction.Status;
-                Progress.Activity = Path.GetFileName(transaction.Status);
+                // The status is a few lines: what the transaction does first, the file it is at last.
+                string[] status = transaction.Status.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                Progress.Description = status.Length > 0 ? status[0] : "";
+                Progress.Activity = status.Length > 0 ? status[status.Length - 1] : "";
             }
             if (!transaction.Finished)
             {
