@@ -278,7 +278,7 @@ namespace Suite.Tests
                 Forms.Get<RadioButton>(cockpit, "SendToSysTrayRadioButton").Checked = true;
                 Forms.Get<TextBox>(cockpit, "KeyHintEdit").Text = "new hint";
                 Forms.Click(cockpit, "ApplyButton");
-                Assert.True(File.ReadAllText(shortcut).Contains("CheckUpdateConnect.exe"));
+                Assert.Contains("CheckUpdateConnect.exe", File.ReadAllText(shortcut));
                 ConfigurationManager.Initialize();
                 Assert.Equal(new[] { true, false }, new[] { ConfigurationManager.ShowSecurityCheck, ConfigurationManager.ShowDefaultSafeOnStart });
                 Assert.Equal("new hint", ConfigurationManager.PasswordHint);
