@@ -384,7 +384,7 @@ namespace Suite.Tests
                     {
                         Cockpit cockpit = user.OpenCockpit();
                         var check = typeof(Cockpit).GetMethod("OnCheckUpdateAvailable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        web.Pages["/update/ES4/update_en.txt"] = "ProductVersion=4.0.0.0\r\n";
+                        web.Pages["/update/ES4/update_en.txt"] = "ProductVersion=3.9.0.0\r\n";
                         check.Invoke(cockpit, new object[] { null, null });
                         System.Threading.Thread.Sleep(1500);
                         Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), form => form is UpdateNotificationPopup);

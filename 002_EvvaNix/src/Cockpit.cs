@@ -1340,13 +1340,19 @@ namespace EvvaNix
 
 
                 // Each part of the remote version is compared in turn with the same part of the
-                // running build, and the first part that is greater returns true.
+                // running build: the first part that differs decides.
                 if ( Convert.ToInt32( parsedVersion[0]) > Convert.ToInt32( parsedbuild[0]) )
                     return true;
+                if (Convert.ToInt32(parsedVersion[0]) < Convert.ToInt32(parsedbuild[0]))
+                    return false;
                 if (Convert.ToInt32(parsedVersion[1]) > Convert.ToInt32(parsedbuild[1]))
                     return true;
+                if (Convert.ToInt32(parsedVersion[1]) < Convert.ToInt32(parsedbuild[1]))
+                    return false;
                 if (Convert.ToInt32(parsedVersion[2]) > Convert.ToInt32(parsedbuild[2]))
                     return true;
+                if (Convert.ToInt32(parsedVersion[2]) < Convert.ToInt32(parsedbuild[2]))
+                    return false;
                 if (Convert.ToInt32(parsedVersion[3]) > Convert.ToInt32(parsedbuild[3]))
                     return true;
 
