@@ -94,6 +94,7 @@ namespace EvvaNix
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                Result = EXECUTION_ERROR;
             }
             finally
             {
