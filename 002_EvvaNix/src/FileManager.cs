@@ -229,7 +229,8 @@ namespace EvvaNix
         {
             if (!Directory.Exists(dir))
                 return new List<MetaData>();
-            return Directory.GetDirectories(dir).Select(folder => MetaData.Create(folder)).ToList();
+            int browserid = BrowserManager.FindBrowser(dir + Path.DirectorySeparatorChar);
+            return Directory.GetDirectories(dir).Select(folder => MetaData.Create(folder, browserid)).ToList();
         }
 
         /// <summary>

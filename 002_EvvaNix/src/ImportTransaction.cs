@@ -36,18 +36,19 @@ namespace EvvaNix
                     break;
                 }
                 string namereplace = "";
-                MetaData meta = MetaData.Create(path, BrowserManager.FindBrowser(path));
+                int source = BrowserManager.FindBrowser(path);
+                MetaData meta = MetaData.Create(path, source);
                 if (!HandleDuplicateNames(meta, ref namereplace))
                 {
                     continue;
                 }
                 if (meta.Type == FSEntityType.Folder)
                 {
-                    ImportFolder(meta, Path.Combine(TargetPath, FileNameManager.FileName2Code(namereplace.Length > 0 ? namereplace : meta.FileName)));
+                    ImportFolder(meta, Path.Combine(TargetPath, FileNameManager.FileName2Code(namereplace.Length > 0 ? namereplace : meta.FileName)), source);
                 }
                 else
                 {
-                    ImportFile(meta, TargetPath);
+                    ImportFile(meta, TargetPath, source);
                 }
                 ProcessedFileMetas.Add(meta);
             }
@@ -55,34 +56,36 @@ namespace EvvaNix
             return Interrupt ? INTERRUPTED : NO_ERROR;
         }
 
-        private void ImportFolder(MetaData folder, string target)
+        /// <summary>
+        /// Imports a folder of the safe source (-1: a folder outside the safes).
+        /// </summary>
+        private void ImportFolder(MetaData folder, string target, int source)
         {
             Directory.CreateDirectory(target);
-            int browserid = BrowserManager.FindBrowser(folder.XFilePath);
             foreach (string entry in Directory.GetFileSystemEntries(folder.XFilePath))
             {
                 if (Interrupt)
                 {
                     return;
                 }
-                MetaData meta = MetaData.Create(entry, browserid);
+                MetaData meta = MetaData.Create(entry, source);
                 if (meta.Type == FSEntityType.Folder)
                 {
-                    ImportFolder(meta, Path.Combine(target, meta.XFileName));
+                    ImportFolder(meta, Path.Combine(target, meta.XFileName), source);
                 }
                 else
                 {
-                    ImportFile(meta, target);
+                    ImportFile(meta, target, source);
                 }
             }
         }
 
-        private void ImportFile(MetaData meta, string target)
+        private void ImportFile(MetaData meta, string target, int source)
         {
             string key = BrowserManager.Browsers[BrowserID].SafeCode;
             if (meta.Type == FSEntityType.Document)
             {
-                CopyAndDecryptEncrypt(meta, Path.Combine(target, meta.XFileName), BrowserManager.Browsers[BrowserManager.FindBrowser(meta.XFilePath)].SafeCode, key);
+                CopyAndDecryptEncrypt(meta, Path.Combine(target, meta.XFileName), BrowserManager.Browsers[source].SafeCode, key);
             }
             else
             {

@@ -875,14 +875,9 @@ namespace EvvaNix
                 MessageBox.Show(Program.LA.TMTransactionInProgress, "Raldevan", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (ConfigurationManager.ShowSecurityCheck)
+            if (ConfigurationManager.ShowSecurityCheck && !Ask(Program.LA.QPDQuestionLabel.Trim()))
             {
-                QuestionDialog question = new QuestionDialog();
-                question.QText = Program.LA.QPDQuestionLabel.Trim();
-                if (question.ShowDialog(this) != DialogResult.Yes)
-                {
-                    return;
-                }
+                return;
             }
             InteruptSearch = true;
             Run(new CloseProgramTransaction(ID), t =>
@@ -1082,9 +1077,7 @@ namespace EvvaNix
             {
                 return;
             }
-            QuestionDialog question = new QuestionDialog();
-            question.QText = InWastebin ? Program.LA.MWDeleteFilesAndFoldersPermanently : Program.LA.MWDeleteFilesAndFolders;
-            if (question.ShowDialog(this) != DialogResult.Yes)
+            if (!Ask(InWastebin ? Program.LA.MWDeleteFilesAndFoldersPermanently : Program.LA.MWDeleteFilesAndFolders))
             {
                 return;
             }
@@ -1101,6 +1094,16 @@ namespace EvvaNix
             Run(transaction, null);
         }
 
+        /// <summary>
+        /// True when the user answers the question with Yes.
+        /// </summary>
+        private bool Ask(string text)
+        {
+            QuestionDialog question = new QuestionDialog();
+            question.QText = text;
+            return question.ShowDialog(this) == DialogResult.Yes;
+        }
+
         private void OnEmptyWastebin(object sender, EventArgs e)
         {
             string[] paths = Directory.GetFileSystemEntries(Browser.WastebinDirectory);
@@ -1108,9 +1111,7 @@ namespace EvvaNix
             {
                 return;
             }
-            QuestionDialog question = new QuestionDialog();
-            question.QText = Program.LA.MWDeleteWastebin;
-            if (question.ShowDialog(this) != DialogResult.Yes)
+            if (!Ask(Program.LA.MWDeleteWastebin))
             {
                 return;
             }

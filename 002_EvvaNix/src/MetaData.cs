@@ -124,7 +124,7 @@ namespace EvvaNix
         {
             try
             {
-                return ReadHeader(File.ReadAllBytes(path), otp);
+                return ReadHeader(ReadHeaderBytes(path), otp);
             }
             catch (Exception)
             {
@@ -132,16 +132,32 @@ namespace EvvaNix
             }
         }
 
-        private bool ReadHeader(byte[] file, int[] otp)
+        /// <summary>
+        /// The first 512 bytes of a document (fewer when the file is shorter).
+        /// </summary>
+        private static byte[] ReadHeaderBytes(string path)
         {
-            byte[] header = new byte[HeaderSize];
-            if (file.Length < HeaderSize)
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                byte[] header = new byte[Math.Min(HeaderSize, fs.Length)];
+                int read = 0;
+                while (read < header.Length)
+                {
+                    read += fs.Read(header, read, header.Length - read);
+                }
+                return header;
+            }
+        }
+
+        private bool ReadHeader(byte[] header, int[] otp)
+        {
+            if (header.Length < HeaderSize)
             {
                 return false;
             }
             for (int i = 0; i < HeaderSize; i++)
             {
-                header[i] = (byte)(file[i] ^ otp[i]);
+                header[i] = (byte)(header[i] ^ otp[i]);
             }
             string[] fields = Encoding.UTF8.GetString(header).TrimEnd('\0').Split(new char[] { '\n' }, 9);
             if (fields.Length < 9 || !fields[0].Equals(HeaderTag))
