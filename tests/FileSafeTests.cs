@@ -132,6 +132,8 @@ namespace Suite.Tests
         public void ImportEncryptsFilesAndFoldersAndErasesTheOriginalsWhenAsked()
         {
             Scene scene = new Scene();
+            string large = Path.Combine(scene.User.Home, "large.bin");
+            using (FileStream file = File.Create(large)) file.SetLength(200L << 20);
             Ui.Run(() =>
             {
                 scene.Open();
@@ -143,6 +145,15 @@ namespace Suite.Tests
                 Assert.Equal(new[] { Program.LA.ISDCaption }, seen);
                 scene.WaitIdle();
                 Assert.Equal("top secret report", scene.Content(scene.Item("report.txt")));
+
+                // An import cancelled in its progress window ends as terminated and leaves no cut document.
+                ConfigurationManager.ProgressDisplayIndex = 3;
+                ProgressDialog progress = null;
+                Ui.When(() => (progress = Forms.Get<ProgressDialog>(scene.Window, "Progress")) != null && progress.Progress > 0,
+                    () => Ui.Click(progress, "CancelTransactionButton"));
+                seen = Ui.Answering(() => { scene.Window.CallImportTransactionSafePad(scene.Safe.DataDirectory, new[] { large }); scene.WaitIdle(); });
+                ConfigurationManager.ProgressDisplayIndex = 2;
+                Assert.Equal(new[] { Program.LA.ITDCaption }, seen);
                 scene.Close();
             });
             Assert.Empty(PlainFilesUnder(scene.Safe.BaseDirectory, "secret"));
@@ -165,6 +176,20 @@ namespace Suite.Tests
                 Assert.Equal(2, seen.Count);
                 Assert.Equal(new[] { "Folder A", "Folder A(2)", "report.txt" }, scene.Files.Items.Cast<ListViewItem>().Select(item => item.Text));
                 Assert.Equal("second version", scene.Content(scene.Item("report.txt")));
+
+                // Above the size that shows progress, the progress window does not cover the question.
+                ConfigurationManager.ProgressDisplayIndex = 3;
+                File.WriteAllText(scene.Report, "third version" + new string(' ', 6 << 20));
+                bool covered = true;
+                scene.ImportBoth(form =>
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    covered = Application.OpenForms.Cast<Form>().ToArray().OfType<ProgressDialog>().Any(progress => progress.Visible);
+                    form.DialogResult = DialogResult.Abort;
+                }, Ui.Press(DialogResult.OK));
+                ConfigurationManager.ProgressDisplayIndex = 2;
+                Assert.False(covered);
+                Assert.StartsWith("third version", scene.Content(scene.Item("report.txt")));
                 scene.Close();
             });
         }
@@ -406,6 +431,22 @@ namespace Suite.Tests
                 scene.Do("PropertiesContextMenuItem", form => { rows = Forms.Get<ListView>(form, "PropertiesListView"); form.DialogResult = DialogResult.Cancel; });
                 Assert.Equal(new[] { "2", "0", "0", "2" }, rows.Groups[1].Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
                 Assert.Equal(Program.LA.PRDLessThan + " 0.01 MB", rows.Groups[0].Items[0].SubItems[1].Text);
+
+                // The location is the name the window shows: the selected item's, else the folder's.
+                string location = null;
+                int width = 0;
+                scene.Select("report.txt");
+                scene.Do("PropertiesContextMenuItem", form =>
+                {
+                    location = ((PropertiesDialog)form).PathLocation;
+                    width = Forms.Get<Label>(form, "LocationLabel").Width;
+                    form.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal("report.txt", location);
+                Assert.True(width > 100, "the location is shown on one line");
+                scene.Select("none");
+                scene.Do("PropertiesContextMenuItem", form => { location = ((PropertiesDialog)form).PathLocation; form.DialogResult = DialogResult.Cancel; });
+                Assert.Equal(Program.LA.MWDocuments, location);
                 scene.Close();
             });
         }

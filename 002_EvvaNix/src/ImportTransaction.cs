@@ -83,13 +83,14 @@ namespace EvvaNix
         private void ImportFile(MetaData meta, string target, int source)
         {
             string key = BrowserManager.Browsers[BrowserID].SafeCode;
-            if (meta.Type == FSEntityType.Document)
+            string document = Path.Combine(target, meta.XFileName);
+            bool copied = meta.Type == FSEntityType.Document
+                ? CopyAndDecryptEncrypt(meta, document, BrowserManager.Browsers[source].SafeCode, key)
+                : CopyAndEncrypt(meta, document, key);
+            // A document that was not copied whole (failed, or cut by a cancel) does not stay in the safe.
+            if (!copied || Interrupt)
             {
-                CopyAndDecryptEncrypt(meta, Path.Combine(target, meta.XFileName), BrowserManager.Browsers[source].SafeCode, key);
-            }
-            else
-            {
-                CopyAndEncrypt(meta, Path.Combine(target, meta.XFileName), key);
+                File.Delete(document);
             }
         }
     }

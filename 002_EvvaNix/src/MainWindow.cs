@@ -27,7 +27,6 @@ namespace EvvaNix
         private PasswordSafeDialog PasswordSafe;
         private BaseTransaction Running;
         private Action<BaseTransaction> RunningDone;
-        private DateTime RunningSince;
         private ProgressDialog Progress;
         private bool EraseAfterImport = false;
         private bool SearchActive = false;
@@ -622,7 +621,6 @@ namespace EvvaNix
             }
             Running = transaction;
             RunningDone = done;
-            RunningSince = DateTime.Now;
             Browser.Transaction = transaction;
             Browser.TransactionThread = new Thread(Browser.StartTransaction);
             Browser.TransactionThread.SetApartmentState(ApartmentState.STA);
@@ -638,8 +636,10 @@ namespace EvvaNix
             {
                 return;
             }
-            if (Progress == null && !transaction.Finished
-                && (transaction.MaxProgress > ConfigurationManager.ProgressDisplaySize() || DateTime.Now - RunningSince > TimeSpan.FromSeconds(1)))
+            // Progress is shown above the size the options set, and never over a question or summary
+            // (a modal window) that the transaction or anything else waits on.
+            bool asking = Application.OpenForms.Cast<Form>().ToArray().Any(form => form.Modal && form.Visible);
+            if (Progress == null && !transaction.Finished && !asking && transaction.MaxProgress > ConfigurationManager.ProgressDisplaySize())
             {
                 Progress = new ProgressDialog();
                 Progress.OnTerminate = transaction.CancelTransaction;
@@ -649,6 +649,7 @@ namespace EvvaNix
             }
             if (Progress != null)
             {
+                Progress.Visible = !asking;
                 Progress.MaxProgress = transaction.MaxProgress;
                 Progress.Progress = transaction.RunProgress;
                 // The status is a few lines: what the transaction does first, the file it is at last.
@@ -1197,7 +1198,7 @@ namespace EvvaNix
             }
             PropertiesDialog dialog = new PropertiesDialog();
             dialog.SetFont(Font);
-            dialog.PathLocation = paths.Length == 1 ? FileNameManager.Code2FileName(Path.GetFileName(paths[0])) : CurrentFolder.FileName;
+            dialog.PathLocation = FilesView.SelectedItems.Count == 1 ? FilesView.SelectedItems[0].Text : FoldersView.SelectedNode.Text;
             dialog.InterfaceMode = true;
             dialog.SetProperties(new BaseTransaction(ID).FullScan(paths));
             dialog.ShowDialog(this);

@@ -215,7 +215,9 @@ namespace EvvaNix {
 			// 
 			// LocationLabel
 			// 
-			this.LocationLabel.AutoSize = true;
+			// Not AutoSize: under Mono an AutoSize label keeps its first narrow width and wraps
+			// the location into a column of letters; docked, it fills the box.
+			this.LocationLabel.AutoSize = false;
 			this.LocationLabel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.LocationLabel.Location = new System.Drawing.Point(0, 0);
 			this.LocationLabel.MinimumSize = new System.Drawing.Size(10, 20);
