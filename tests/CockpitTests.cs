@@ -366,6 +366,8 @@ namespace Suite.Tests
                 Assert.True(BrowserManager.Browsers[0].BrowserWindow.Visible);
                 seen = Ui.Answering(() => Forms.Click(cockpit, "QuitRaldevanContextMenuItem"), Ui.Press(DialogResult.OK));
                 Assert.Equal(new[] { Program.LA.CPCannotClose }, seen);
+                // The refused quit leaves the program as it was: closing the window only hides it.
+                Assert.Empty(Ui.Answering(() => cockpit.Close()));
                 cockpit.Dispose();
             });
         }

@@ -56,6 +56,7 @@ namespace Suite.Tests
             public PasswordRecord NewPassword(string title, string password)
             {
                 Forms.Click(Dialog, "NewPasswordMenuItem");
+                Assert.False(Get<Button>("SaveButton").Enabled);
                 Get<TextBox>("PasswordTitleEdit").Text = title;
                 Get<TextBox>("UserNameEdit").Text = "jane";
                 Get<TextBox>("Password1Edit").Text = password;
@@ -85,6 +86,15 @@ namespace Suite.Tests
             Ui.Run(() =>
             {
                 scene.Open();
+                // The button strip is drawn on its window's background, so its buttons can be read.
+                ToolStrip strip = scene.Get<ToolStrip>("PWButtonStrip1");
+                strip.Refresh();
+                Application.DoEvents();
+                using (Bitmap shot = new Bitmap(1, 1))
+                {
+                    using (Graphics screen = Graphics.FromImage(shot)) screen.CopyFromScreen(strip.PointToScreen(new Point(2, 2)), Point.Empty, shot.Size);
+                    Assert.NotEqual(Color.Black.ToArgb(), shot.GetPixel(0, 0).ToArgb());
+                }
                 Forms.Click(scene.Dialog, "NewGroupMenuItem");
                 TreeNode group = scene.Tree.SelectedNode;
                 Assert.True(Directory.Exists(scene.GroupDirectory(group)));
@@ -123,6 +133,8 @@ namespace Suite.Tests
                 Scene.Raise(scene.Get<TextBox>("UserNameEdit"), "OnClick", EventArgs.Empty);
                 scene.Get<TextBox>("Password2Edit").Text = "other";
                 scene.Get<TextBox>("PasswordTitleEdit").Text = "Account 2";
+                Assert.False(scene.Get<Button>("SaveButton").Enabled);
+                Scene.Raise(scene.Get<TextBox>("NotesEdit"), "OnClick", EventArgs.Empty);
                 Assert.False(scene.Get<Button>("SaveButton").Enabled);
                 scene.Get<Button>("DontSaveButton").PerformClick();
                 Assert.Equal("Account", scene.Get<TextBox>("PasswordTitleEdit").Text);

@@ -812,9 +812,11 @@ namespace EvvaNix
             // end here if browsers != 0
             if (BrowserManager.CanClose() == false)
             {
-                // While safes cannot be closed the quit is refused, and the window stays hidden.
+                // While safes cannot be closed the quit is refused, and the window stays hidden;
+                // closing the window later hides it again.
                 MessageBox.Show(Program.LA.CPCannotClose, "Raldevan",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MeetTheTrueDeath = false;
                 e.Cancel = true;
                 return;
             }

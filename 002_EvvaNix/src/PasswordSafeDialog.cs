@@ -1103,12 +1103,13 @@ namespace EvvaNix
 
 		/// <summary>
 		/// Passing false locks the tree, because the form is being edited. Only Save and Cancel
-		/// stay enabled until one of them calls this with true.
+		/// stay enabled until one of them calls this with true; Save only while both password
+		/// boxes match (see SetControlsStatus).
 		/// </summary>
 		private void SetUnlockStatus(bool value)
 		{
 			DontSaveButton.Enabled = !value;
-			SaveButton.Enabled = !value;
+			SaveButton.Enabled = !value && !string.IsNullOrEmpty(AccessCode);
 			if (value)
 			{
 				PasswordTreeView.BackColor = SystemColors.Window;
