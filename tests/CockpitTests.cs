@@ -19,7 +19,14 @@ namespace Suite.Tests
             {
                 Cockpit cockpit = user.OpenCockpit();
                 var seen = Ui.Answering(() => Forms.Click(cockpit, "CreateSafeButton"),
-                    Ui.Fill(DialogResult.OK, "SafeLocationEdit", location, "SafeNameEdit", "Work"),
+                    form =>
+                    {
+                        Ui.Type(form, "SafeLocationEdit", location);
+                        Ui.Type(form, "SafeNameEdit", " ");
+                        Ui.Type(form, "SafeNameEdit", "");
+                        Assert.False(Ui.Find<Button>(form, "NextButton").Enabled);
+                        Ui.Fill(DialogResult.OK, "SafeNameEdit", "Work")(form);
+                    },
                     form => { Assert.IsType<KeyringSetupDialog>(form); form.DialogResult = DialogResult.OK; });
                 Assert.Equal(2, seen.Count);
                 Assert.Equal("Work", Forms.Get<ListView>(cockpit, "SafeView").Items[0].Text);
@@ -355,6 +362,9 @@ namespace Suite.Tests
                 ToolStripMenuItem safeItem = Forms.Get<ContextMenuStrip>(cockpit, "AppNotifyIconContextMenu").Items.OfType<ToolStripMenuItem>()
                     .Single(item => item.Text == Program.LA.CPOpen + "Work");
                 Assert.Equal(new[] { Program.LA.CPFileSafe, Program.LA.CPPasswordSafe }, safeItem.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+                // The shell menu entry starts the handler by its quoted path.
+                using (Microsoft.Win32.RegistryKey command = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Classes\*\Shell\Raldevan Encryption Suite 1\command"))
+                    Assert.Matches("^\"/[^\"]*/ContextMenuHandler.exe\" ", (string)command.GetValue(""));
 
                 cockpit.Hide();
                 var seen = Ui.Answering(() => Forms.Click(cockpit, "ShowSafeManagerContextMenuItem"),

@@ -282,6 +282,18 @@ namespace Suite.Tests
                 scene.Do("RenameMenuItem", Ui.Fill(DialogResult.OK, "TextLineEdit", "Folder B"));
                 Assert.Equal(new[] { "Folder B", "Letters", "summary.txt" }, scene.Files.Items.Cast<ListViewItem>().Select(item => item.Text));
                 Assert.Equal("top secret report", scene.Content(scene.Item("summary.txt")));
+
+                // An opened document keeps its folder's link when a folder whose name begins the same is renamed.
+                string folderB = scene.Item("Folder B").XFilePath;
+                scene.Folders.SelectedNode = scene.Folders.Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Folder B");
+                scene.Select("inner.txt");
+                scene.Do("OpenMenuItem");
+                string link = Path.Combine(scene.Item("inner.txt").TempFolder, "dti.pai");
+                scene.Folders.SelectedNode = scene.Folders.Nodes[0];
+                scene.Do("NewFolderMenuItem", Ui.Fill(DialogResult.OK, "TextLineEdit", "Folder"));
+                scene.Select("Folder");
+                scene.Do("RenameMenuItem", Ui.Fill(DialogResult.OK, "TextLineEdit", "Notes"));
+                Assert.Equal(folderB, File.ReadAllText(link));
                 scene.Close();
             });
         }
@@ -387,6 +399,16 @@ namespace Suite.Tests
                     form => { ((ExportDataDialog)form).InstallLocation = target; form.DialogResult = DialogResult.OK; },
                     form => { Assert.IsType<ExportSuccessfulDialog>(form); form.DialogResult = DialogResult.OK; });
                 Assert.Equal(2, seen.Count);
+
+                // A file there whose name differs only in case is the same name: the export asks first.
+                File.Move(Path.Combine(target, "report.txt"), Path.Combine(target, "REPORT.txt"));
+                File.WriteAllText(Path.Combine(target, "REPORT.txt"), "old");
+                scene.Select("report.txt");
+                seen = scene.Do("UnencryptedExportContextMenuItem",
+                    form => { ((ExportDataDialog)form).InstallLocation = target; form.DialogResult = DialogResult.OK; },
+                    form => { Assert.IsType<FilesystemOverwriteDialog>(form); form.DialogResult = DialogResult.Abort; },
+                    Ui.Press(DialogResult.OK));
+                Assert.Equal(3, seen.Count);
                 scene.Close();
             });
             Assert.Equal("top secret report", File.ReadAllText(Path.Combine(target, "report.txt")));
@@ -478,6 +500,24 @@ namespace Suite.Tests
                 }, Ui.Press(DialogResult.OK));
                 Assert.Equal(new[] { "inner.txt", "report.txt" }, found);
                 Assert.Equal(new[] { Program.LA.MWSearchFinished }, seen);
+
+                // Nothing to look for finds every folder and file.
+                found.Clear();
+                seen = Ui.Answering(() =>
+                {
+                    Forms.Click(scene.Window, "SearchButton");
+                    while (Forms.Get<bool>(scene.Window, "SearchActive"))
+                    {
+                        foreach (ListViewItem item in scene.Files.Items) item.Selected = false;
+                        Ui.Pump(() => scene.Files.SelectedItems.Count == 1 || !Forms.Get<bool>(scene.Window, "SearchActive"));
+                        if (scene.Files.SelectedItems.Count == 1)
+                        {
+                            found.Add(scene.Files.SelectedItems[0].Text);
+                            Forms.Click(scene.Window, "SearchButton");
+                        }
+                    }
+                }, Ui.Fill(DialogResult.OK, "TextLineEdit", ""), Ui.Press(DialogResult.OK));
+                Assert.Equal(new[] { "Folder A", "inner.txt", "report.txt" }, found);
                 scene.Close();
             });
         }

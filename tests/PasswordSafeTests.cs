@@ -149,6 +149,14 @@ namespace Suite.Tests
                 Assert.Equal(new[] { "Account" + Program.LA.PSDConflict, "john" }, FileManager.ReadPPDF(copy, scene.Safe.SafeCode).Where((line, i) => i == 0 || i == 5));
                 Assert.Equal("jane", FileManager.ReadPPDF(file, scene.Safe.SafeCode)[5]);
 
+                // Read meanwhile (by the refresh) before editing starts with a mouse-down: no change elsewhere.
+                File.SetLastAccessTime(copy, DateTime.Now.AddMinutes(10));
+                Scene.Raise(scene.Get<TextBox>("UserNameEdit"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                scene.Get<TextBox>("PasswordTitleEdit").Text = "Account" + Program.LA.PSDConflict;
+                scene.Get<TextBox>("UserNameEdit").Text = "joe";
+                scene.Get<Button>("SaveButton").PerformClick();
+                Assert.Equal("joe", FileManager.ReadPPDF(copy, scene.Safe.SafeCode)[5]);
+
                 // Dragged onto a group, the record moves into the group's folder.
                 TreeNode dragged = scene.Tree.SelectedNode;
                 Forms.Click(scene.Dialog, "NewGroupMenuItem");
@@ -160,6 +168,16 @@ namespace Suite.Tests
                 Assert.DoesNotContain(scene.Root.Nodes.Cast<TreeNode>(), node => node == dragged);
                 Assert.False(File.Exists(copy));
                 Assert.Single(Directory.GetFiles(scene.GroupDirectory(group), "*.encpw"));
+
+                // A record that cannot be written says so.
+                string directory = scene.GroupDirectory(group);
+                Directory.Move(directory, directory + ".away");
+                scene.Tree.SelectedNode = dragged;
+                Scene.Raise(scene.Get<TextBox>("UserNameEdit"), "OnClick", EventArgs.Empty);
+                scene.Get<TextBox>("UserNameEdit").Text = "jim";
+                var failed = Ui.Answering(() => scene.Get<Button>("SaveButton").PerformClick(), Ui.Press(DialogResult.OK));
+                Assert.Equal(new[] { string.Format(Program.LA.TRANFileNotAccessible, Path.Combine(directory, ((PasswordRecord)dragged.Tag).ID + ".encpw")) }, failed);
+                Directory.Move(directory + ".away", directory);
 
                 // Up and down walk the records; Delete asks, then removes the record.
                 scene.Tree.SelectedNode = scene.Root;
@@ -202,6 +220,9 @@ namespace Suite.Tests
                 Assert.Equal('\0', scene.Get<TextBox>("Password1Edit").PasswordChar);
                 scene.Get<Button>("InternetAddressButton").PerformClick();
                 scene.Get<Button>("EMailButton").PerformClick();
+
+                // Printed, a field is text, not markup.
+                Assert.Contains("x&lt;y&amp;z", scene.NewPassword("Markup", "x<y&z").ToPrintString());
                 scene.Close();
             });
             string[] opened = Shell.Opened;

@@ -34,12 +34,13 @@ namespace CheckUpdateConnect
 				processinfo.ErrorDialog = true;
 				processinfo.Arguments = param;
 
-				Process proc = Process.Start(processinfo);
-
-				if (waitforexit)
+				using (Process proc = Process.Start(processinfo))
 				{
-					proc.WaitForExit();
-					return proc.ExitCode;
+					if (waitforexit)
+					{
+						proc.WaitForExit();
+						return proc.ExitCode;
+					}
 				}
 			}
 			catch (Exception)

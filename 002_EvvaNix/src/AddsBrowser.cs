@@ -174,6 +174,10 @@ namespace EvvaNix
             {
                 return false;
             }
+            finally
+            {
+                ping.Dispose();
+            }
         }
 
         #endregion

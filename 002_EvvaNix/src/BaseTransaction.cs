@@ -758,6 +758,7 @@ namespace EvvaNix
             }
             catch (Exception)
             {
+                finfo.HasError = true;
             }
             return finfo;
         }
@@ -951,7 +952,7 @@ namespace EvvaNix
                     EraseDir(dir);
                     if (Interrupt)
                     {
-                        return true;
+                        return false;
                     }
                 }
                 string[] files = Directory.GetFiles(filename);
@@ -960,7 +961,7 @@ namespace EvvaNix
                     Erase(file);
                     if (Interrupt && !Path.GetExtension(filename).Equals(".pai"))
                     {
-                        return true;
+                        return false;
                     }
                 }
                 try
@@ -1044,6 +1045,7 @@ namespace EvvaNix
             }
             catch (Exception)
             {
+                return filename;
             }
             return newpath;
         }
@@ -1258,6 +1260,13 @@ namespace EvvaNix
                                     fd.Close();
                                 }
                                 key.Reset();
+                                if (Interrupt)
+                                {
+                                    fd.Close();
+                                    File.Delete(targetfile);
+                                    FileOfTermination = targetfile;
+                                    return false;
+                                }
                                 return true;
                             }
                         }
@@ -1268,6 +1277,11 @@ namespace EvvaNix
             {
                 FileOfTermination = targetfile;
                 CancelTransaction();
+                // No part of a file is left behind.
+                if (File.Exists(targetfile))
+                {
+                    File.Delete(targetfile);
+                }
                 return false;
             }
         }
@@ -1325,6 +1339,13 @@ namespace EvvaNix
                                     fd.Close();
                                 }
                                 key.Reset();
+                                if (Interrupt)
+                                {
+                                    fd.Close();
+                                    File.Delete(targetfile);
+                                    FileOfTermination = targetfile;
+                                    return false;
+                                }
                                 return true;
                             }
                         }
@@ -1335,6 +1356,11 @@ namespace EvvaNix
             {
                 FileOfTermination = targetfile;
                 CancelTransaction();
+                // No part of a file is left behind.
+                if (File.Exists(targetfile))
+                {
+                    File.Delete(targetfile);
+                }
                 return false;
             }
         }

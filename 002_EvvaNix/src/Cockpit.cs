@@ -1100,7 +1100,7 @@ namespace EvvaNix
         {
             try
             {
-                if (UpdateNotificationBrowserInst != null || UpdateNotificationBrowserInst.Visible == true)
+                if (UpdateNotificationBrowserInst != null && UpdateNotificationBrowserInst.Visible == true)
                 {
                     return;
                 }
@@ -1450,10 +1450,10 @@ namespace EvvaNix
             // Directory.Shell.Command - command for right-click shell menu
             writeKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Classes\Directory\Shell\Raldevan Encryption Suite " + count.ToString() + @"\command",
                    RegistryKeyPermissionCheck.ReadWriteSubTree);
-            // Explorer replaces %1 with the clicked item's path. The command is the handler, then
-            // the temp directory name, then the quoted path, for example
-            // C:\App\ContextMenuHandler.exe T1 "D:\doc.txt".
-            writeKey.SetValue("", handler + " " + tempdir + @" ""%1""");
+            // Explorer replaces %1 with the clicked item's path. The command is the quoted handler,
+            // then the temp directory name, then the quoted path, for example
+            // "C:\App\ContextMenuHandler.exe" T1 "D:\doc.txt".
+            writeKey.SetValue("", "\"" + handler + "\" " + tempdir + @" ""%1""");
             writeKey.Close();
 
             // all Shell.Tag - entry for right-click shell menu
@@ -1466,7 +1466,7 @@ namespace EvvaNix
             // all Shell.Command - command for right-click shell menu
             writeKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Classes\*\Shell\Raldevan Encryption Suite " + count.ToString() + @"\command",
                    RegistryKeyPermissionCheck.ReadWriteSubTree);
-            writeKey.SetValue("", handler + " " + tempdir + @" ""%1""");
+            writeKey.SetValue("", "\"" + handler + "\" " + tempdir + @" ""%1""");
             writeKey.Close();
 
             // add it to the context menu of the running app

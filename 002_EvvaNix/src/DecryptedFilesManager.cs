@@ -307,10 +307,10 @@ namespace EvvaNix
 
                 // dti.pai holds the path of a directory of a data directory
                 data = File.ReadAllText(infopath);
-                // This is a plain prefix match, and Replace then substitutes every occurrence of
-                // oldpath in the stored path. Example: with oldpath "C:\a", newpath "D:\x" and
-                // stored "C:\a\b", the link becomes "D:\x\b".
-                if (data.StartsWith(oldpath))
+                // The stored path is the moved directory or lies inside it, and Replace then
+                // substitutes oldpath. Example: with oldpath "C:\a", newpath "D:\x" and stored
+                // "C:\a\b", the link becomes "D:\x\b"; a stored "C:\ab" stays.
+                if (data.Equals(oldpath) || data.StartsWith(oldpath + Path.DirectorySeparatorChar))
                 {
                     // found
                     SetTargetDir(browserid, dir, data.Replace(oldpath, newpath), true);

@@ -59,8 +59,7 @@ namespace EvvaNix
             {
                 if (Interrupt) { break; }   //Abbruchcheck
 
-                // Anything that is not an existing file is treated as a directory; a vanished path
-                // would make Directory.GetDirectories throw here.
+                // A path that no longer exists is skipped, as in Initialize.
                 if (File.Exists(s_FileName))        //Datei
                 {
                     // The first file or folder that fails the check stops the whole run, so
@@ -71,7 +70,7 @@ namespace EvvaNix
                         break;
                     }
                 }
-                else                                //Verzeichnis
+                else if (Directory.Exists(s_FileName))  //Verzeichnis
                 {
                     if (!CheckDirectory(s_FileName))
                     {
@@ -210,8 +209,9 @@ namespace EvvaNix
             }
             catch (Exception)
             {
-                // A failed folder move sets Interrupt and silently skips all remaining entries,
-                // unlike MoveFile, which reports and continues.
+                // A failed folder move is reported like a failed file move; the remaining entries
+                // are skipped.
+                MessageBox.Show(string.Format(Program.LA.TRANDirectoryNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Interrupt = true;
             }
         }

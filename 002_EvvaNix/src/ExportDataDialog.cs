@@ -261,6 +261,7 @@ namespace EvvaNix
 			if (FBD.ShowDialog() == DialogResult.OK) {
 				InstallLocation = FBD.SelectedPath;
 			}
+			FBD.Dispose();
 			SetControlsStatus();
 		}
 

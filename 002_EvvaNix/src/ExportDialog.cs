@@ -236,9 +236,9 @@ namespace EvvaNix
 				AccessCodeSecurityBox.Text = Program.LA.GACCodeSecurityRating8 + message;
 			}
 
-			// From 32 characters on, Rating9 replaces the banded text, but the bar and colour keep
-			// the computed rating.
-			if (EncryptionCode1Edit.Text.Length >= 32)
+			// From 32 characters on, Rating9 replaces the banded text, but not the keyphrase
+			// warning; the bar and colour keep the computed rating.
+			if (EncryptionCode1Edit.Text.Length >= 32 && !ConfigurationManager.Keyphrase.Equals(EncryptionCode))
 			{
 				AccessCodeSecurityBox.Text = Program.LA.GACCodeSecurityRating9 + message;
 			}

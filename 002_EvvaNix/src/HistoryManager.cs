@@ -50,7 +50,8 @@ namespace EvvaNix
         /// <returns>Whether there is another item in the history to navigate back to.</returns>
         public static bool HasPrev()
         {
-            if (CurrentPos > 0)
+            // Slot 0 is never written, so the first entry (slot 1) has none before it.
+            if (CurrentPos > 1)
             {
                 return true;
             }

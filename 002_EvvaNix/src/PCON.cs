@@ -18,19 +18,18 @@ namespace EvvaNix {
             if (!_initialized) {
                 return;
             }
-            // Each DateTime.Now read is separate, so fields may straddle a tick.
+            // The clock is read once, so all fields come from the same moment.
+            DateTime now = DateTime.Now;
             string timestamp = 
                 String.Format("{0:00}:{1:00}:{2:00}:{3:0000}", 
-                DateTime.Now.Hour,
-                DateTime.Now.Minute,
-                DateTime.Now.Second,
-                DateTime.Now.Millisecond);
+                now.Hour,
+                now.Minute,
+                now.Second,
+                now.Millisecond);
 
-            // Milliseconds since midnight, e.g. 01:02:03.004 gives 3723004; a later day's midnight
-            // wraps, making the difference negative.
-            long ttpstamp = 3600000 * DateTime.Now.Hour + 60000 * DateTime.Now.Minute + 1000 * DateTime.Now.Second + DateTime.Now.Millisecond;
-            // Zero marks no previous entry, so the first entry shows 0; an entry stamped exactly
-            // midnight also resets this.
+            // Milliseconds of the clock, so the difference also holds across midnight.
+            long ttpstamp = now.Ticks / TimeSpan.TicksPerMillisecond;
+            // Zero marks no previous entry, so the first entry shows 0.
             long ddltime = _lasttime == 0 ? 0 : ttpstamp - _lasttime;
             
             ConsoleLine cline = new ConsoleLine();

@@ -309,6 +309,7 @@ namespace EvvaNix
             {
                 BackupLocation = sfd.FileName;
             }
+            sfd.Dispose();
             SetControlsStatus();
         }
 

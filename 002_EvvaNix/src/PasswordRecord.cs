@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text;
 
 namespace EvvaNix
@@ -115,8 +116,8 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// HTML fragment for printing; line breaks in Notes and History become &lt;br /&gt;, and
-        /// History ends without the blank spacing the other fields get.
+        /// HTML fragment for printing; the fields are HTML-encoded, line breaks in Notes and History
+        /// become &lt;br /&gt;, and History ends without the blank spacing the other fields get.
         /// </summary>
         public string ToPrintString()
         {
@@ -126,19 +127,19 @@ namespace EvvaNix
             sb.Append("<b>" + Program.LA.PSDLastModified + "</b>:<br />\r\n");
             sb.Append(LastModified.ToShortDateString() + " " + LastModified.ToShortTimeString() + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDPasswordTitleBox + "</b>:<br />\r\n");
-            sb.Append(PasswordTitle + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(PasswordTitle) + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDInternetAddressBox + "</b>:<br />\r\n");
-            sb.Append(InternetAddress + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(InternetAddress) + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDUserNameBox + "</b>:<br />\r\n");
-            sb.Append(Username + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(Username) + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDPassword1Box + "</b>:<br />\r\n");
-            sb.Append(Password + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(Password) + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDEMailBox + "</b>:<br />\r\n");
-            sb.Append(EMailAddress + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(EMailAddress) + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDNotesTabButton + "</b>:<br />\r\n");
-            sb.Append(Notes.Replace("\r\n", "<br />") + "<br /><br />\r\n");
+            sb.Append(WebUtility.HtmlEncode(Notes).Replace("\r\n", "<br />") + "<br /><br />\r\n");
             sb.Append("<b>" + Program.LA.PSDHistoryTabButton + "</b>:<br />\r\n");
-            sb.Append(History.Replace("\r\n", "<br />") + "\r\n");
+            sb.Append(WebUtility.HtmlEncode(History).Replace("\r\n", "<br />") + "\r\n");
             return sb.ToString();
         }
 

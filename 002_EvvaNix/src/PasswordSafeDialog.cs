@@ -897,7 +897,18 @@ namespace EvvaNix
 
 					if (Directory.Exists(sourcedir))
 					{
-						Directory.Move(sourcedir, destdir);
+						try
+						{
+							Directory.Move(sourcedir, destdir);
+						}
+						catch (Exception)
+						{
+							// The group keeps its name when its folder cannot be renamed.
+							(e.Node.Tag as PasswordGroupRecord).Name = e.Node.Text;
+							e.CancelEdit = true;
+							MessageBox.Show(Program.LA.ERRMessage[ErrorHandler.NoRenamePossible],
+								"Raldevan", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 					}
 					else
 					{
@@ -1025,8 +1036,8 @@ namespace EvvaNix
 				return;
 			}
 
-			// Copy record node with new id to the new location, after the source node
-			// has been deleted with the old id
+			// Copy record node with new id to the new location; the file with the old id is
+			// deleted once the copy is stored
 			string oldid = (dragnode.Tag as PasswordRecord).ID;
 			PasswordRecord record = (dragnode.Tag as PasswordRecord);
 			record.ID = FileNameManager.NextID();
@@ -1041,7 +1052,6 @@ namespace EvvaNix
 				targetnode.Nodes.Add(dragnode);
 			}
 
-			DeletePassword(oldid);
 			targetnode.Expand();
 
 			// Copy record node to target directory
@@ -1057,9 +1067,11 @@ namespace EvvaNix
 			{
 				groupname = FileNameManager.FileName2Code(GetGroupDirectory(targetnode.Parent));
 			}
-			SafePassword(groupname, record.ID, record.ToSimpleRecordString());
-
-
+			// The old file goes only once the record is stored under its new ID.
+			if (SafePassword(groupname, record.ID, record.ToSimpleRecordString()))
+			{
+				DeletePassword(oldid);
+			}
 
 			UpdateGUIState();
 		}
@@ -1897,6 +1909,7 @@ namespace EvvaNix
 			SetUnlockStatus(false);
 			SetEditRecordStatus(true);
 			(sender as TextBox).Focus();
+			LastRecordAccess = GetLastRecordAccessTime();
 		}
 
 		private void UpButton_Click(object sender, EventArgs e)
@@ -2020,10 +2033,10 @@ namespace EvvaNix
 
 		/// <summary>
 		/// Writes the record encrypted with the browser's SafeCode. An empty group name puts it in
-		/// the password directory itself. A failed write is ignored, and LastRecordAccess is still
-		/// updated from the path.
+		/// the password directory itself. A failed write is reported and returns false; after a
+		/// write LastRecordAccess is updated from the path.
 		/// </summary>
-		public void SafePassword(string groupname, string id, string contents)
+		public bool SafePassword(string groupname, string id, string contents)
 		{
 			string filename = id + ".encpw";
 			string groupdirectory = Path.Combine(BrowserManager.Browsers[ID].PasswordDirectory, groupname);
@@ -2032,16 +2045,21 @@ namespace EvvaNix
 			{
 				FileManager.WritePPDF(recordpath, contents, BrowserManager.Browsers[ID].SafeCode);
 			}
-			catch (Exception) { }
+			catch (Exception)
+			{
+				MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, recordpath), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
 
 			LastRecordAccess = File.GetLastAccessTime(recordpath);
+			return true;
 		}
 
 
 		/// <summary>
 		/// Parses "GID Name" from the decoded directory name. The first word is the GID, and the
 		/// remaining words are joined with single spaces. For example, "17 Web Mail" gives GID "17"
-		/// and name "Web Mail". A name with no space is skipped.
+		/// and name "Web Mail". A name with no space is skipped, and so are its records.
 		/// </summary>
 		public void CreateGroup(string path)
 		{
@@ -2049,6 +2067,7 @@ namespace EvvaNix
 			string[] wordlist = filename.Split(' ');
 			if (wordlist.Length < 2)
 			{
+				currentgroupnode = null;
 				return;
 			}
 			string gid = wordlist[0];
@@ -2124,21 +2143,21 @@ namespace EvvaNix
 					string filename = Path.GetFileName(file);
 					// A record whose stored ID differs from its file name is rewritten under a new
 					// ID with the conflict suffix. A repeated ID is renamed without the suffix.
-					// The old file is always deleted before the new one is written.
+					// The old file is deleted once the new one is written.
 					if (!filesubname.Equals(filename))
 					{
 						record.ID = FileNameManager.NextID();
 						record.PasswordTitle = record.PasswordTitle + Program.LA.PSDConflict;
 						string newcontents = record.ToSimpleRecordString();
-						File.Delete(file);
-						SafePassword(Path.GetDirectoryName(file), record.ID, newcontents);
+						if (SafePassword(Path.GetDirectoryName(file), record.ID, newcontents))
+							File.Delete(file);
 					}
 					else if (pwids.Contains(record.ID))
 					{
 						record.ID = FileNameManager.NextID();
 						string newcontents = record.ToSimpleRecordString();
-						File.Delete(file);
-						SafePassword(Path.GetDirectoryName(file), record.ID, newcontents);
+						if (SafePassword(Path.GetDirectoryName(file), record.ID, newcontents))
+							File.Delete(file);
 					}
 					pwids.Add(record.ID);
 				}
@@ -2160,15 +2179,15 @@ namespace EvvaNix
 					record.ID = FileNameManager.NextID();
 					record.PasswordTitle = record.PasswordTitle + Program.LA.PSDConflict;
 					string newcontents = record.ToSimpleRecordString();
-					File.Delete(file);
-					SafePassword("", record.ID, newcontents);
+					if (SafePassword("", record.ID, newcontents))
+						File.Delete(file);
 				}
 				else if (pwids.Contains(record.ID))
 				{
 					record.ID = FileNameManager.NextID();
 					string newcontents = record.ToSimpleRecordString();
-					File.Delete(file);
-					SafePassword("", record.ID, newcontents);
+					if (SafePassword("", record.ID, newcontents))
+						File.Delete(file);
 				}
 				pwids.Add(record.ID);
 			}
@@ -2208,7 +2227,7 @@ namespace EvvaNix
 		{
 			// Read password file and extract record fields
 			PasswordRecord record = ReadRecord(filepath);
-			if (record == null)
+			if (record == null || currentgroupnode == null)
 			{
 				return;
 			}

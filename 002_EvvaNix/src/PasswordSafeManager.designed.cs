@@ -88,8 +88,8 @@ namespace EvvaNix
 		{
 			string filename = Path.Combine(PathFactory.PasswordDirectory,"data0.ppdf");
 			
-			// With no saved file the dialog keeps its current content; read or decrypt failures
-			// are ignored the same way.
+			// With no saved file the dialog keeps its current content; a read or decrypt failure
+			// is reported.
 			if (!File.Exists(filename)) return;
 			
 			try
@@ -97,7 +97,7 @@ namespace EvvaNix
 				string[] result = FileManager.ReadPPDF(filename,ConfigurationManager.Keyphrase);
 				SafeWindow.SetPWFileContent(result);
 			}
-			catch (Exception) {}
+			catch (Exception) { ShowReadError(filename); }
 		}
 
 		public static void LoadFromDisk(string path,string keyphrase)
@@ -109,7 +109,7 @@ namespace EvvaNix
 				string[] result = FileManager.ReadPPDF(path,keyphrase);
 				SafeWindow.SetPWFileContent(result);
 			}
-			catch (Exception) {}
+			catch (Exception) { ShowReadError(path); }
 		}
 		
 		public static void Sync(string path,string keyphrase)
@@ -122,7 +122,12 @@ namespace EvvaNix
 				// Merges the other list into the open one rather than replacing it.
 				SafeWindow.SyncPWFileContent(result);
 			}
-			catch (Exception) {}
+			catch (Exception) { ShowReadError(path); }
+		}
+
+		private static void ShowReadError(string path)
+		{
+			MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, path), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		
 		#endregion

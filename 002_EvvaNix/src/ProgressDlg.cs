@@ -153,6 +153,7 @@ namespace EvvaNix
         /// </summary>
         public void PushStart(){
             _progress = 0;
+            _prevpercent = 0;
             ProgressGauge.Value = 0;
             // Shows the total size, so MaxProgress should be set before this call.
             ProgressBox.Text = Program.LA.PDStartProgress + MetaData.ToFormattedSizeString(_maxprogress);

@@ -324,8 +324,9 @@ namespace EvvaNix {
 				PropertiesListView.Groups[1].Items[3].SubItems[1].Text = (rfi.NumUnencrypted + rfi.NumDocuments + rfi.NumVersions).ToString();
 			} else {
 				// Size rows
-				size = rfi.DocumentsSize;
-				num = rfi.NumDocuments;
+				// Here the document figures include the unencrypted ones (see the number rows).
+				size = rfi.DocumentsSize - rfi.UnencryptedSize;
+				num = rfi.NumDocuments - rfi.NumUnencrypted;
 				PropertiesListView.Groups[0].Items[0].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.UnencryptedSize;
 				num = rfi.NumUnencrypted;
@@ -333,8 +334,8 @@ namespace EvvaNix {
 				size = rfi.VersionsSize;
 				num = rfi.NumVersions;
 				PropertiesListView.Groups[0].Items[2].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
-				size = rfi.UnencryptedSize + rfi.DocumentsSize + rfi.VersionsSize;
-				num = rfi.NumUnencrypted + rfi.NumDocuments + rfi.NumVersions;
+				size = rfi.DocumentsSize + rfi.VersionsSize;
+				num = rfi.NumDocuments + rfi.NumVersions;
 				PropertiesListView.Groups[0].Items[3].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				// Number rows
 				PropertiesListView.Groups[1].Items[0].SubItems[1].Text = (rfi.NumDocuments - rfi.NumUnencrypted).ToString();

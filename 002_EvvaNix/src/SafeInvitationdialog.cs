@@ -1084,25 +1084,28 @@ namespace EvvaNix
 
         private void CopyEMailTextButton_Click(object sender, System.EventArgs e)
         {
-            // Clipboard.SetText throws ArgumentNullException for an empty string, so clearing the
-            // invitation box makes this click throw.
-            Clipboard.SetText( EMailInvitation );
+            // Clipboard.SetText throws ArgumentNullException for an empty string, so an empty
+            // invitation box copies nothing.
+            if ( !String.IsNullOrEmpty( EMailInvitation ) )
+                Clipboard.SetText( EMailInvitation );
         }
 
         private void SaveInvitationButton_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog fileDialog = new SaveFileDialog();
-
-            fileDialog.FileName = "raldevan_safe_invitation.txt";
-            // The dialog opens on the user's desktop with a fixed default file name.
-            fileDialog.InitialDirectory = Environment.GetFolderPath( Environment.SpecialFolder.Desktop );
-
-            if ( DialogResult.OK == fileDialog.ShowDialog() )
+            using (SaveFileDialog fileDialog = new SaveFileDialog())
             {
-                // WriteAllText replaces an existing file and writes UTF-8 without a BOM. The
-                // dialog's default overwrite prompt asks first. Write errors are not handled here
-                // and propagate out of the click handler.
-                File.WriteAllText( fileDialog.FileName, EMailInvitation );
+
+                fileDialog.FileName = "raldevan_safe_invitation.txt";
+                // The dialog opens on the user's desktop with a fixed default file name.
+                fileDialog.InitialDirectory = Environment.GetFolderPath( Environment.SpecialFolder.Desktop );
+
+                if ( DialogResult.OK == fileDialog.ShowDialog() )
+                {
+                    // WriteAllText replaces an existing file and writes UTF-8 without a BOM. The
+                    // dialog's default overwrite prompt asks first. Write errors are not handled here
+                    // and propagate out of the click handler.
+                    File.WriteAllText( fileDialog.FileName, EMailInvitation );
+                }
             }
         }
     }

@@ -67,6 +67,7 @@ namespace EvvaNix
         private static bool _usedatetime = false;
 
 
+        private static Thread SearchThread = null;
         private static bool _searchrunning = false;
         public static bool SearchRunning
         {
@@ -110,8 +111,8 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// Shared between the worker, which appends, and the UI, which reads through NextResult.
-        /// The list is not locked.
+        /// Shared between the worker, which appends, and the UI, which reads through NextResult;
+        /// both lock it.
         /// </summary>
         private static List<SearchResult> _searchresults = new List<SearchResult>();
         public static List<SearchResult> SearchResults
@@ -137,15 +138,18 @@ namespace EvvaNix
         /// </summary>
         public static SearchResult NextResult()
         {
-            if (SearchResults.Count > ResultCounter)
+            lock (SearchResults)
             {
-                SearchResult result = SearchResults[ResultCounter];
-                ResultCounter++;
-                return result;
-            }
-            else
-            {
-                return null;
+                if (SearchResults.Count > ResultCounter)
+                {
+                    SearchResult result = SearchResults[ResultCounter];
+                    ResultCounter++;
+                    return result;
+                }
+                else
+                {
+                    return null;
+                }
             }
         }
 
@@ -261,14 +265,16 @@ namespace EvvaNix
         }
         /// <summary>
         /// Runs on the caller (UI) thread. The scan that sizes the progress total happens before
-        /// the worker starts, so the call blocks while it runs. SearchItems uses the previous value
-        /// of SearchVersions, because SearchVersions is copied from the window only afterward.
-        /// Calling this while a search is running does nothing.
+        /// the worker starts, so the call blocks while it runs. SearchItems counts versions as the
+        /// window asks. Calling this while a search is running does nothing; a stopped search's
+        /// worker is waited for first.
         /// </summary>
         public static void StartSearch()
         {
             if (SearchRunning)
                 return;
+            if (SearchThread != null)
+                SearchThread.Join();
 
             Scanning = true;
             RecursiveFileInfo info = FileManager.Scan(SearchLocation);
@@ -276,10 +282,10 @@ namespace EvvaNix
             ItemsSearched = 0;
             SearchItems = 0;
             SearchItems += info.NumDocuments;
-            if (SearchVersions)
+            if (SearchWindow.SearchVersions)
                 SearchItems += info.NumVersions;
 
-            Thread searchthread = new Thread(new ThreadStart(SearchImplementation));
+            Thread searchthread = SearchThread = new Thread(new ThreadStart(SearchImplementation));
             searchthread.SetApartmentState(ApartmentState.MTA);
 
             // Terms, bounds and flags are copied into static fields before the thread starts, so
@@ -300,7 +306,7 @@ namespace EvvaNix
             SearchWindow.ClearSearchResults();
             // The results list is cleared and ResultCounter is reset together. NextResult indexes
             // by that counter, so resetting only one would skip results or read past the end.
-            SearchResults.Clear();
+            lock (SearchResults) SearchResults.Clear();
             ResultCounter = 0;
             FoundDocuments = 0;
             FoundFolders = 0;
@@ -359,7 +365,7 @@ namespace EvvaNix
                         result = MatchDirectory(path);
                         if (result.Rating > 0)
                         {
-                            SearchResults.Add(result);
+                            lock (SearchResults) SearchResults.Add(result);
                             // Folders add to FoundFolders but not to ItemsSearched, because
                             // SearchItems counts only documents and versions.
                             FoundFolders++;
@@ -385,7 +391,7 @@ namespace EvvaNix
                             if (result.Rating > 0)
                             {
                                 result.Match = "Document";
-                                SearchResults.Add(result);
+                                lock (SearchResults) SearchResults.Add(result);
                                 FoundDocuments++;
                             }
                             ItemsSearched++;
@@ -405,7 +411,7 @@ namespace EvvaNix
                                     // The version index is taken from the stored file name, so the
                                     // result label depends on FileNameManager's naming scheme.
                                     result.Match = "Version " + FileNameManager.ExtractVersionIndex(Path.GetFileName(file)).ToString();
-                                    SearchResults.Add(result);
+                                    lock (SearchResults) SearchResults.Add(result);
                                     FoundDocuments++;
                                 }
                                 ItemsSearched++;
@@ -467,10 +473,8 @@ namespace EvvaNix
 
                 exist1 = CountOccurrance(NameSearchTerms, result.Name);
                 exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);
-                // The extension score is clamped to 0 or 1, so it can never be -1 here. That makes
-                // the branches that test exist3 < 0 unreachable for files: with no extension
-                // terms, the name and description branches that include exist3 are taken instead.
-                exist3 = CountOccurrance(ExtensionSearchTerms, result.Type) > 0 ? 1:0;
+                // A hit on the extension counts once; no extension terms still give -1.
+                exist3 = Math.Min(CountOccurrance(ExtensionSearchTerms, result.Type), 1);
                 // Each count is -1 for an empty filter, 0 for no hit, or a positive hit count.
                 // Only the eight sign combinations below set a rating, and any field that is
                 // non-empty but scored 0 adds nothing. Example: name 2 hits, description empty,
@@ -583,7 +587,7 @@ namespace EvvaNix
 
                 exist1 = CountOccurrance(NameSearchTerms, result.Name);
                 exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);
-                // Unlike MatchFile, this count is not clamped to 0/1, and it matches extension
+                // Unlike MatchFile, this count is not limited to 1, and it matches extension
                 // terms against the localized folder type label.
                 exist3 = CountOccurrance(ExtensionSearchTerms, result.Type);
                 if ((exist1 < 0) && (exist2 < 0) && (exist3 < 0))

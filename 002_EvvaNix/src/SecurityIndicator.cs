@@ -130,6 +130,19 @@ namespace EvvaNix
 
             MarqueeTimer.Enabled = false;
             MarqueeTimer.Stop();
+            Invalidate(ClientRectangle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                MarqueeTimer.Dispose();
+                OrangeBrush.Dispose();
+                BlackBrush.Dispose();
+                OrangePen.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void OnMarqueeTimerTick(object sender, EventArgs e)

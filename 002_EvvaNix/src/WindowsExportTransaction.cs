@@ -338,7 +338,7 @@ namespace EvvaNix
 
 		/// <summary>
 		/// Returns whether meta should be exported. If several entries share the name, the last one
-		/// found is used. The comparison is ordinal and case-sensitive.
+		/// found is used. The comparison ignores case, as the target's file system may.
 		/// </summary>
 		private bool HandleDuplicateNames(MetaData meta, ref string namereplace)
 		{
@@ -346,7 +346,7 @@ namespace EvvaNix
 			MetaData metaData = null;
 			foreach (MetaData current in this.FilesInTarget)
 			{
-				if (current.FileName.Equals(meta.FileName))
+				if (current.FileName.Equals(meta.FileName, StringComparison.OrdinalIgnoreCase))
 				{
 					metaData = current;
 				}
@@ -379,7 +379,7 @@ namespace EvvaNix
 						flag = false;
 						foreach (MetaData current2 in this.FilesInTarget)
 						{
-							if (current2.FileName.Equals(namereplace))
+							if (current2.FileName.Equals(namereplace, StringComparison.OrdinalIgnoreCase))
 							{
 								flag = true;
 							}
