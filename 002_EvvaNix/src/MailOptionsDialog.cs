@@ -671,10 +671,10 @@ namespace EvvaNix
 			}
 
 		// Runs after the rating chain, so a code of 32 or more characters in the first box
-		// replaces the rating chosen above, but not the keyphrase warning; the mismatch suffix
-		// and its colour are kept.
+		// replaces whatever rating and colour were chosen above, but not the keyphrase warning,
+		// while the mismatch suffix is kept.
 		if ( this.EncryptionCode1Edit.Text.Length >= 32 && !ConfigurationManager.Keyphrase.Equals(this.EncryptionCode) ) {
-			this.AccessCodeSecurityBox.ForeColor = String.IsNullOrEmpty(this.EncryptionCode) ? Color.DarkRed : Color.Green;
+			this.AccessCodeSecurityBox.ForeColor = Color.Green;
 			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating9 + s;
 			}
 		}
