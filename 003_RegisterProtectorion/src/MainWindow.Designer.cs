@@ -37,7 +37,7 @@ namespace RegisterProtectorion
         #region Methods, private
 
         /// <summary>
-        /// Required method for Designer support - do not modify | the contents of this method with the code editor.
+        /// Required method for Designer support - do not modify the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent()
         {
