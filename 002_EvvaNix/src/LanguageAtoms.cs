@@ -399,7 +399,7 @@ namespace EvvaNix
         public string PMDDoNotShowAgainCheckBox ="Do not show again";
         public string PMDOKButton = "OK";
 
-// ProgressDlg
+// ProgressDialog
         public string PDCaption = "Protectorion Progress Display";
         public string PDDescriptionBox = "Task description";
         public string PDActivityBox = "Current activity";
