@@ -217,22 +217,22 @@ namespace EvvaNix
 			{
 				// HandleDuplicateNames resets this on every call; only folders use the value.
 				string namereplace = "";
-				foreach (MetaData current in this.MetaDataList)
+				foreach (MetaData item in this.MetaDataList)
 				{
 					if (base.Interrupt)
 					{
 						break;
 					}
-					if (current.Type == FSEntityType.File || current.Type == FSEntityType.Document)
+					if (item.Type == FSEntityType.File || item.Type == FSEntityType.Document)
 					{
-						if (this.HandleDuplicateNames(current, ref namereplace))
+						if (this.HandleDuplicateNames(item, ref namereplace))
 						{
-							this.ExportFile(current, this.TargetPath);
+							this.ExportFile(item, this.TargetPath);
 						}
 					}
-					else if (current.Type == FSEntityType.Folder && this.HandleDuplicateNames(current, ref namereplace))
+					else if (item.Type == FSEntityType.Folder && this.HandleDuplicateNames(item, ref namereplace))
 					{
-						this.ExportDirectory(current, this.TargetPath, namereplace);
+						this.ExportDirectory(item, this.TargetPath, namereplace);
 					}
 				}
 			}
@@ -269,27 +269,27 @@ namespace EvvaNix
 			if (System.IO.Directory.Exists(meta.FilePath))
 			{
 				List<MetaData> folderListing = FileManager.GetFolderListing(meta.FilePath);
-				foreach (MetaData current in folderListing)
+				foreach (MetaData subfolder in folderListing)
 				{
-					this.ExportDirectory(current, Path.Combine(targetpath, meta.XFileName), "");
+					this.ExportDirectory(subfolder, Path.Combine(targetpath, meta.XFileName), "");
 				}
 				List<MetaData> fileListing = FileManager.GetFileListing(meta.FilePath, BrowserID);
-				foreach (MetaData current2 in fileListing)
+				foreach (MetaData file in fileListing)
 				{
-					this.ExportFile(current2, Path.Combine(targetpath, meta.XFileName));
+					this.ExportFile(file, Path.Combine(targetpath, meta.XFileName));
 				}
 			}
 			else
 			{
-				List<MetaData> folderListing2 = FileManager.GetFolderListing(meta.XFilePath);
-				foreach (MetaData current3 in folderListing2)
+				List<MetaData> folderListing = FileManager.GetFolderListing(meta.XFilePath);
+				foreach (MetaData subfolder in folderListing)
 				{
-					this.ExportDirectory(current3, Path.Combine(targetpath, meta.XFileName), "");
+					this.ExportDirectory(subfolder, Path.Combine(targetpath, meta.XFileName), "");
 				}
-				List<MetaData> fileListing2 = FileManager.GetFileListing(meta.XFilePath, BrowserID);
-				foreach (MetaData current4 in fileListing2)
+				List<MetaData> fileListing = FileManager.GetFileListing(meta.XFilePath, BrowserID);
+				foreach (MetaData file in fileListing)
 				{
-					this.ExportFile(current4, Path.Combine(targetpath, meta.XFileName));
+					this.ExportFile(file, Path.Combine(targetpath, meta.XFileName));
 				}
 			}
 			// Directory.Move throws if the destination already exists. The exception reaches
@@ -313,20 +313,20 @@ namespace EvvaNix
 			{
 				if (meta.HasDecrypted)
 				{
-					string text = meta.TempFilePath;
-					string text2 = Path.Combine(targetpath, meta.FileName);
-					if (System.IO.File.Exists(text) && !System.IO.File.Exists(text2))
+					string workingcopy = meta.TempFilePath;
+					string targetfile = Path.Combine(targetpath, meta.FileName);
+					if (System.IO.File.Exists(workingcopy) && !System.IO.File.Exists(targetfile))
 					{
-						this.CopyAndDoNothingElse(text, text2);
+						this.CopyAndDoNothingElse(workingcopy, targetfile);
 					}
 				}
 				else
 				{
-					string text3 = meta.XFilePath;
-					string text4 = Path.Combine(targetpath, meta.FileName);
-					if (System.IO.File.Exists(text3) && !System.IO.File.Exists(text4))
+					string sourcefile = meta.XFilePath;
+					string targetfile = Path.Combine(targetpath, meta.FileName);
+					if (System.IO.File.Exists(sourcefile) && !System.IO.File.Exists(targetfile))
 					{
-						this.CopyAndDecrypt(text3, text4, BrowserManager.Browsers[BrowserID].SafeCode);
+						this.CopyAndDecrypt(sourcefile, targetfile, BrowserManager.Browsers[BrowserID].SafeCode);
 					}
 				}
 			}
@@ -343,57 +343,57 @@ namespace EvvaNix
 		private bool HandleDuplicateNames(MetaData meta, ref string namereplace)
 		{
 			namereplace = "";
-			MetaData metaData = null;
-			foreach (MetaData current in this.FilesInTarget)
+			MetaData targetmeta = null;
+			foreach (MetaData entry in this.FilesInTarget)
 			{
-				if (current.FileName.Equals(meta.FileName, StringComparison.OrdinalIgnoreCase))
+				if (entry.FileName.Equals(meta.FileName, StringComparison.OrdinalIgnoreCase))
 				{
-					metaData = current;
+					targetmeta = entry;
 				}
 			}
-			if (metaData != null)
+			if (targetmeta != null)
 			{
 				// A file or document clashing with a folder, or a folder clashing with a document,
 				// is skipped silently.
-				if (meta.Type == FSEntityType.Document && metaData.Type == FSEntityType.Folder)
+				if (meta.Type == FSEntityType.Document && targetmeta.Type == FSEntityType.Folder)
 				{
 					return false;
 				}
-				if (meta.Type == FSEntityType.File && metaData.Type == FSEntityType.Folder)
+				if (meta.Type == FSEntityType.File && targetmeta.Type == FSEntityType.Folder)
 				{
 					return false;
 				}
-				if (meta.Type == FSEntityType.Folder && metaData.Type == FSEntityType.Document)
+				if (meta.Type == FSEntityType.Folder && targetmeta.Type == FSEntityType.Document)
 				{
 					return false;
 				}
 				// Picks the first free suffix starting at 2. For example, with "Photos" and
 				// "Photos(2)" present, the result is "Photos(3)".
-				if (metaData.Type == FSEntityType.Folder)
+				if (targetmeta.Type == FSEntityType.Folder)
 				{
-					int num = 2;
-					bool flag = true;
-					while (flag)
+					int suffix = 2;
+					bool taken = true;
+					while (taken)
 					{
-						namereplace = string.Format("{0}({1})", meta.FileName, num++);
-						flag = false;
-						foreach (MetaData current2 in this.FilesInTarget)
+						namereplace = string.Format("{0}({1})", meta.FileName, suffix++);
+						taken = false;
+						foreach (MetaData entry in this.FilesInTarget)
 						{
-							if (current2.FileName.Equals(namereplace, StringComparison.OrdinalIgnoreCase))
+							if (entry.FileName.Equals(namereplace, StringComparison.OrdinalIgnoreCase))
 							{
-								flag = true;
+								taken = true;
 							}
 						}
 					}
 				}
-				if (metaData.Type == FSEntityType.File)
+				if (targetmeta.Type == FSEntityType.File)
 				{
 					// Once RepeatDecision is set, the earlier choice is reused without asking.
 					if (base.RepeatDecision && base.ReplaceFiles)
 					{
 						// If erasing fails, the item is skipped and FilesSkipped makes Cleanup
 						// show the terminated dialog.
-						if (!this.Erase(metaData))
+						if (!this.Erase(targetmeta))
 						{
 							System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							base.FilesSkipped = true;
@@ -412,8 +412,8 @@ namespace EvvaNix
 						filesystemOverwriteDialog.DocumentName = meta.FileName;
 						filesystemOverwriteDialog.SourceDate = meta.DateAndTimeStr;
 						filesystemOverwriteDialog.SourceSize = MetaData.ToFormattedSizeString(meta.Size);
-						filesystemOverwriteDialog.TargetDate = metaData.DateAndTimeStr;
-						filesystemOverwriteDialog.TargetSize = MetaData.ToFormattedSizeString(metaData.Size);
+						filesystemOverwriteDialog.TargetDate = targetmeta.DateAndTimeStr;
+						filesystemOverwriteDialog.TargetSize = MetaData.ToFormattedSizeString(targetmeta.Size);
 						System.Windows.Forms.DialogResult dialogResult = filesystemOverwriteDialog.ShowDialog();
 						// Abort means replace, Ignore means skip, and any other result terminates
 						// the export.
@@ -421,7 +421,7 @@ namespace EvvaNix
 						{
 							base.ReplaceFiles = true;
 							base.RepeatDecision = filesystemOverwriteDialog.AutoRepeat;
-							if (!this.Erase(metaData))
+							if (!this.Erase(targetmeta))
 							{
 								System.Windows.Forms.MessageBox.Show(string.Format(Program.LA.TRANFileNotAccessible, meta.FileName), Program.LA.ERRProtectorionError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								base.FilesSkipped = true;
