@@ -1158,7 +1158,7 @@ namespace EvvaNix
                     using (FileStream fd = new FileStream(targetfile, FileMode.Create, FileAccess.Write, FileShare.Write, BUFFERSIZE, false))
                     {
                         byte[] bhdr = sourcemeta.ToBinaryArray(BrowserManager.Browsers[BrowserID].TextOTP);
-                        fd.Write(bhdr, 0, 512);
+                        fd.Write(bhdr, 0, MetaData.HeaderSize);
                         key = new Rfc2898DeriveBytes(keyphrase, Salt, 1234);
                         using (Rijndael rfw = Rijndael.Create())
                         {
@@ -1228,8 +1228,8 @@ namespace EvvaNix
                 {
                     using (FileStream fd = new FileStream(targetfile, FileMode.Create, FileAccess.Write, FileShare.Write, BUFFERSIZE, false))
                     {
-                        byte[] bhdr = new byte[512];
-                        fs.Read(bhdr, 0, 512);
+                        byte[] bhdr = new byte[MetaData.HeaderSize];
+                        fs.Read(bhdr, 0, MetaData.HeaderSize);
                         key = new Rfc2898DeriveBytes(keyphrase, Salt, 1234);
                         using (Rijndael rfw = Rijndael.Create())
                         {
@@ -1307,8 +1307,8 @@ namespace EvvaNix
                 {
                     using (FileStream fd = new FileStream(targetfile, FileMode.Create, FileAccess.Write, FileShare.Write, BUFFERSIZE, false))
                     {
-                        byte[] bhdr = new byte[512];
-                        fs.Read(bhdr, 0, 512);
+                        byte[] bhdr = new byte[MetaData.HeaderSize];
+                        fs.Read(bhdr, 0, MetaData.HeaderSize);
                         key = new Rfc2898DeriveBytes(keyphrase, Salt, 1234);
                         using (Rijndael rfw = Rijndael.Create())
                         {
@@ -1396,7 +1396,7 @@ namespace EvvaNix
                         sourcemeta.HasDecrypted = false;
                         sourcemeta.KeyHint = ConfigurationManager.KeyHint(targetkey);
                         byte[] bhdr = sourcemeta.ToBinaryArray(BrowserManager.Browsers[BrowserID].TextOTP);
-                        fd.Write(bhdr, 0, 512);
+                        fd.Write(bhdr, 0, MetaData.HeaderSize);
                         skey = new Rfc2898DeriveBytes(sourcekey, Salt, 1234);
                         tkey = new Rfc2898DeriveBytes(targetkey, Salt, 1234);
                         rfw1 = Rijndael.Create();
@@ -1413,7 +1413,7 @@ namespace EvvaNix
                             {
                                 Status = StatusPrefix + sourcemeta.FileName;
                                 byte[] buffer = new byte[BUFFERSIZE];
-                                fs.Read(buffer, 0, 512);
+                                fs.Read(buffer, 0, MetaData.HeaderSize);
                                 int read = cs1.Read(buffer, 0, BUFFERSIZE);
                                 RunProgress += read;
                                 while (read > 0)
