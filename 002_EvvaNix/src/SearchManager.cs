@@ -429,9 +429,9 @@ namespace EvvaNix
         {
             SearchResult result = new SearchResult();
 
-            int exist1 = 0;
-            int exist2 = 0;
-            int exist3 = 0;
+            int namehits = 0;
+            int descriptionhits = 0;
+            int extensionhits = 0;
             
             result.Rating = 0;
             if (File.Exists(path))
@@ -471,84 +471,84 @@ namespace EvvaNix
                 // of the root string in the path, not only a leading one.
                 result.Location = Path.GetDirectoryName(path).Replace(SearchLocation, @"Documents:\");
 
-                exist1 = CountOccurrance(NameSearchTerms, result.Name);
-                exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);
+                namehits = CountOccurrance(NameSearchTerms, result.Name);
+                descriptionhits = CountOccurrance(DescriptionSearchTerms, result.Description);
                 // A hit on the extension counts once; no extension terms still give -1.
-                exist3 = Math.Min(CountOccurrance(ExtensionSearchTerms, result.Type), 1);
+                extensionhits = Math.Min(CountOccurrance(ExtensionSearchTerms, result.Type), 1);
                 // Each count is -1 for an empty filter, 0 for no hit, or a positive hit count.
                 // Only the eight sign combinations below set a rating, and any field that is
                 // non-empty but scored 0 adds nothing. Example: name 2 hits, description empty,
                 // extension hit gives 2 + 1 = 3. With name 0 and extension 0 the rating stays 0
                 // and the caller drops the file.
-                if ((exist1 < 0) && (exist2 < 0) && (exist3 < 0))
+                if ((namehits < 0) && (descriptionhits < 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All filters are empty, therefore add all
                     ///////////////////////////////////////////////////////////////////
                     result.Rating = 1;
                 }
-                else if ((exist1 < 0) && (exist2 < 0) && (exist3 >= 0))
+                else if ((namehits < 0) && (descriptionhits < 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All name & description filters are empty
                     // All extension filters did match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist3;
+                    result.Rating = extensionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 < 0) && (exist3 < 0))
+                else if ((namehits >= 0) && (descriptionhits < 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All description & extension filters are empty
                     // Name filters match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1;                
+                    result.Rating = namehits;                
                 }
-                else if ((exist1 < 0) && (exist2 >= 0) && (exist3 < 0))
+                else if ((namehits < 0) && (descriptionhits >= 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All name & extension filters are empty
                     // Description filters match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist2;
+                    result.Rating = descriptionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 >= 0) && (exist3 < 0))
+                else if ((namehits >= 0) && (descriptionhits >= 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All extension filters are empty
                     // Name and description filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////  
-                    result.Rating = exist1 + exist2;
+                    result.Rating = namehits + descriptionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 < 0) && (exist3 >= 0))
+                else if ((namehits >= 0) && (descriptionhits < 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // Description filters are empty
                     // Extension and Name filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1 + exist3;
+                    result.Rating = namehits + extensionhits;
                 }
-                else if ((exist1 < 0) && (exist2 >= 0) && (exist3 >= 0))
+                else if ((namehits < 0) && (descriptionhits >= 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // Nme filters are empty
                     // Extension and Description filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist2 + exist3;
+                    result.Rating = descriptionhits + extensionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 >= 0) && (exist3 >= 0))
+                else if ((namehits >= 0) && (descriptionhits >= 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // No filter is empty
                     // Name and Description and Extension filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1 + exist2 + exist3;
+                    result.Rating = namehits + descriptionhits + extensionhits;
                 }
             }
 
@@ -560,9 +560,9 @@ namespace EvvaNix
         {
             SearchResult result = new SearchResult();
 
-            int exist1 = 0;
-            int exist2 = 0;
-            int exist3 = 0;
+            int namehits = 0;
+            int descriptionhits = 0;
+            int extensionhits = 0;
 
             result.Rating = 0;
             if (Directory.Exists(path))
@@ -585,80 +585,80 @@ namespace EvvaNix
                 result.Description = data.Description;
                 result.Location = Path.GetDirectoryName(path).Replace(SearchLocation, @"Documents:\");
 
-                exist1 = CountOccurrance(NameSearchTerms, result.Name);
-                exist2 = CountOccurrance(DescriptionSearchTerms, result.Description);
+                namehits = CountOccurrance(NameSearchTerms, result.Name);
+                descriptionhits = CountOccurrance(DescriptionSearchTerms, result.Description);
                 // Unlike MatchFile, this count is not limited to 1, and it matches extension
                 // terms against the localized folder type label.
-                exist3 = CountOccurrance(ExtensionSearchTerms, result.Type);
-                if ((exist1 < 0) && (exist2 < 0) && (exist3 < 0))
+                extensionhits = CountOccurrance(ExtensionSearchTerms, result.Type);
+                if ((namehits < 0) && (descriptionhits < 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All filters are empty, therefore add all
                     ///////////////////////////////////////////////////////////////////
                     result.Rating = 1;
                 }
-                else if ((exist1 < 0) && (exist2 < 0) && (exist3 >= 0))
+                else if ((namehits < 0) && (descriptionhits < 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All name & description filters are empty
                     // All extension filters did match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist3;
+                    result.Rating = extensionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 < 0) && (exist3 < 0))
+                else if ((namehits >= 0) && (descriptionhits < 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All description & extension filters are empty
                     // Name filters match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1;
+                    result.Rating = namehits;
                 }
-                else if ((exist1 < 0) && (exist2 >= 0) && (exist3 < 0))
+                else if ((namehits < 0) && (descriptionhits >= 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All name & extension filters are empty
                     // Description filters match
                     // => Add this file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist2;
+                    result.Rating = descriptionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 >= 0) && (exist3 < 0))
+                else if ((namehits >= 0) && (descriptionhits >= 0) && (extensionhits < 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // All extension filters are empty
                     // Name and description filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////  
-                    result.Rating = exist1 + exist2;
+                    result.Rating = namehits + descriptionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 < 0) && (exist3 >= 0))
+                else if ((namehits >= 0) && (descriptionhits < 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // Description filters are empty
                     // Extension and Name filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1 + exist3;
+                    result.Rating = namehits + extensionhits;
                 }
-                else if ((exist1 < 0) && (exist2 >= 0) && (exist3 >= 0))
+                else if ((namehits < 0) && (descriptionhits >= 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // Nme filters are empty
                     // Extension and Description filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist2 + exist3;
+                    result.Rating = descriptionhits + extensionhits;
                 }
-                else if ((exist1 >= 0) && (exist2 >= 0) && (exist3 >= 0))
+                else if ((namehits >= 0) && (descriptionhits >= 0) && (extensionhits >= 0))
                 {
                     ///////////////////////////////////////////////////////////////////
                     // No filter is empty
                     // Name and Description and Extension filters are successful
                     // => Add file
                     ///////////////////////////////////////////////////////////////////
-                    result.Rating = exist1 + exist2 + exist3;
+                    result.Rating = namehits + descriptionhits + extensionhits;
                 }
             }
 
