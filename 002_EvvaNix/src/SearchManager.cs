@@ -448,10 +448,9 @@ namespace EvvaNix
 
                 if (UseDateTime)
                 {
-                    DateTime local = SearchDateTime;
                     // Only items created strictly after SearchDateTime pass. An item created
                     // exactly at that instant is excluded.
-                    if (local.CompareTo(info.CreationTime) >= 0)
+                    if (SearchDateTime.CompareTo(info.CreationTime) >= 0)
                         return result;
                 }
 
@@ -571,8 +570,7 @@ namespace EvvaNix
 
                 if (UseDateTime)
                 {
-                    DateTime local = SearchDateTime;
-                    if (local.CompareTo(info.CreationTime) >= 0)
+                    if (SearchDateTime.CompareTo(info.CreationTime) >= 0)
                         return result;
                 }
 
