@@ -905,7 +905,7 @@ namespace EvvaNix
                 if (File.Exists(filename))
                 {
                     File.SetAttributes(filename, FileAttributes.Normal);
-                    double numwrites = Math.Ceiling((double)new FileInfo(filename).Length / (double)512);
+                    double numwrites = Math.Ceiling((double)new FileInfo(filename).Length / 512);
                     using (FileStream fs = new FileStream(filename, FileMode.Open))
                     {
                         fs.Position = 0;

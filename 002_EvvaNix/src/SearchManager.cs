@@ -166,7 +166,7 @@ namespace EvvaNix
                 if (SearchItems <= 0)
                     return 0;
 
-                double percentage = 100.0 * (double)ItemsSearched / (double)SearchItems;
+                double percentage = 100.0 * ItemsSearched / SearchItems;
                 if (percentage < 0)
                     return 0;
                 else if (percentage > 100)
