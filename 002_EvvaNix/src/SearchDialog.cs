@@ -17,7 +17,7 @@ namespace EvvaNix
 
         private System.Windows.Forms.Button CancelDialogButton;
         private System.Windows.Forms.Timer HideTimer;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox IconBox;
         private System.Windows.Forms.Label SearchingLabel;
 
         public SearchDialog(int id)
@@ -110,9 +110,9 @@ namespace EvvaNix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchDialog));
             this.CancelDialogButton = new System.Windows.Forms.Button();
             this.HideTimer = new System.Windows.Forms.Timer(this.components);
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.IconBox = new System.Windows.Forms.PictureBox();
             this.SearchingLabel = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IconBox)).BeginInit();
             this.SuspendLayout();
             // 
             // CancelDialogButton
@@ -130,15 +130,15 @@ namespace EvvaNix
             this.HideTimer.Enabled = true;
             this.HideTimer.Tick += new System.EventHandler(this.HideTimer_Tick);
             // 
-            // pictureBox1
+            // IconBox
             // 
-            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
-            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox1.Location = new System.Drawing.Point(12, 12);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(58, 60);
-            this.pictureBox1.TabIndex = 1;
-            this.pictureBox1.TabStop = false;
+            this.IconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox.BackgroundImage")));
+            this.IconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.IconBox.Location = new System.Drawing.Point(12, 12);
+            this.IconBox.Name = "IconBox";
+            this.IconBox.Size = new System.Drawing.Size(58, 60);
+            this.IconBox.TabIndex = 1;
+            this.IconBox.TabStop = false;
             // 
             // SearchingLabel
             // 
@@ -156,7 +156,7 @@ namespace EvvaNix
             this.ClientSize = new System.Drawing.Size(332, 111);
             this.ControlBox = false;
             this.Controls.Add(this.SearchingLabel);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.IconBox);
             this.Controls.Add(this.CancelDialogButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -166,7 +166,7 @@ namespace EvvaNix
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SearchDialog";
             this.TopMost = true;
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.IconBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
