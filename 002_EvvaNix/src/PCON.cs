@@ -28,19 +28,19 @@ namespace EvvaNix {
                 now.Millisecond);
 
             // Milliseconds of the clock, so the difference also holds across midnight.
-            long ttpstamp = now.Ticks / TimeSpan.TicksPerMillisecond;
+            long milliseconds = now.Ticks / TimeSpan.TicksPerMillisecond;
             // Zero marks no previous entry, so the first entry shows 0.
-            long ddltime = _lasttime == 0 ? 0 : ttpstamp - _lasttime;
+            long difftime = _lasttime == 0 ? 0 : milliseconds - _lasttime;
             
             ConsoleLine cline = new ConsoleLine();
-            cline.DiffTime = ddltime.ToString();
+            cline.DiffTime = difftime.ToString();
             cline.TimeStamp = timestamp;
             cline.Method = method;
             cline.Comment = comment;
 
             _schedule.Add(cline);
 
-            _lasttime = ttpstamp;
+            _lasttime = milliseconds;
         }
 
         public static List<ConsoleLine> Schedule { get { return _schedule; } }
