@@ -243,18 +243,14 @@ namespace EvvaNix
 			DriveInfo drive = new DriveInfo(Path.GetPathRoot(path));
 			
 			// Raw byte count, formatted for display only.
-			long result = drive.TotalSize;
-			
-			return MetaData.ToFormattedSizeString(result);
+			return MetaData.ToFormattedSizeString(drive.TotalSize);
 		}
 		
 		public static string GetFreeSize(string path)
 		{
 			DriveInfo drive = new DriveInfo(Path.GetPathRoot(path));
 			
-			long result = drive.TotalFreeSpace;
-			
-			return MetaData.ToFormattedSizeString(result);
+			return MetaData.ToFormattedSizeString(drive.TotalFreeSpace);
 		}
 		
 		public static string GetFilesystemName(string path)
