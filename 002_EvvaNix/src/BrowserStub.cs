@@ -449,8 +449,7 @@ namespace EvvaNix
         public string Serialize()
         {
             string format = "{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}";
-            string result = string.Format(format, Name, BasePath, SafeCode, IsDefault.ToString(), Created, LastAccess, Username, IsCreator, Deleted, SafeContext);
-            return result;
+            return string.Format(format, Name, BasePath, SafeCode, IsDefault.ToString(), Created, LastAccess, Username, IsCreator, Deleted, SafeContext);
         }
         public void Unserialize(string datastr)
         {
