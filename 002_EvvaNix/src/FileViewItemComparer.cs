@@ -64,8 +64,7 @@ namespace EvvaNix
                 {
                     // Dates compare on the stored DateTime from the item's Tag, not the displayed
                     // text, so display format does not affect order.
-                    DateTime dt1 = (lhs.Tag as MetaData).DateAndTime;
-                    return dt1.CompareTo((rhs.Tag as MetaData).DateAndTime);
+                    return (lhs.Tag as MetaData).DateAndTime.CompareTo((rhs.Tag as MetaData).DateAndTime);
                 }
                 else if (this.Column == 4)
                 {
