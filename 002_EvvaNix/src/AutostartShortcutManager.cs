@@ -75,9 +75,9 @@ namespace EvvaNix
         public static void DeleteStartupFolderShortcut()
         {
             string s_StartupFolder = StartupFolder;
-            DirectoryInfo o_SattupDirectory = new DirectoryInfo(s_StartupFolder);
+            DirectoryInfo o_StartupDirectory = new DirectoryInfo(s_StartupFolder);
 
-            FileInfo[] l_Files = o_SattupDirectory.GetFiles("*.lnk");
+            FileInfo[] l_Files = o_StartupDirectory.GetFiles("*.lnk");
             foreach (FileInfo o_File in l_Files)
             {
                 string s_TargetFile = GetShortcutTargetFile(o_File.FullName);
