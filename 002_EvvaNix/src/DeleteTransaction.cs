@@ -6,15 +6,15 @@ using System.IO;
 namespace EvvaNix
 {
     /// <summary>
-    /// Transaction fr das Lschen.
+    /// Transaction für das Löschen.
     /// </summary>
     public class DeleteTransaction : BaseTransaction
     {
         #region Konstruktor
         /// <summary>
-        /// Es wird eine Lsch-Transaktion mit der angegeben ID erstellt.
+        /// Es wird eine Lösch-Transaktion mit der angegeben ID erstellt.
         /// </summary>
-        /// <param name="id">ID der Lsch-Transaktion.</param>
+        /// <param name="id">ID der Lösch-Transaktion.</param>
         public DeleteTransaction(int id) : base(id)
         { }
         #endregion
@@ -22,7 +22,7 @@ namespace EvvaNix
         #region implementierte abstrakte Methoden
 
         /// <summary>
-        /// Die Lsch-Transaktion wird initialisiert.
+        /// Die Lösch-Transaktion wird initialisiert.
         /// </summary>
         /// <returns>Immer 0.</returns>
         public override int Initialize()
@@ -46,7 +46,7 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// Die Lsch-Transaktion wird ausgefhrt.
+        /// Die Lösch-Transaktion wird ausgeführt.
         /// </summary>
         /// <returns>Immer 0.</returns>
         public override int Execute()
@@ -93,7 +93,7 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// Anpassungen nach der Ausfhrung.
+        /// Anpassungen nach der Ausführung.
         /// </summary>
         /// <returns>Immer 0.</returns>
         public override int Cleanup()
@@ -123,22 +123,22 @@ namespace EvvaNix
         #region Methoden
 
         /// <summary>
-        /// Prft, ob die Datei gelscht werden kann. Ist das nicht der Fall, 
+        /// Prüft, ob die Datei gelöscht werden kann. Ist das nicht der Fall, 
         /// wird die Transaktion mit einer Fehlermeldung abgebrochen.
         /// </summary>
-        /// <param name="path">Konkrete Datei, deren Lschung geprft werden soll.</param>
-        /// <returns>true - wenn die Datei gelscht werden kann.
-        /// false - wenn die Datei nicht gelscht werden soll.</returns>
+        /// <param name="path">Konkrete Datei, deren Löschung geprüft werden soll.</param>
+        /// <returns>true - wenn die Datei gelöscht werden kann.
+        /// false - wenn die Datei nicht gelöscht werden soll.</returns>
         protected bool CheckFile(string path)
         {
             if (Interrupt) { return false; }
 
             MetaData meta = MetaData.Create(path, BrowserID);
             
-            //Was tun, wenn die Datei unverschlsselt und entschlsselt vorliegt?
+            //Was tun, wenn die Datei unverschlüsselt und entschlüsselt vorliegt?
             if (meta.HasDecrypted && !Program.LocalInstallation)
             {
-                //Entschlsselte Version vorhanden --> Lschung abbrechen
+                //Entschlüsselte Version vorhanden --> Löschung abbrechen
                 MessageBox.Show(string.Format(Program.LA.TRANDeleteNotPossible, path), "Raldevan", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
@@ -147,14 +147,14 @@ namespace EvvaNix
         }
 
         /// <summary>
-        /// Prft, ob das Verzeichnis gelscht werden kann. Ist das nicht der Fall, 
+        /// Prüft, ob das Verzeichnis gelöscht werden kann. Ist das nicht der Fall, 
         /// wird die Transaktion mit einer Fehlermeldung abgebrochen.
         /// 
-        /// Dabei wird auch der Inhalt des Verzeichnisses geprft (rekursiv).
+        /// Dabei wird auch der Inhalt des Verzeichnisses geprüft (rekursiv).
         /// </summary>
-        /// <param name="path">Konkretes Verzeichnis, dessen Lschung geprft werden soll.</param>
-        /// <returns>true - wenn das Verzeichnis gelscht werden kann.
-        /// false - wenn das Verzeichnis nicht gelscht werden soll.</returns>
+        /// <param name="path">Konkretes Verzeichnis, dessen Löschung geprüft werden soll.</param>
+        /// <returns>true - wenn das Verzeichnis gelöscht werden kann.
+        /// false - wenn das Verzeichnis nicht gelöscht werden soll.</returns>
         protected bool CheckDirectory(string path)
         {
             // Subfolders are checked depth-first before the folder's own files; the first refusal
@@ -183,7 +183,7 @@ namespace EvvaNix
         /// <summary>
         /// Verschiebt den Ordner in das angegebene Zielverzeichnis.
         /// </summary>
-        /// <param name="meta">Allg. Informationen ber den zu verschiebenden Ordner.</param>
+        /// <param name="meta">Allg. Informationen über den zu verschiebenden Ordner.</param>
         /// <param name="targetpath">Zielordner.</param>
         private void MoveDirectory(MetaData meta, string targetpath)
         {
@@ -219,7 +219,7 @@ namespace EvvaNix
         /// <summary>
         /// Verschiebt die Datei in das angegebene Zielverzeichnis.
         /// </summary>
-        /// <param name="meta">Allg. Informationen ber die zu verschiebende Datei.</param>
+        /// <param name="meta">Allg. Informationen über die zu verschiebende Datei.</param>
         /// <param name="targetpath">Zielordner.</param>
         private void MoveFile(MetaData meta, string targetpath)
         {
