@@ -1951,14 +1951,14 @@ namespace EvvaNix
 		public void LoadFromDisk()
 		{
 			string browserdir = BrowserManager.Browsers[ID].PasswordDirectory;
-			string[] bowserdirs = Directory.GetDirectories(browserdir);
-			foreach (string dir in bowserdirs)
+			string[] groupdirs = Directory.GetDirectories(browserdir);
+			foreach (string dir in groupdirs)
 			{
 				CreateGroup(dir);
 
 				// Search for records in each group (directories)
-				string browserdir2 = Path.Combine(browserdir, dir);
-				string[] files = Directory.GetFiles(browserdir2, "*.encpw");
+				string groupdir = Path.Combine(browserdir, dir);
+				string[] files = Directory.GetFiles(groupdir, "*.encpw");
 				foreach (string file in files)
 				{
 					CreateRecord(file);
@@ -1966,9 +1966,9 @@ namespace EvvaNix
 			}
 
 			// Search root directory for records
-			string[] files2 = Directory.GetFiles(browserdir, "*.encpw");
+			string[] rootfiles = Directory.GetFiles(browserdir, "*.encpw");
 			currentgroupnode = RootNode;
-			foreach (string file in files2)
+			foreach (string file in rootfiles)
 			{
 				CreateRecord(file);
 			}
@@ -1992,8 +1992,8 @@ namespace EvvaNix
 		public void DeletePassword(string id)
 		{
 			string browserdir = BrowserManager.Browsers[ID].PasswordDirectory;
-			string[] bowserdirs = Directory.GetDirectories(browserdir);
-			foreach (string dir in bowserdirs)
+			string[] groupdirs = Directory.GetDirectories(browserdir);
+			foreach (string dir in groupdirs)
 			{
 				string[] files = Directory.GetFiles(dir, "*.encpw");
 				foreach (string file in files)
@@ -2008,8 +2008,8 @@ namespace EvvaNix
 				}
 			}
 			// search root directory for records
-			string[] files2 = Directory.GetFiles(browserdir, "*.encpw");
-			foreach (string file in files2)
+			string[] rootfiles = Directory.GetFiles(browserdir, "*.encpw");
+			foreach (string file in rootfiles)
 			{
 				if (Path.GetFileNameWithoutExtension(file).Equals(id))
 				{
@@ -2163,8 +2163,8 @@ namespace EvvaNix
 				}
 			}
 			// search root directory for records
-			string[] files2 = Directory.GetFiles(browserdir, "*.encpw");
-			foreach (string file in files2)
+			string[] rootfiles = Directory.GetFiles(browserdir, "*.encpw");
+			foreach (string file in rootfiles)
 			{
 				PasswordRecord record = ReadRecord(file);
 				if (record == null)
