@@ -2252,8 +2252,7 @@ namespace EvvaNix
 				groupname = FileNameManager.FileName2Code(GetGroupDirectory(PasswordTreeView.SelectedNode.Parent));	
 			}
 			string groupdirectory = Path.Combine(BrowserManager.Browsers[ID].PasswordDirectory, groupname);
-			groupdirectory = Path.Combine(groupdirectory, filename);
-			return File.GetLastAccessTime(groupdirectory);
+			return File.GetLastAccessTime(Path.Combine(groupdirectory, filename));
 		}
 
 		public void HandleFreeUserQuestion()
