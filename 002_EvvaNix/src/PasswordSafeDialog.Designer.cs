@@ -1069,7 +1069,7 @@ namespace EvvaNix
 			this.ExportMenuItem.Name = "ExportMenuItem";
 			this.ExportMenuItem.Size = new Size(178, 22);
 			this.ExportMenuItem.Text = "Unencrypted export";
-			this.ExportMenuItem.Click += new System.EventHandler(this.OnBackupPPDF);
+			this.ExportMenuItem.Click += new System.EventHandler(this.OnExportText);
 			// 
 			// toolStripSeparator7
 			// 

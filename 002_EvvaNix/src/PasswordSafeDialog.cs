@@ -484,7 +484,7 @@ namespace EvvaNix
 		/// Writes every record as plain text through GetTextFileContent. This is the unencrypted
 		/// export behind ExportMenuItem.
 		/// </summary>
-		private void OnBackupPPDF(object sender, EventArgs e)
+		private void OnExportText(object sender, EventArgs e)
 		{
 			try
 			{
