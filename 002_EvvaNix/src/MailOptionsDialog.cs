@@ -616,15 +616,15 @@ namespace EvvaNix
 		SetSecurityIndicator()
 		{
 		// Compute security for code
-		int value		= PasswordManager.GetAccessCodeSecurity(EncryptionCode1Edit.Text);
+		int securitylevel		= PasswordManager.GetAccessCodeSecurity(EncryptionCode1Edit.Text);
 
 		// Update
-		this.AccessCodeIndexBar.Value		= value;
+		this.AccessCodeIndexBar.Value		= securitylevel;
 		// Suffix that flags unmatched or empty codes; it is appended to every band except the
 		// keyphrase rating.
-		string s			= String.IsNullOrEmpty(this.EncryptionCode) ? Program.LA.GACCodesDoNotMatch : "";
+		string message			= String.IsNullOrEmpty(this.EncryptionCode) ? Program.LA.GACCodesDoNotMatch : "";
 
-		if (value < 40 || string.IsNullOrEmpty(EncryptionCode))
+		if (securitylevel < 40 || string.IsNullOrEmpty(EncryptionCode))
 		{
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
 		}
@@ -641,33 +641,33 @@ namespace EvvaNix
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
 			this.AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating1;
 		}
-		else if ( value == 0 ) {
+		else if ( securitylevel == 0 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating2 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating2 + message;
 			}
-		else if ( value < 20 ) {
+		else if ( securitylevel < 20 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating3 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating3 + message;
 			}
-		else if ( value < 40 ) {
+		else if ( securitylevel < 40 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating4 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating4 + message;
 			}
-		else if ( value < 60 ) {
+		else if ( securitylevel < 60 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.Green;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating5 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating5 + message;
 			}
-		else if ( value < 80 ) {
+		else if ( securitylevel < 80 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.Green;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating6 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating6 + message;
 			}
-		else if ( value < 100 ) {
+		else if ( securitylevel < 100 ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.Green;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating7 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating7 + message;
 			}
 		else {
 			this.AccessCodeSecurityBox.ForeColor = Color.Green;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating8 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating8 + message;
 			}
 
 		// Runs after the rating chain, so a code of 32 or more characters in the first box
@@ -675,7 +675,7 @@ namespace EvvaNix
 		// while the mismatch suffix is kept.
 		if ( this.EncryptionCode1Edit.Text.Length >= 32 && !ConfigurationManager.Keyphrase.Equals(this.EncryptionCode) ) {
 			this.AccessCodeSecurityBox.ForeColor = Color.Green;
-			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating9 + s;
+			this.AccessCodeSecurityBox.Text		= Program.LA.GACSecurityRating9 + message;
 			}
 		}
 
@@ -690,12 +690,12 @@ namespace EvvaNix
 		// Done
 		this.OKButton.Enabled		= true;
 		// Computed before the unencrypted return but only acted on in encrypted mode.
-		bool flag = true;
+		bool namevalid = true;
 
 		// check name validity
 		if ( this.ArchiveName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 ||
 			 String.IsNullOrEmpty(this.ArchiveName) ) {
-			flag = false;
+			namevalid = false;
 			}
 
 		// Check encryption status
@@ -711,7 +711,7 @@ namespace EvvaNix
 		this.ArchiveNameBox.Text			= Program.LA.MODArchiveNameBox1;
 
 		// Check name validity
-		if ( !flag ) {
+		if ( !namevalid ) {
 			this.ArchiveNameBox.Text		= Program.LA.MODArchiveNameBox2;
 			this.OKButton.Enabled			= false;
 			}
