@@ -825,13 +825,13 @@ namespace EvvaNix
 			if ( this.OKButton.Enabled ) {
 				// Clicking a button whose DialogResult is set closes the modal dialog with that
 				// result.
-				this.InvokeOnClick((Control) this.OKButton, (EventArgs) null);
+				this.InvokeOnClick(this.OKButton, null);
 				}
 			}
 
 		// Check cancel
 		else if ( e.KeyCode == Keys.Escape ) {
-			this.InvokeOnClick((Control) this.CancelDialogButton, (EventArgs) null);
+			this.InvokeOnClick(this.CancelDialogButton, null);
 			}
 		}
 
