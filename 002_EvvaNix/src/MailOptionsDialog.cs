@@ -638,7 +638,6 @@ namespace EvvaNix
 		if (ConfigurationManager.Keyphrase.Equals(this.EncryptionCode))
 		{
 			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-			this.AccessCodeSecurityBox.ForeColor = Color.DarkRed;
 			this.AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating1;
 		}
 		else if ( securitylevel == 0 ) {
