@@ -13,9 +13,9 @@ namespace EvvaNix
 		private Label InfoLabel;
 		private PictureBox InfoIconBox;
 		private GroupBox LocationBox;
-		private TableLayoutPanel InstallLocationTable;
-		private TextBox InstallLocationEdit;
-		private Button InstallLocationButton;
+		private TableLayoutPanel ExportLocationTable;
+		private TextBox ExportLocationEdit;
+		private Button ExportLocationButton;
 		private PictureBox LocationIconBox;
 		private Button CancelDialogButton;
 		private Button OKButton;
@@ -36,9 +36,9 @@ namespace EvvaNix
 			InfoLabel = new Label();
 			InfoIconBox = new PictureBox();
 			LocationBox = new GroupBox();
-			InstallLocationTable = new TableLayoutPanel();
-			InstallLocationEdit = new TextBox();
-			InstallLocationButton = new Button();
+			ExportLocationTable = new TableLayoutPanel();
+			ExportLocationEdit = new TextBox();
+			ExportLocationButton = new Button();
 			LocationIconBox = new PictureBox();
 			CancelDialogButton = new Button();
 			OKButton = new Button();
@@ -46,7 +46,7 @@ namespace EvvaNix
 			InfoBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)InfoIconBox).BeginInit();
 			LocationBox.SuspendLayout();
-			InstallLocationTable.SuspendLayout();
+			ExportLocationTable.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)LocationIconBox).BeginInit();
 			SuspendLayout();
 			//
@@ -109,7 +109,7 @@ namespace EvvaNix
 			//LocationBox
 			//
 			MainTable.SetColumnSpan(LocationBox, 3);
-			LocationBox.Controls.Add(InstallLocationTable);
+			LocationBox.Controls.Add(ExportLocationTable);
 			LocationBox.Dock = DockStyle.Fill;
 			LocationBox.Location = new System.Drawing.Point(29, 152);
 			LocationBox.Name = "LocationBox";
@@ -118,43 +118,43 @@ namespace EvvaNix
 			LocationBox.TabStop = false;
 			LocationBox.Text = "Install Location";
 			//
-			//InstallLocationTable
+			//ExportLocationTable
 			//
-			InstallLocationTable.ColumnCount = 2;
-			InstallLocationTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 86.58537f));
-			InstallLocationTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 13.41463f));
-			InstallLocationTable.Controls.Add(InstallLocationEdit, 0, 0);
-			InstallLocationTable.Controls.Add(InstallLocationButton, 1, 0);
-			InstallLocationTable.Dock = DockStyle.Fill;
-			InstallLocationTable.Location = new System.Drawing.Point(3, 16);
-			InstallLocationTable.Margin = new Padding(0);
-			InstallLocationTable.Name = "InstallLocationTable";
-			InstallLocationTable.RowCount = 1;
-			InstallLocationTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50.0f));
-			InstallLocationTable.Size = new System.Drawing.Size(552, 28);
-			InstallLocationTable.TabIndex = 0;
+			ExportLocationTable.ColumnCount = 2;
+			ExportLocationTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 86.58537f));
+			ExportLocationTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 13.41463f));
+			ExportLocationTable.Controls.Add(ExportLocationEdit, 0, 0);
+			ExportLocationTable.Controls.Add(ExportLocationButton, 1, 0);
+			ExportLocationTable.Dock = DockStyle.Fill;
+			ExportLocationTable.Location = new System.Drawing.Point(3, 16);
+			ExportLocationTable.Margin = new Padding(0);
+			ExportLocationTable.Name = "ExportLocationTable";
+			ExportLocationTable.RowCount = 1;
+			ExportLocationTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50.0f));
+			ExportLocationTable.Size = new System.Drawing.Size(552, 28);
+			ExportLocationTable.TabIndex = 0;
 			//
-			//InstallLocationEdit
+			//ExportLocationEdit
 			//
-			InstallLocationEdit.Dock = DockStyle.Fill;
-			InstallLocationEdit.Location = new System.Drawing.Point(3, 3);
-			InstallLocationEdit.MaxLength = 256;
-			InstallLocationEdit.Name = "InstallLocationEdit";
-			InstallLocationEdit.ReadOnly = true;
-			InstallLocationEdit.Size = new System.Drawing.Size(471, 20);
-			InstallLocationEdit.TabIndex = 0;
+			ExportLocationEdit.Dock = DockStyle.Fill;
+			ExportLocationEdit.Location = new System.Drawing.Point(3, 3);
+			ExportLocationEdit.MaxLength = 256;
+			ExportLocationEdit.Name = "ExportLocationEdit";
+			ExportLocationEdit.ReadOnly = true;
+			ExportLocationEdit.Size = new System.Drawing.Size(471, 20);
+			ExportLocationEdit.TabIndex = 0;
 			//
-			//InstallLocationButton
+			//ExportLocationButton
 			//
-			InstallLocationButton.Dock = DockStyle.Fill;
-			InstallLocationButton.Location = new System.Drawing.Point(477, 0);
-			InstallLocationButton.Margin = new Padding(0);
-			InstallLocationButton.Name = "InstallLocationButton";
-			InstallLocationButton.Size = new System.Drawing.Size(75, 28);
-			InstallLocationButton.TabIndex = 1;
-			InstallLocationButton.Text = "...";
-			InstallLocationButton.UseVisualStyleBackColor = true;
-			InstallLocationButton.Click += new System.EventHandler(InstallLocationButton_Click);
+			ExportLocationButton.Dock = DockStyle.Fill;
+			ExportLocationButton.Location = new System.Drawing.Point(477, 0);
+			ExportLocationButton.Margin = new Padding(0);
+			ExportLocationButton.Name = "ExportLocationButton";
+			ExportLocationButton.Size = new System.Drawing.Size(75, 28);
+			ExportLocationButton.TabIndex = 1;
+			ExportLocationButton.Text = "...";
+			ExportLocationButton.UseVisualStyleBackColor = true;
+			ExportLocationButton.Click += new System.EventHandler(ExportLocationButton_Click);
 			//
 			//LocationIconBox
 			//
@@ -207,14 +207,14 @@ namespace EvvaNix
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "ExportDataDialog";
 			TopMost = true;
-			Shown += new System.EventHandler(InstallToGoDialog_Shown);
+			Shown += new System.EventHandler(ExportDataDialog_Shown);
 			MainTable.ResumeLayout(false);
 			InfoBox.ResumeLayout(false);
 			InfoBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)InfoIconBox).EndInit();
 			LocationBox.ResumeLayout(false);
-			InstallLocationTable.ResumeLayout(false);
-			InstallLocationTable.PerformLayout();
+			ExportLocationTable.ResumeLayout(false);
+			ExportLocationTable.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)LocationIconBox).EndInit();
 			ResumeLayout(false);
 		}
@@ -237,8 +237,8 @@ namespace EvvaNix
 		}
 
 		public string InstallLocation {
-			get { return InstallLocationEdit.Text; }
-			set { InstallLocationEdit.Text = value; }
+			get { return ExportLocationEdit.Text; }
+			set { ExportLocationEdit.Text = value; }
 		}
 
 		/// <summary>
@@ -253,7 +253,7 @@ namespace EvvaNix
 			}
 		}
 
-		private void InstallLocationButton_Click(object sender, EventArgs e)
+		private void ExportLocationButton_Click(object sender, EventArgs e)
 		{
 			FolderBrowserDialog FBD = new FolderBrowserDialog();
 			FBD.RootFolder = Environment.SpecialFolder.Personal;
@@ -265,7 +265,7 @@ namespace EvvaNix
 			SetControlsStatus();
 		}
 
-		private void InstallToGoDialog_Shown(object sender, EventArgs e)
+		private void ExportDataDialog_Shown(object sender, EventArgs e)
 		{
 			this.Activate();
 			// Checked again here so that a location assigned before showing enables OK, and an
