@@ -396,7 +396,7 @@ namespace Suite.Tests
                 scene.ImportBoth();
                 foreach (ListViewItem item in scene.Files.Items) item.Selected = true;
                 var seen = scene.Do("UnencryptedExportContextMenuItem",
-                    form => { ((ExportDataDialog)form).InstallLocation = target; form.DialogResult = DialogResult.OK; },
+                    form => { ((ExportDataDialog)form).ExportLocation = target; form.DialogResult = DialogResult.OK; },
                     form => { Assert.IsType<ExportSuccessfulDialog>(form); form.DialogResult = DialogResult.OK; });
                 Assert.Equal(2, seen.Count);
 
@@ -405,7 +405,7 @@ namespace Suite.Tests
                 File.WriteAllText(Path.Combine(target, "REPORT.txt"), "old");
                 scene.Select("report.txt");
                 seen = scene.Do("UnencryptedExportContextMenuItem",
-                    form => { ((ExportDataDialog)form).InstallLocation = target; form.DialogResult = DialogResult.OK; },
+                    form => { ((ExportDataDialog)form).ExportLocation = target; form.DialogResult = DialogResult.OK; },
                     form => { Assert.IsType<FilesystemOverwriteDialog>(form); form.DialogResult = DialogResult.Abort; },
                     Ui.Press(DialogResult.OK));
                 Assert.Equal(3, seen.Count);

@@ -236,19 +236,19 @@ namespace EvvaNix
 			CancelDialogButton.Text = Program.LA.EDDCancelDialogButton;
 		}
 
-		public string InstallLocation {
+		public string ExportLocation {
 			get { return ExportLocationEdit.Text; }
 			set { ExportLocationEdit.Text = value; }
 		}
 
 		/// <summary>
 		/// OK is enabled only while a path is set. The edit box is read-only, so the path changes
-		/// only through the browse button or the InstallLocation setter.
+		/// only through the browse button or the ExportLocation setter.
 		/// </summary>
 		void SetControlsStatus()
 		{
 			OKButton.Enabled = true;
-			if (string.IsNullOrEmpty(InstallLocation)) {
+			if (string.IsNullOrEmpty(ExportLocation)) {
 				OKButton.Enabled = false;
 			}
 		}
@@ -259,7 +259,7 @@ namespace EvvaNix
 			FBD.RootFolder = Environment.SpecialFolder.Personal;
 			FBD.RootFolder = Environment.SpecialFolder.MyComputer;
 			if (FBD.ShowDialog() == DialogResult.OK) {
-				InstallLocation = FBD.SelectedPath;
+				ExportLocation = FBD.SelectedPath;
 			}
 			FBD.Dispose();
 			SetControlsStatus();

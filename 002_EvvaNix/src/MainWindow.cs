@@ -1175,14 +1175,14 @@ namespace EvvaNix
                 return;
             }
             ExportDataDialog dialog = new ExportDataDialog();
-            if (dialog.ShowDialog(this) != DialogResult.OK || !Directory.Exists(dialog.InstallLocation))
+            if (dialog.ShowDialog(this) != DialogResult.OK || !Directory.Exists(dialog.ExportLocation))
             {
                 return;
             }
             RecursiveFileInfo info = new BaseTransaction(ID).FullScan(SelectedPaths);
             WindowsExportTransaction transaction = new WindowsExportTransaction(ID);
             transaction.MetaDataList = selection;
-            transaction.TargetPath = dialog.InstallLocation;
+            transaction.TargetPath = dialog.ExportLocation;
             transaction.DataSize = info.TotalSize;
             transaction.NumFiles = info.NumEncrypted + info.NumUnencrypted;
             transaction.NumDirectories = info.NumFolders;
