@@ -13,14 +13,14 @@ namespace EvvaNix
         private System.ComponentModel.IContainer components;
         private TableLayoutPanel MainTable;
         private GroupBox LocationBox;
-        private TableLayoutPanel InstallLocationTable;
-        private Button InstallLocationButton;
+        private TableLayoutPanel BackupLocationTable;
+        private Button BackupLocationButton;
         private Button CancelDialogButton;
         private Button OKButton;
         private RadioButton DontEncryptButton;
         private RadioButton DoEncryptButton;
         private Label InfoLabel;
-        private Label BackupLocationEdit;
+        private Label BackupLocationLabel;
 
         /// <summary>
 		/// Clean up any resources being used.
@@ -46,9 +46,9 @@ namespace EvvaNix
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PasswordBackupDialog));
             this.MainTable = new System.Windows.Forms.TableLayoutPanel();
             this.LocationBox = new System.Windows.Forms.GroupBox();
-            this.InstallLocationTable = new System.Windows.Forms.TableLayoutPanel();
-            this.InstallLocationButton = new System.Windows.Forms.Button();
-            this.BackupLocationEdit = new System.Windows.Forms.Label();
+            this.BackupLocationTable = new System.Windows.Forms.TableLayoutPanel();
+            this.BackupLocationButton = new System.Windows.Forms.Button();
+            this.BackupLocationLabel = new System.Windows.Forms.Label();
             this.CancelDialogButton = new System.Windows.Forms.Button();
             this.OKButton = new System.Windows.Forms.Button();
             this.DontEncryptButton = new System.Windows.Forms.RadioButton();
@@ -56,7 +56,7 @@ namespace EvvaNix
             this.InfoLabel = new System.Windows.Forms.Label();
             this.MainTable.SuspendLayout();
             this.LocationBox.SuspendLayout();
-            this.InstallLocationTable.SuspendLayout();
+            this.BackupLocationTable.SuspendLayout();
             this.SuspendLayout();
             // 
             // MainTable
@@ -86,7 +86,7 @@ namespace EvvaNix
             // LocationBox
             // 
             this.MainTable.SetColumnSpan(this.LocationBox, 2);
-            this.LocationBox.Controls.Add(this.InstallLocationTable);
+            this.LocationBox.Controls.Add(this.BackupLocationTable);
             this.LocationBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LocationBox.Location = new System.Drawing.Point(3, 162);
             this.LocationBox.Name = "LocationBox";
@@ -95,45 +95,45 @@ namespace EvvaNix
             this.LocationBox.TabStop = false;
             this.LocationBox.Text = "Backup file";
             // 
-            // InstallLocationTable
+            // BackupLocationTable
             // 
-            this.InstallLocationTable.ColumnCount = 2;
-            this.InstallLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InstallLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 163F));
-            this.InstallLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.InstallLocationTable.Controls.Add(this.InstallLocationButton, 1, 0);
-            this.InstallLocationTable.Controls.Add(this.BackupLocationEdit, 0, 0);
-            this.InstallLocationTable.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.InstallLocationTable.Location = new System.Drawing.Point(3, 16);
-            this.InstallLocationTable.Margin = new System.Windows.Forms.Padding(0);
-            this.InstallLocationTable.Name = "InstallLocationTable";
-            this.InstallLocationTable.RowCount = 1;
-            this.InstallLocationTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.InstallLocationTable.Size = new System.Drawing.Size(582, 28);
-            this.InstallLocationTable.TabIndex = 0;
+            this.BackupLocationTable.ColumnCount = 2;
+            this.BackupLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.BackupLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 163F));
+            this.BackupLocationTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.BackupLocationTable.Controls.Add(this.BackupLocationButton, 1, 0);
+            this.BackupLocationTable.Controls.Add(this.BackupLocationLabel, 0, 0);
+            this.BackupLocationTable.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BackupLocationTable.Location = new System.Drawing.Point(3, 16);
+            this.BackupLocationTable.Margin = new System.Windows.Forms.Padding(0);
+            this.BackupLocationTable.Name = "BackupLocationTable";
+            this.BackupLocationTable.RowCount = 1;
+            this.BackupLocationTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.BackupLocationTable.Size = new System.Drawing.Size(582, 28);
+            this.BackupLocationTable.TabIndex = 0;
             // 
-            // InstallLocationButton
+            // BackupLocationButton
             // 
-            this.InstallLocationButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.InstallLocationButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.InstallLocationButton.Location = new System.Drawing.Point(419, 0);
-            this.InstallLocationButton.Margin = new System.Windows.Forms.Padding(0);
-            this.InstallLocationButton.Name = "InstallLocationButton";
-            this.InstallLocationButton.Size = new System.Drawing.Size(163, 28);
-            this.InstallLocationButton.TabIndex = 1;
-            this.InstallLocationButton.Text = "...";
-            this.InstallLocationButton.UseVisualStyleBackColor = true;
-            this.InstallLocationButton.Click += new System.EventHandler(this.InstallLocationButton_Click);
+            this.BackupLocationButton.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BackupLocationButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.BackupLocationButton.Location = new System.Drawing.Point(419, 0);
+            this.BackupLocationButton.Margin = new System.Windows.Forms.Padding(0);
+            this.BackupLocationButton.Name = "BackupLocationButton";
+            this.BackupLocationButton.Size = new System.Drawing.Size(163, 28);
+            this.BackupLocationButton.TabIndex = 1;
+            this.BackupLocationButton.Text = "...";
+            this.BackupLocationButton.UseVisualStyleBackColor = true;
+            this.BackupLocationButton.Click += new System.EventHandler(this.BackupLocationButton_Click);
             // 
-            // BackupLocationEdit
+            // BackupLocationLabel
             // 
-            this.BackupLocationEdit.AutoSize = true;
-            this.BackupLocationEdit.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.BackupLocationEdit.Location = new System.Drawing.Point(4, 3);
-            this.BackupLocationEdit.Margin = new System.Windows.Forms.Padding(4, 3, 3, 9);
-            this.BackupLocationEdit.Name = "BackupLocationEdit";
-            this.BackupLocationEdit.Size = new System.Drawing.Size(412, 16);
-            this.BackupLocationEdit.TabIndex = 2;
+            this.BackupLocationLabel.AutoSize = true;
+            this.BackupLocationLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.BackupLocationLabel.Location = new System.Drawing.Point(4, 3);
+            this.BackupLocationLabel.Margin = new System.Windows.Forms.Padding(4, 3, 3, 9);
+            this.BackupLocationLabel.Name = "BackupLocationLabel";
+            this.BackupLocationLabel.Size = new System.Drawing.Size(412, 16);
+            this.BackupLocationLabel.TabIndex = 2;
             // 
             // CancelDialogButton
             // 
@@ -214,8 +214,8 @@ namespace EvvaNix
             this.MainTable.ResumeLayout(false);
             this.MainTable.PerformLayout();
             this.LocationBox.ResumeLayout(false);
-            this.InstallLocationTable.ResumeLayout(false);
-            this.InstallLocationTable.PerformLayout();
+            this.BackupLocationTable.ResumeLayout(false);
+            this.BackupLocationTable.PerformLayout();
             this.ResumeLayout(false);
 
 		}
@@ -237,7 +237,7 @@ namespace EvvaNix
             this.Text = Program.LA.PSDBackupDialogCaption; 
             InfoLabel.Text = Program.LA.PSDBackupInfoLabel;
             LocationBox.Text = Program.LA.PSDBackupLocationBox;
-            InstallLocationButton.Text = Program.LA.MWDSelectFile;
+            BackupLocationButton.Text = Program.LA.MWDSelectFile;
             DontEncryptButton.Text = Program.LA.PSDExportUnencrypted; 
             DoEncryptButton.Text = Program.LA.PSDExportEncrypted; 
             OKButton.Text = Program.LA.PSDBackupOKButton;
@@ -246,17 +246,17 @@ namespace EvvaNix
 
         /// <summary>
         /// The setter does not re-run SetControlsStatus. OK changes state only through
-        /// InstallLocationButton_Click.
+        /// BackupLocationButton_Click.
         /// </summary>
         public string BackupLocation
         {
             get 
             {
-                return BackupLocationEdit.Text;
+                return BackupLocationLabel.Text;
             }
             set
             {
-                BackupLocationEdit.Text = value;
+                BackupLocationLabel.Text = value;
             }
         }
 
@@ -283,7 +283,7 @@ namespace EvvaNix
             }
         }
 
-        private void InstallLocationButton_Click(object sender, EventArgs e)
+        private void BackupLocationButton_Click(object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
             // Filter and default name follow the encryption choice at the moment the file dialog
