@@ -12,33 +12,33 @@ namespace EvvaNix
 	public class MailOptionsDialog : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.TableLayoutPanel	MainTable;
-		private System.Windows.Forms.GroupBox			GroupBox1;
-		private System.Windows.Forms.TableLayoutPanel	Table1;
+		private System.Windows.Forms.GroupBox			EncryptionModeBox;
+		private System.Windows.Forms.TableLayoutPanel	EncryptionModeTable;
 		private System.Windows.Forms.RadioButton		UnencryptedButton;
 		private System.Windows.Forms.RadioButton		EncryptedButton;
-		private System.Windows.Forms.PictureBox			IconBox1;
-		private System.Windows.Forms.PictureBox			IconBox2;
+		private System.Windows.Forms.PictureBox			EncryptedIconBox;
+		private System.Windows.Forms.PictureBox			UnencryptedIconBox;
 		private System.Windows.Forms.Button				CancelDialogButton;
 		private System.Windows.Forms.Button				OKButton;
-		private System.Windows.Forms.TableLayoutPanel	Table2;
+		private System.Windows.Forms.TableLayoutPanel	NewCode1Table;
 		private System.Windows.Forms.GroupBox			NewCodeBox1;
 		private System.Windows.Forms.TextBox			EncryptionCode1Edit;
-		private System.Windows.Forms.PictureBox			IconBox3;
-		private System.Windows.Forms.TableLayoutPanel	Table3;
-		private System.Windows.Forms.PictureBox			IconBox5;
+		private System.Windows.Forms.PictureBox			NewCode1IconBox;
+		private System.Windows.Forms.TableLayoutPanel	SecurityTable;
+		private System.Windows.Forms.PictureBox			SecurityIconBox;
 		private System.Windows.Forms.GroupBox			AccessCodeSecurityBox;
 		private System.Windows.Forms.ProgressBar		AccessCodeIndexBar;
 		private System.Windows.Forms.Button				DialogHelpButton;
-		private System.Windows.Forms.TableLayoutPanel	Table4;
+		private System.Windows.Forms.TableLayoutPanel	NewCode2Table;
 		private System.Windows.Forms.GroupBox			NewCodeBox2;
 		private System.Windows.Forms.TextBox			EncryptionCode2Edit;
-		private System.Windows.Forms.PictureBox			IconBox4;
+		private System.Windows.Forms.PictureBox			NewCode2IconBox;
 		private System.Windows.Forms.GroupBox			ArchiveNameBox;
-		private System.Windows.Forms.TableLayoutPanel	Table5;
+		private System.Windows.Forms.TableLayoutPanel	ArchiveNameTable;
 
 		/// <summary>Single line of text entry for the name of the archive.</summary>
 		private System.Windows.Forms.TextBox			ArchiveNameEdit;
-		private System.Windows.Forms.PictureBox IconBox6;
+		private System.Windows.Forms.PictureBox ArchiveNameIconBox;
 
 		private System.ComponentModel.IContainer components;
 
@@ -59,48 +59,48 @@ namespace EvvaNix
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MailOptionsDialog));
 			MainTable = new System.Windows.Forms.TableLayoutPanel();
-			GroupBox1 = new System.Windows.Forms.GroupBox();
-			Table1 = new System.Windows.Forms.TableLayoutPanel();
+			EncryptionModeBox = new System.Windows.Forms.GroupBox();
+			EncryptionModeTable = new System.Windows.Forms.TableLayoutPanel();
 			UnencryptedButton = new System.Windows.Forms.RadioButton();
 			EncryptedButton = new System.Windows.Forms.RadioButton();
-			IconBox1 = new System.Windows.Forms.PictureBox();
-			IconBox2 = new System.Windows.Forms.PictureBox();
+			EncryptedIconBox = new System.Windows.Forms.PictureBox();
+			UnencryptedIconBox = new System.Windows.Forms.PictureBox();
 			CancelDialogButton = new System.Windows.Forms.Button();
 			OKButton = new System.Windows.Forms.Button();
-			Table2 = new System.Windows.Forms.TableLayoutPanel();
+			NewCode1Table = new System.Windows.Forms.TableLayoutPanel();
 			NewCodeBox1 = new System.Windows.Forms.GroupBox();
 			EncryptionCode1Edit = new System.Windows.Forms.TextBox();
-			IconBox3 = new System.Windows.Forms.PictureBox();
-			Table3 = new System.Windows.Forms.TableLayoutPanel();
-			IconBox5 = new System.Windows.Forms.PictureBox();
+			NewCode1IconBox = new System.Windows.Forms.PictureBox();
+			SecurityTable = new System.Windows.Forms.TableLayoutPanel();
+			SecurityIconBox = new System.Windows.Forms.PictureBox();
 			AccessCodeSecurityBox = new System.Windows.Forms.GroupBox();
 			AccessCodeIndexBar = new System.Windows.Forms.ProgressBar();
 			DialogHelpButton = new System.Windows.Forms.Button();
-			Table4 = new System.Windows.Forms.TableLayoutPanel();
+			NewCode2Table = new System.Windows.Forms.TableLayoutPanel();
 			NewCodeBox2 = new System.Windows.Forms.GroupBox();
 			EncryptionCode2Edit = new System.Windows.Forms.TextBox();
-			IconBox4 = new System.Windows.Forms.PictureBox();
-			Table5 = new System.Windows.Forms.TableLayoutPanel();
+			NewCode2IconBox = new System.Windows.Forms.PictureBox();
+			ArchiveNameTable = new System.Windows.Forms.TableLayoutPanel();
 			ArchiveNameBox = new System.Windows.Forms.GroupBox();
 			ArchiveNameEdit = new System.Windows.Forms.TextBox();
-			IconBox6 = new System.Windows.Forms.PictureBox();
+			ArchiveNameIconBox = new System.Windows.Forms.PictureBox();
 			MainTable.SuspendLayout();
-			GroupBox1.SuspendLayout();
-			Table1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(IconBox2)).BeginInit();
-			Table2.SuspendLayout();
+			EncryptionModeBox.SuspendLayout();
+			EncryptionModeTable.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(EncryptedIconBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(UnencryptedIconBox)).BeginInit();
+			NewCode1Table.SuspendLayout();
 			NewCodeBox1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox3)).BeginInit();
-			Table3.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox5)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(NewCode1IconBox)).BeginInit();
+			SecurityTable.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(SecurityIconBox)).BeginInit();
 			AccessCodeSecurityBox.SuspendLayout();
-			Table4.SuspendLayout();
+			NewCode2Table.SuspendLayout();
 			NewCodeBox2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox4)).BeginInit();
-			Table5.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(NewCode2IconBox)).BeginInit();
+			ArchiveNameTable.SuspendLayout();
 			ArchiveNameBox.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox6)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(ArchiveNameIconBox)).BeginInit();
 			SuspendLayout();
 			// 
 			// MainTable
@@ -108,13 +108,13 @@ namespace EvvaNix
 			MainTable.ColumnCount = 2;
 			MainTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			MainTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			MainTable.Controls.Add(GroupBox1, 0, 0);
+			MainTable.Controls.Add(EncryptionModeBox, 0, 0);
 			MainTable.Controls.Add(CancelDialogButton, 0, 4);
 			MainTable.Controls.Add(OKButton, 1, 4);
-			MainTable.Controls.Add(Table2, 0, 1);
-			MainTable.Controls.Add(Table3, 0, 2);
-			MainTable.Controls.Add(Table4, 1, 1);
-			MainTable.Controls.Add(Table5, 0, 3);
+			MainTable.Controls.Add(NewCode1Table, 0, 1);
+			MainTable.Controls.Add(SecurityTable, 0, 2);
+			MainTable.Controls.Add(NewCode2Table, 1, 1);
+			MainTable.Controls.Add(ArchiveNameTable, 0, 3);
 			MainTable.Dock = System.Windows.Forms.DockStyle.Fill;
 			MainTable.Location = new System.Drawing.Point(0, 0);
 			MainTable.Name = "MainTable";
@@ -127,37 +127,37 @@ namespace EvvaNix
 			MainTable.Size = new System.Drawing.Size(744, 222);
 			MainTable.TabIndex = 1;
 			// 
-			// GroupBox1
+			// EncryptionModeBox
 			// 
-			MainTable.SetColumnSpan(GroupBox1, 2);
-			GroupBox1.Controls.Add(Table1);
-			GroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-			GroupBox1.Location = new System.Drawing.Point(3, 3);
-			GroupBox1.Name = "GroupBox1";
-			GroupBox1.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
-			GroupBox1.Size = new System.Drawing.Size(738, 46);
-			GroupBox1.TabIndex = 4;
-			GroupBox1.TabStop = false;
+			MainTable.SetColumnSpan(EncryptionModeBox, 2);
+			EncryptionModeBox.Controls.Add(EncryptionModeTable);
+			EncryptionModeBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			EncryptionModeBox.Location = new System.Drawing.Point(3, 3);
+			EncryptionModeBox.Name = "EncryptionModeBox";
+			EncryptionModeBox.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
+			EncryptionModeBox.Size = new System.Drawing.Size(738, 46);
+			EncryptionModeBox.TabIndex = 4;
+			EncryptionModeBox.TabStop = false;
 			// 
-			// Table1
+			// EncryptionModeTable
 			// 
-			Table1.ColumnCount = 4;
-			Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			Table1.Controls.Add(UnencryptedButton, 3, 0);
-			Table1.Controls.Add(EncryptedButton, 1, 0);
-			Table1.Controls.Add(IconBox1, 0, 0);
-			Table1.Controls.Add(IconBox2, 2, 0);
-			Table1.Dock = System.Windows.Forms.DockStyle.Fill;
-			Table1.Location = new System.Drawing.Point(3, 14);
-			Table1.Margin = new System.Windows.Forms.Padding(0);
-			Table1.Name = "Table1";
-			Table1.RowCount = 1;
-			Table1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table1.Size = new System.Drawing.Size(732, 29);
-			Table1.TabIndex = 0;
+			EncryptionModeTable.ColumnCount = 4;
+			EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			EncryptionModeTable.Controls.Add(UnencryptedButton, 3, 0);
+			EncryptionModeTable.Controls.Add(EncryptedButton, 1, 0);
+			EncryptionModeTable.Controls.Add(EncryptedIconBox, 0, 0);
+			EncryptionModeTable.Controls.Add(UnencryptedIconBox, 2, 0);
+			EncryptionModeTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			EncryptionModeTable.Location = new System.Drawing.Point(3, 14);
+			EncryptionModeTable.Margin = new System.Windows.Forms.Padding(0);
+			EncryptionModeTable.Name = "EncryptionModeTable";
+			EncryptionModeTable.RowCount = 1;
+			EncryptionModeTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			EncryptionModeTable.Size = new System.Drawing.Size(732, 29);
+			EncryptionModeTable.TabIndex = 0;
 			// 
 			// UnencryptedButton
 			// 
@@ -188,29 +188,29 @@ namespace EvvaNix
 			EncryptedButton.CheckedChanged += new EventHandler(OnCheckedChanged);
 			EncryptedButton.KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			// 
-			// IconBox1
+			// EncryptedIconBox
 			// 
-			IconBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox1.BackgroundImage")));
-			IconBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox1.Location = new System.Drawing.Point(0, 0);
-			IconBox1.Margin = new System.Windows.Forms.Padding(0);
-			IconBox1.Name = "IconBox1";
-			IconBox1.Size = new System.Drawing.Size(24, 29);
-			IconBox1.TabIndex = 2;
-			IconBox1.TabStop = false;
+			EncryptedIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("EncryptedIconBox.BackgroundImage")));
+			EncryptedIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			EncryptedIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			EncryptedIconBox.Location = new System.Drawing.Point(0, 0);
+			EncryptedIconBox.Margin = new System.Windows.Forms.Padding(0);
+			EncryptedIconBox.Name = "EncryptedIconBox";
+			EncryptedIconBox.Size = new System.Drawing.Size(24, 29);
+			EncryptedIconBox.TabIndex = 2;
+			EncryptedIconBox.TabStop = false;
 			// 
-			// IconBox2
+			// UnencryptedIconBox
 			// 
-			IconBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox2.BackgroundImage")));
-			IconBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox2.Location = new System.Drawing.Point(366, 0);
-			IconBox2.Margin = new System.Windows.Forms.Padding(0);
-			IconBox2.Name = "IconBox2";
-			IconBox2.Size = new System.Drawing.Size(24, 29);
-			IconBox2.TabIndex = 3;
-			IconBox2.TabStop = false;
+			UnencryptedIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("UnencryptedIconBox.BackgroundImage")));
+			UnencryptedIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			UnencryptedIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			UnencryptedIconBox.Location = new System.Drawing.Point(366, 0);
+			UnencryptedIconBox.Margin = new System.Windows.Forms.Padding(0);
+			UnencryptedIconBox.Name = "UnencryptedIconBox";
+			UnencryptedIconBox.Size = new System.Drawing.Size(24, 29);
+			UnencryptedIconBox.TabIndex = 3;
+			UnencryptedIconBox.TabStop = false;
 			// 
 			// CancelDialogButton
 			// 
@@ -236,21 +236,21 @@ namespace EvvaNix
 			OKButton.UseVisualStyleBackColor = true;
 			OKButton.KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			// 
-			// Table2
+			// NewCode1Table
 			// 
-			Table2.ColumnCount = 2;
-			Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table2.Controls.Add(NewCodeBox1, 1, 0);
-			Table2.Controls.Add(IconBox3, 0, 0);
-			Table2.Dock = System.Windows.Forms.DockStyle.Fill;
-			Table2.Location = new System.Drawing.Point(0, 52);
-			Table2.Margin = new System.Windows.Forms.Padding(0);
-			Table2.Name = "Table2";
-			Table2.RowCount = 1;
-			Table2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table2.Size = new System.Drawing.Size(372, 48);
-			Table2.TabIndex = 13;
+			NewCode1Table.ColumnCount = 2;
+			NewCode1Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			NewCode1Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			NewCode1Table.Controls.Add(NewCodeBox1, 1, 0);
+			NewCode1Table.Controls.Add(NewCode1IconBox, 0, 0);
+			NewCode1Table.Dock = System.Windows.Forms.DockStyle.Fill;
+			NewCode1Table.Location = new System.Drawing.Point(0, 52);
+			NewCode1Table.Margin = new System.Windows.Forms.Padding(0);
+			NewCode1Table.Name = "NewCode1Table";
+			NewCode1Table.RowCount = 1;
+			NewCode1Table.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			NewCode1Table.Size = new System.Drawing.Size(372, 48);
+			NewCode1Table.TabIndex = 13;
 			// 
 			// NewCodeBox1
 			// 
@@ -275,48 +275,48 @@ namespace EvvaNix
 			EncryptionCode1Edit.TextChanged += new EventHandler(OnTextChanged);
 			EncryptionCode1Edit.KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			// 
-			// IconBox3
+			// NewCode1IconBox
 			// 
-			IconBox3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox3.BackgroundImage")));
-			IconBox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox3.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox3.Location = new System.Drawing.Point(5, 11);
-			IconBox3.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			IconBox3.Name = "IconBox3";
-			IconBox3.Size = new System.Drawing.Size(24, 34);
-			IconBox3.TabIndex = 7;
-			IconBox3.TabStop = false;
+			NewCode1IconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("NewCode1IconBox.BackgroundImage")));
+			NewCode1IconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			NewCode1IconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			NewCode1IconBox.Location = new System.Drawing.Point(5, 11);
+			NewCode1IconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			NewCode1IconBox.Name = "NewCode1IconBox";
+			NewCode1IconBox.Size = new System.Drawing.Size(24, 34);
+			NewCode1IconBox.TabIndex = 7;
+			NewCode1IconBox.TabStop = false;
 			// 
-			// Table3
+			// SecurityTable
 			// 
-			Table3.ColumnCount = 3;
-			MainTable.SetColumnSpan(Table3, 2);
-			Table3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			Table3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-			Table3.Controls.Add(IconBox5, 0, 0);
-			Table3.Controls.Add(AccessCodeSecurityBox, 1, 0);
-			Table3.Controls.Add(DialogHelpButton, 2, 0);
-			Table3.Dock = System.Windows.Forms.DockStyle.Fill;
-			Table3.Location = new System.Drawing.Point(0, 100);
-			Table3.Margin = new System.Windows.Forms.Padding(0);
-			Table3.Name = "Table3";
-			Table3.RowCount = 1;
-			Table3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table3.Size = new System.Drawing.Size(744, 40);
-			Table3.TabIndex = 15;
+			SecurityTable.ColumnCount = 3;
+			MainTable.SetColumnSpan(SecurityTable, 2);
+			SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
+			SecurityTable.Controls.Add(SecurityIconBox, 0, 0);
+			SecurityTable.Controls.Add(AccessCodeSecurityBox, 1, 0);
+			SecurityTable.Controls.Add(DialogHelpButton, 2, 0);
+			SecurityTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			SecurityTable.Location = new System.Drawing.Point(0, 100);
+			SecurityTable.Margin = new System.Windows.Forms.Padding(0);
+			SecurityTable.Name = "SecurityTable";
+			SecurityTable.RowCount = 1;
+			SecurityTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			SecurityTable.Size = new System.Drawing.Size(744, 40);
+			SecurityTable.TabIndex = 15;
 			// 
-			// IconBox5
+			// SecurityIconBox
 			// 
-			IconBox5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox5.BackgroundImage")));
-			IconBox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox5.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox5.Location = new System.Drawing.Point(5, 11);
-			IconBox5.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			IconBox5.Name = "IconBox5";
-			IconBox5.Size = new System.Drawing.Size(24, 26);
-			IconBox5.TabIndex = 9;
-			IconBox5.TabStop = false;
+			SecurityIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SecurityIconBox.BackgroundImage")));
+			SecurityIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			SecurityIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			SecurityIconBox.Location = new System.Drawing.Point(5, 11);
+			SecurityIconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			SecurityIconBox.Name = "SecurityIconBox";
+			SecurityIconBox.Size = new System.Drawing.Size(24, 26);
+			SecurityIconBox.TabIndex = 9;
+			SecurityIconBox.TabStop = false;
 			// 
 			// AccessCodeSecurityBox
 			// 
@@ -355,21 +355,21 @@ namespace EvvaNix
 			DialogHelpButton.Click += new EventHandler(OnDisplayHelp);
 			DialogHelpButton.KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			// 
-			// Table4
+			// NewCode2Table
 			// 
-			Table4.ColumnCount = 2;
-			Table4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			Table4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table4.Controls.Add(NewCodeBox2, 1, 0);
-			Table4.Controls.Add(IconBox4, 0, 0);
-			Table4.Dock = System.Windows.Forms.DockStyle.Fill;
-			Table4.Location = new System.Drawing.Point(372, 52);
-			Table4.Margin = new System.Windows.Forms.Padding(0);
-			Table4.Name = "Table4";
-			Table4.RowCount = 1;
-			Table4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table4.Size = new System.Drawing.Size(372, 48);
-			Table4.TabIndex = 14;
+			NewCode2Table.ColumnCount = 2;
+			NewCode2Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			NewCode2Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			NewCode2Table.Controls.Add(NewCodeBox2, 1, 0);
+			NewCode2Table.Controls.Add(NewCode2IconBox, 0, 0);
+			NewCode2Table.Dock = System.Windows.Forms.DockStyle.Fill;
+			NewCode2Table.Location = new System.Drawing.Point(372, 52);
+			NewCode2Table.Margin = new System.Windows.Forms.Padding(0);
+			NewCode2Table.Name = "NewCode2Table";
+			NewCode2Table.RowCount = 1;
+			NewCode2Table.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			NewCode2Table.Size = new System.Drawing.Size(372, 48);
+			NewCode2Table.TabIndex = 14;
 			// 
 			// NewCodeBox2
 			// 
@@ -394,34 +394,34 @@ namespace EvvaNix
 			EncryptionCode2Edit.TextChanged += new EventHandler(OnTextChanged);
 			EncryptionCode2Edit.KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			// 
-			// IconBox4
+			// NewCode2IconBox
 			// 
-			IconBox4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox4.BackgroundImage")));
-			IconBox4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox4.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox4.Location = new System.Drawing.Point(5, 11);
-			IconBox4.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			IconBox4.Name = "IconBox4";
-			IconBox4.Size = new System.Drawing.Size(24, 34);
-			IconBox4.TabIndex = 8;
-			IconBox4.TabStop = false;
+			NewCode2IconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("NewCode2IconBox.BackgroundImage")));
+			NewCode2IconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			NewCode2IconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			NewCode2IconBox.Location = new System.Drawing.Point(5, 11);
+			NewCode2IconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			NewCode2IconBox.Name = "NewCode2IconBox";
+			NewCode2IconBox.Size = new System.Drawing.Size(24, 34);
+			NewCode2IconBox.TabIndex = 8;
+			NewCode2IconBox.TabStop = false;
 			// 
-			// Table5
+			// ArchiveNameTable
 			// 
-			Table5.ColumnCount = 2;
-			MainTable.SetColumnSpan(Table5, 2);
-			Table5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			Table5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table5.Controls.Add(ArchiveNameBox, 1, 0);
-			Table5.Controls.Add(IconBox6, 0, 0);
-			Table5.Dock = System.Windows.Forms.DockStyle.Fill;
-			Table5.Location = new System.Drawing.Point(0, 140);
-			Table5.Margin = new System.Windows.Forms.Padding(0);
-			Table5.Name = "Table5";
-			Table5.RowCount = 1;
-			Table5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			Table5.Size = new System.Drawing.Size(744, 48);
-			Table5.TabIndex = 17;
+			ArchiveNameTable.ColumnCount = 2;
+			MainTable.SetColumnSpan(ArchiveNameTable, 2);
+			ArchiveNameTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			ArchiveNameTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			ArchiveNameTable.Controls.Add(ArchiveNameBox, 1, 0);
+			ArchiveNameTable.Controls.Add(ArchiveNameIconBox, 0, 0);
+			ArchiveNameTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			ArchiveNameTable.Location = new System.Drawing.Point(0, 140);
+			ArchiveNameTable.Margin = new System.Windows.Forms.Padding(0);
+			ArchiveNameTable.Name = "ArchiveNameTable";
+			ArchiveNameTable.RowCount = 1;
+			ArchiveNameTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			ArchiveNameTable.Size = new System.Drawing.Size(744, 48);
+			ArchiveNameTable.TabIndex = 17;
 			// 
 			// ArchiveNameBox
 			// 
@@ -444,17 +444,17 @@ namespace EvvaNix
 			ArchiveNameEdit.TabIndex = 0;
 			ArchiveNameEdit.TextChanged += new EventHandler(OnTextChanged);
 			// 
-			// IconBox6
+			// ArchiveNameIconBox
 			// 
-			IconBox6.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox6.BackgroundImage")));
-			IconBox6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			IconBox6.Dock = System.Windows.Forms.DockStyle.Fill;
-			IconBox6.Location = new System.Drawing.Point(5, 11);
-			IconBox6.Margin = new System.Windows.Forms.Padding(5, 11, 3, 3);
-			IconBox6.Name = "IconBox6";
-			IconBox6.Size = new System.Drawing.Size(22, 34);
-			IconBox6.TabIndex = 17;
-			IconBox6.TabStop = false;
+			ArchiveNameIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ArchiveNameIconBox.BackgroundImage")));
+			ArchiveNameIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			ArchiveNameIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			ArchiveNameIconBox.Location = new System.Drawing.Point(5, 11);
+			ArchiveNameIconBox.Margin = new System.Windows.Forms.Padding(5, 11, 3, 3);
+			ArchiveNameIconBox.Name = "ArchiveNameIconBox";
+			ArchiveNameIconBox.Size = new System.Drawing.Size(22, 34);
+			ArchiveNameIconBox.TabIndex = 17;
+			ArchiveNameIconBox.TabStop = false;
 			// 
 			// MailOptionsDialog
 			// 
@@ -474,27 +474,27 @@ namespace EvvaNix
 			Shown += new EventHandler(OnShown);
 			KeyDown += new System.Windows.Forms.KeyEventHandler(OnKeyDown);
 			MainTable.ResumeLayout(false);
-			GroupBox1.ResumeLayout(false);
-			Table1.ResumeLayout(false);
-			Table1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(IconBox2)).EndInit();
-			Table2.ResumeLayout(false);
+			EncryptionModeBox.ResumeLayout(false);
+			EncryptionModeTable.ResumeLayout(false);
+			EncryptionModeTable.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(EncryptedIconBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(UnencryptedIconBox)).EndInit();
+			NewCode1Table.ResumeLayout(false);
 			NewCodeBox1.ResumeLayout(false);
 			NewCodeBox1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox3)).EndInit();
-			Table3.ResumeLayout(false);
-			Table3.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox5)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(NewCode1IconBox)).EndInit();
+			SecurityTable.ResumeLayout(false);
+			SecurityTable.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(SecurityIconBox)).EndInit();
 			AccessCodeSecurityBox.ResumeLayout(false);
-			Table4.ResumeLayout(false);
+			NewCode2Table.ResumeLayout(false);
 			NewCodeBox2.ResumeLayout(false);
 			NewCodeBox2.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox4)).EndInit();
-			Table5.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(NewCode2IconBox)).EndInit();
+			ArchiveNameTable.ResumeLayout(false);
 			ArchiveNameBox.ResumeLayout(false);
 			ArchiveNameBox.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(IconBox6)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(ArchiveNameIconBox)).EndInit();
 			ResumeLayout(false);
 
 		}
@@ -759,9 +759,9 @@ namespace EvvaNix
 			this.NewCodeBox1.Enabled			= true;
 			this.NewCodeBox2.Enabled			= true;
 			this.AccessCodeSecurityBox.Enabled	= true;
-			this.IconBox3.Enabled				= true;
-			this.IconBox4.Enabled				= true;
-			this.IconBox5.Enabled				= true;
+			this.NewCode1IconBox.Enabled				= true;
+			this.NewCode2IconBox.Enabled				= true;
+			this.SecurityIconBox.Enabled				= true;
 			this.DialogHelpButton.Enabled		= true;
 			this.ArchiveNameBox.Enabled			= true;
 			this.ArchiveNameEdit.Enabled		= true;
@@ -778,9 +778,9 @@ namespace EvvaNix
 			this.NewCodeBox1.Enabled			= false;
 			this.NewCodeBox2.Enabled			= false;
 			this.AccessCodeSecurityBox.Enabled	= false;
-			this.IconBox3.Enabled				= false;
-			this.IconBox4.Enabled				= false;
-			this.IconBox5.Enabled				= false;
+			this.NewCode1IconBox.Enabled				= false;
+			this.NewCode2IconBox.Enabled				= false;
+			this.SecurityIconBox.Enabled				= false;
 			this.DialogHelpButton.Enabled		= false;
 			this.ArchiveNameBox.Enabled			= false;
 			this.ArchiveNameEdit.Enabled		= false;
