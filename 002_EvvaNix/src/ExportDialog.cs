@@ -19,33 +19,33 @@ namespace EvvaNix
 		private System.Windows.Forms.RadioButton UnencryptedButton;
 		private System.Windows.Forms.RadioButton UseAccessCodeButton;
 		private System.Windows.Forms.RadioButton UseDifferentCodeButton;
-		private System.Windows.Forms.GroupBox GroupBox1;
-		private System.Windows.Forms.TableLayoutPanel Table1;
-		private System.Windows.Forms.GroupBox GroupBox2;
-		private System.Windows.Forms.TableLayoutPanel Table2;
+		private System.Windows.Forms.GroupBox EncryptionModeBox;
+		private System.Windows.Forms.TableLayoutPanel EncryptionModeTable;
+		private System.Windows.Forms.GroupBox CodeChoiceBox;
+		private System.Windows.Forms.TableLayoutPanel CodeChoiceTable;
 		private System.Windows.Forms.GroupBox NewCodeBox1;
 		private System.Windows.Forms.GroupBox NewCodeBox2;
 		private System.Windows.Forms.TextBox EncryptionCode1Edit;
 		private System.Windows.Forms.TextBox EncryptionCode2Edit;
 		private System.Windows.Forms.GroupBox AccessCodeSecurityBox;
 		private System.Windows.Forms.ProgressBar AccessCodeIndexBar;
-		private System.Windows.Forms.GroupBox GroupBox3;
+		private System.Windows.Forms.GroupBox VersionsGroupBox;
 		private System.Windows.Forms.Button CancelDialogButton;
 		private System.Windows.Forms.CheckBox IncludeVersionsBox;
 		private System.Windows.Forms.Button OKButton;
-		private System.Windows.Forms.PictureBox IconBox1;
-		private System.Windows.Forms.PictureBox IconBox2;
-		private System.Windows.Forms.PictureBox IconBox3;
-		private System.Windows.Forms.PictureBox IconBox4;
-		private System.Windows.Forms.TableLayoutPanel Table3;
-		private System.Windows.Forms.TableLayoutPanel Table4;
-		private System.Windows.Forms.TableLayoutPanel Table5;
-		private System.Windows.Forms.TableLayoutPanel Table6;
-		private System.Windows.Forms.TableLayoutPanel Table7;
-		private System.Windows.Forms.PictureBox IconBox5;
-		private System.Windows.Forms.PictureBox IconBox6;
-		private System.Windows.Forms.PictureBox IconBox7;
-		private System.Windows.Forms.PictureBox IconBox8;
+		private System.Windows.Forms.PictureBox EncryptedIconBox;
+		private System.Windows.Forms.PictureBox UnencryptedIconBox;
+		private System.Windows.Forms.PictureBox AccessCodeIconBox;
+		private System.Windows.Forms.PictureBox DifferentCodeIconBox;
+		private System.Windows.Forms.TableLayoutPanel NewCode1Table;
+		private System.Windows.Forms.TableLayoutPanel NewCode2Table;
+		private System.Windows.Forms.TableLayoutPanel SecurityTable;
+		private System.Windows.Forms.TableLayoutPanel VersionsTable;
+		private System.Windows.Forms.TableLayoutPanel SpacerTable;
+		private System.Windows.Forms.PictureBox NewCode1IconBox;
+		private System.Windows.Forms.PictureBox NewCode2IconBox;
+		private System.Windows.Forms.PictureBox SecurityIconBox;
+		private System.Windows.Forms.PictureBox VersionsIconBox;
 		private System.Windows.Forms.Button DialogHelpButton;
 
 		public ExportDialog()
@@ -322,9 +322,9 @@ namespace EvvaNix
 				NewCodeBox1.Enabled = true;
 				NewCodeBox2.Enabled = true;
 				AccessCodeSecurityBox.Enabled = true;
-				IconBox5.Enabled = true;
-				IconBox6.Enabled = true;
-				IconBox7.Enabled = true;
+				NewCode1IconBox.Enabled = true;
+				NewCode2IconBox.Enabled = true;
+				SecurityIconBox.Enabled = true;
 				DialogHelpButton.Enabled = true;
 			}
 			else
@@ -342,9 +342,9 @@ namespace EvvaNix
 				NewCodeBox1.Enabled = false;
 				NewCodeBox2.Enabled = false;
 				AccessCodeSecurityBox.Enabled = false;
-				IconBox5.Enabled = false;
-				IconBox6.Enabled = false;
-				IconBox7.Enabled = false;
+				NewCode1IconBox.Enabled = false;
+				NewCode2IconBox.Enabled = false;
+				SecurityIconBox.Enabled = false;
 				DialogHelpButton.Enabled = false;
 			}
 		}
@@ -405,59 +405,59 @@ namespace EvvaNix
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportDialog));
 			this.MainTable = new System.Windows.Forms.TableLayoutPanel();
-			this.GroupBox1 = new System.Windows.Forms.GroupBox();
-			this.Table1 = new System.Windows.Forms.TableLayoutPanel();
+			this.EncryptionModeBox = new System.Windows.Forms.GroupBox();
+			this.EncryptionModeTable = new System.Windows.Forms.TableLayoutPanel();
 			this.UnencryptedButton = new System.Windows.Forms.RadioButton();
 			this.EncryptedButton = new System.Windows.Forms.RadioButton();
-			this.IconBox1 = new System.Windows.Forms.PictureBox();
-			this.IconBox2 = new System.Windows.Forms.PictureBox();
-			this.GroupBox2 = new System.Windows.Forms.GroupBox();
-			this.Table2 = new System.Windows.Forms.TableLayoutPanel();
+			this.EncryptedIconBox = new System.Windows.Forms.PictureBox();
+			this.UnencryptedIconBox = new System.Windows.Forms.PictureBox();
+			this.CodeChoiceBox = new System.Windows.Forms.GroupBox();
+			this.CodeChoiceTable = new System.Windows.Forms.TableLayoutPanel();
 			this.UseDifferentCodeButton = new System.Windows.Forms.RadioButton();
 			this.UseAccessCodeButton = new System.Windows.Forms.RadioButton();
-			this.IconBox3 = new System.Windows.Forms.PictureBox();
-			this.IconBox4 = new System.Windows.Forms.PictureBox();
+			this.AccessCodeIconBox = new System.Windows.Forms.PictureBox();
+			this.DifferentCodeIconBox = new System.Windows.Forms.PictureBox();
 			this.CancelDialogButton = new System.Windows.Forms.Button();
 			this.OKButton = new System.Windows.Forms.Button();
-			this.Table3 = new System.Windows.Forms.TableLayoutPanel();
+			this.NewCode1Table = new System.Windows.Forms.TableLayoutPanel();
 			this.NewCodeBox1 = new System.Windows.Forms.GroupBox();
 			this.EncryptionCode1Edit = new System.Windows.Forms.TextBox();
-			this.IconBox5 = new System.Windows.Forms.PictureBox();
-			this.Table5 = new System.Windows.Forms.TableLayoutPanel();
-			this.IconBox7 = new System.Windows.Forms.PictureBox();
+			this.NewCode1IconBox = new System.Windows.Forms.PictureBox();
+			this.SecurityTable = new System.Windows.Forms.TableLayoutPanel();
+			this.SecurityIconBox = new System.Windows.Forms.PictureBox();
 			this.AccessCodeSecurityBox = new System.Windows.Forms.GroupBox();
 			this.AccessCodeIndexBar = new System.Windows.Forms.ProgressBar();
 			this.DialogHelpButton = new System.Windows.Forms.Button();
-			this.Table6 = new System.Windows.Forms.TableLayoutPanel();
-			this.GroupBox3 = new System.Windows.Forms.GroupBox();
+			this.VersionsTable = new System.Windows.Forms.TableLayoutPanel();
+			this.VersionsGroupBox = new System.Windows.Forms.GroupBox();
 			this.IncludeVersionsBox = new System.Windows.Forms.CheckBox();
-			this.IconBox8 = new System.Windows.Forms.PictureBox();
-			this.Table7 = new System.Windows.Forms.TableLayoutPanel();
-			this.Table4 = new System.Windows.Forms.TableLayoutPanel();
+			this.VersionsIconBox = new System.Windows.Forms.PictureBox();
+			this.SpacerTable = new System.Windows.Forms.TableLayoutPanel();
+			this.NewCode2Table = new System.Windows.Forms.TableLayoutPanel();
 			this.NewCodeBox2 = new System.Windows.Forms.GroupBox();
 			this.EncryptionCode2Edit = new System.Windows.Forms.TextBox();
-			this.IconBox6 = new System.Windows.Forms.PictureBox();
+			this.NewCode2IconBox = new System.Windows.Forms.PictureBox();
 			this.MainTable.SuspendLayout();
-			this.GroupBox1.SuspendLayout();
-			this.Table1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox2)).BeginInit();
-			this.GroupBox2.SuspendLayout();
-			this.Table2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox3)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox4)).BeginInit();
-			this.Table3.SuspendLayout();
+			this.EncryptionModeBox.SuspendLayout();
+			this.EncryptionModeTable.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.EncryptedIconBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.UnencryptedIconBox)).BeginInit();
+			this.CodeChoiceBox.SuspendLayout();
+			this.CodeChoiceTable.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AccessCodeIconBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.DifferentCodeIconBox)).BeginInit();
+			this.NewCode1Table.SuspendLayout();
 			this.NewCodeBox1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox5)).BeginInit();
-			this.Table5.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox7)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NewCode1IconBox)).BeginInit();
+			this.SecurityTable.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.SecurityIconBox)).BeginInit();
 			this.AccessCodeSecurityBox.SuspendLayout();
-			this.Table6.SuspendLayout();
-			this.GroupBox3.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox8)).BeginInit();
-			this.Table4.SuspendLayout();
+			this.VersionsTable.SuspendLayout();
+			this.VersionsGroupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.VersionsIconBox)).BeginInit();
+			this.NewCode2Table.SuspendLayout();
 			this.NewCodeBox2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox6)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NewCode2IconBox)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// MainTable
@@ -465,15 +465,15 @@ namespace EvvaNix
 			this.MainTable.ColumnCount = 2;
 			this.MainTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			this.MainTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.MainTable.Controls.Add(this.GroupBox1, 0, 0);
-			this.MainTable.Controls.Add(this.GroupBox2, 0, 1);
+			this.MainTable.Controls.Add(this.EncryptionModeBox, 0, 0);
+			this.MainTable.Controls.Add(this.CodeChoiceBox, 0, 1);
 			this.MainTable.Controls.Add(this.CancelDialogButton, 0, 5);
 			this.MainTable.Controls.Add(this.OKButton, 1, 5);
-			this.MainTable.Controls.Add(this.Table3, 0, 2);
-			this.MainTable.Controls.Add(this.Table5, 0, 3);
-			this.MainTable.Controls.Add(this.Table6, 0, 4);
-			this.MainTable.Controls.Add(this.Table7, 1, 4);
-			this.MainTable.Controls.Add(this.Table4, 1, 2);
+			this.MainTable.Controls.Add(this.NewCode1Table, 0, 2);
+			this.MainTable.Controls.Add(this.SecurityTable, 0, 3);
+			this.MainTable.Controls.Add(this.VersionsTable, 0, 4);
+			this.MainTable.Controls.Add(this.SpacerTable, 1, 4);
+			this.MainTable.Controls.Add(this.NewCode2Table, 1, 2);
 			this.MainTable.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.MainTable.Location = new System.Drawing.Point(0, 0);
 			this.MainTable.Name = "MainTable";
@@ -487,37 +487,37 @@ namespace EvvaNix
 			this.MainTable.Size = new System.Drawing.Size(793, 277);
 			this.MainTable.TabIndex = 0;
 			// 
-			// GroupBox1
+			// EncryptionModeBox
 			// 
-			this.MainTable.SetColumnSpan(this.GroupBox1, 2);
-			this.GroupBox1.Controls.Add(this.Table1);
-			this.GroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.GroupBox1.Location = new System.Drawing.Point(3, 3);
-			this.GroupBox1.Name = "GroupBox1";
-			this.GroupBox1.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
-			this.GroupBox1.Size = new System.Drawing.Size(787, 46);
-			this.GroupBox1.TabIndex = 4;
-			this.GroupBox1.TabStop = false;
+			this.MainTable.SetColumnSpan(this.EncryptionModeBox, 2);
+			this.EncryptionModeBox.Controls.Add(this.EncryptionModeTable);
+			this.EncryptionModeBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.EncryptionModeBox.Location = new System.Drawing.Point(3, 3);
+			this.EncryptionModeBox.Name = "EncryptionModeBox";
+			this.EncryptionModeBox.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
+			this.EncryptionModeBox.Size = new System.Drawing.Size(787, 46);
+			this.EncryptionModeBox.TabIndex = 4;
+			this.EncryptionModeBox.TabStop = false;
 			// 
-			// Table1
+			// EncryptionModeTable
 			// 
-			this.Table1.ColumnCount = 4;
-			this.Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			this.Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			this.Table1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.Table1.Controls.Add(this.UnencryptedButton, 3, 0);
-			this.Table1.Controls.Add(this.EncryptedButton, 1, 0);
-			this.Table1.Controls.Add(this.IconBox1, 0, 0);
-			this.Table1.Controls.Add(this.IconBox2, 2, 0);
-			this.Table1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table1.Location = new System.Drawing.Point(3, 14);
-			this.Table1.Margin = new System.Windows.Forms.Padding(0);
-			this.Table1.Name = "Table1";
-			this.Table1.RowCount = 1;
-			this.Table1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table1.Size = new System.Drawing.Size(781, 29);
-			this.Table1.TabIndex = 0;
+			this.EncryptionModeTable.ColumnCount = 4;
+			this.EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			this.EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			this.EncryptionModeTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.EncryptionModeTable.Controls.Add(this.UnencryptedButton, 3, 0);
+			this.EncryptionModeTable.Controls.Add(this.EncryptedButton, 1, 0);
+			this.EncryptionModeTable.Controls.Add(this.EncryptedIconBox, 0, 0);
+			this.EncryptionModeTable.Controls.Add(this.UnencryptedIconBox, 2, 0);
+			this.EncryptionModeTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.EncryptionModeTable.Location = new System.Drawing.Point(3, 14);
+			this.EncryptionModeTable.Margin = new System.Windows.Forms.Padding(0);
+			this.EncryptionModeTable.Name = "EncryptionModeTable";
+			this.EncryptionModeTable.RowCount = 1;
+			this.EncryptionModeTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.EncryptionModeTable.Size = new System.Drawing.Size(781, 29);
+			this.EncryptionModeTable.TabIndex = 0;
 			// 
 			// UnencryptedButton
 			// 
@@ -548,61 +548,61 @@ namespace EvvaNix
 			this.EncryptedButton.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
 			this.EncryptedButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// IconBox1
+			// EncryptedIconBox
 			// 
-			this.IconBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox1.BackgroundImage")));
-			this.IconBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox1.Location = new System.Drawing.Point(0, 0);
-			this.IconBox1.Margin = new System.Windows.Forms.Padding(0);
-			this.IconBox1.Name = "IconBox1";
-			this.IconBox1.Size = new System.Drawing.Size(24, 29);
-			this.IconBox1.TabIndex = 2;
-			this.IconBox1.TabStop = false;
+			this.EncryptedIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("EncryptedIconBox.BackgroundImage")));
+			this.EncryptedIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.EncryptedIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.EncryptedIconBox.Location = new System.Drawing.Point(0, 0);
+			this.EncryptedIconBox.Margin = new System.Windows.Forms.Padding(0);
+			this.EncryptedIconBox.Name = "EncryptedIconBox";
+			this.EncryptedIconBox.Size = new System.Drawing.Size(24, 29);
+			this.EncryptedIconBox.TabIndex = 2;
+			this.EncryptedIconBox.TabStop = false;
 			// 
-			// IconBox2
+			// UnencryptedIconBox
 			// 
-			this.IconBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox2.BackgroundImage")));
-			this.IconBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox2.Location = new System.Drawing.Point(390, 0);
-			this.IconBox2.Margin = new System.Windows.Forms.Padding(0);
-			this.IconBox2.Name = "IconBox2";
-			this.IconBox2.Size = new System.Drawing.Size(24, 29);
-			this.IconBox2.TabIndex = 3;
-			this.IconBox2.TabStop = false;
+			this.UnencryptedIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("UnencryptedIconBox.BackgroundImage")));
+			this.UnencryptedIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.UnencryptedIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.UnencryptedIconBox.Location = new System.Drawing.Point(390, 0);
+			this.UnencryptedIconBox.Margin = new System.Windows.Forms.Padding(0);
+			this.UnencryptedIconBox.Name = "UnencryptedIconBox";
+			this.UnencryptedIconBox.Size = new System.Drawing.Size(24, 29);
+			this.UnencryptedIconBox.TabIndex = 3;
+			this.UnencryptedIconBox.TabStop = false;
 			// 
-			// GroupBox2
+			// CodeChoiceBox
 			// 
-			this.MainTable.SetColumnSpan(this.GroupBox2, 2);
-			this.GroupBox2.Controls.Add(this.Table2);
-			this.GroupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.GroupBox2.Location = new System.Drawing.Point(3, 55);
-			this.GroupBox2.Name = "GroupBox2";
-			this.GroupBox2.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
-			this.GroupBox2.Size = new System.Drawing.Size(787, 46);
-			this.GroupBox2.TabIndex = 5;
-			this.GroupBox2.TabStop = false;
+			this.MainTable.SetColumnSpan(this.CodeChoiceBox, 2);
+			this.CodeChoiceBox.Controls.Add(this.CodeChoiceTable);
+			this.CodeChoiceBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.CodeChoiceBox.Location = new System.Drawing.Point(3, 55);
+			this.CodeChoiceBox.Name = "CodeChoiceBox";
+			this.CodeChoiceBox.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
+			this.CodeChoiceBox.Size = new System.Drawing.Size(787, 46);
+			this.CodeChoiceBox.TabIndex = 5;
+			this.CodeChoiceBox.TabStop = false;
 			// 
-			// Table2
+			// CodeChoiceTable
 			// 
-			this.Table2.ColumnCount = 4;
-			this.Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			this.Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-			this.Table2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-			this.Table2.Controls.Add(this.UseDifferentCodeButton, 3, 0);
-			this.Table2.Controls.Add(this.UseAccessCodeButton, 1, 0);
-			this.Table2.Controls.Add(this.IconBox3, 0, 0);
-			this.Table2.Controls.Add(this.IconBox4, 2, 0);
-			this.Table2.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table2.Location = new System.Drawing.Point(3, 14);
-			this.Table2.Margin = new System.Windows.Forms.Padding(0);
-			this.Table2.Name = "Table2";
-			this.Table2.RowCount = 1;
-			this.Table2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table2.Size = new System.Drawing.Size(781, 29);
-			this.Table2.TabIndex = 0;
+			this.CodeChoiceTable.ColumnCount = 4;
+			this.CodeChoiceTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			this.CodeChoiceTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.CodeChoiceTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+			this.CodeChoiceTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.CodeChoiceTable.Controls.Add(this.UseDifferentCodeButton, 3, 0);
+			this.CodeChoiceTable.Controls.Add(this.UseAccessCodeButton, 1, 0);
+			this.CodeChoiceTable.Controls.Add(this.AccessCodeIconBox, 0, 0);
+			this.CodeChoiceTable.Controls.Add(this.DifferentCodeIconBox, 2, 0);
+			this.CodeChoiceTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.CodeChoiceTable.Location = new System.Drawing.Point(3, 14);
+			this.CodeChoiceTable.Margin = new System.Windows.Forms.Padding(0);
+			this.CodeChoiceTable.Name = "CodeChoiceTable";
+			this.CodeChoiceTable.RowCount = 1;
+			this.CodeChoiceTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.CodeChoiceTable.Size = new System.Drawing.Size(781, 29);
+			this.CodeChoiceTable.TabIndex = 0;
 			// 
 			// UseDifferentCodeButton
 			// 
@@ -632,29 +632,29 @@ namespace EvvaNix
 			this.UseAccessCodeButton.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
 			this.UseAccessCodeButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// IconBox3
+			// AccessCodeIconBox
 			// 
-			this.IconBox3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox3.BackgroundImage")));
-			this.IconBox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox3.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox3.Location = new System.Drawing.Point(0, 0);
-			this.IconBox3.Margin = new System.Windows.Forms.Padding(0);
-			this.IconBox3.Name = "IconBox3";
-			this.IconBox3.Size = new System.Drawing.Size(24, 29);
-			this.IconBox3.TabIndex = 4;
-			this.IconBox3.TabStop = false;
+			this.AccessCodeIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("AccessCodeIconBox.BackgroundImage")));
+			this.AccessCodeIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.AccessCodeIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.AccessCodeIconBox.Location = new System.Drawing.Point(0, 0);
+			this.AccessCodeIconBox.Margin = new System.Windows.Forms.Padding(0);
+			this.AccessCodeIconBox.Name = "AccessCodeIconBox";
+			this.AccessCodeIconBox.Size = new System.Drawing.Size(24, 29);
+			this.AccessCodeIconBox.TabIndex = 4;
+			this.AccessCodeIconBox.TabStop = false;
 			// 
-			// IconBox4
+			// DifferentCodeIconBox
 			// 
-			this.IconBox4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox4.BackgroundImage")));
-			this.IconBox4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox4.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox4.Location = new System.Drawing.Point(390, 0);
-			this.IconBox4.Margin = new System.Windows.Forms.Padding(0);
-			this.IconBox4.Name = "IconBox4";
-			this.IconBox4.Size = new System.Drawing.Size(24, 29);
-			this.IconBox4.TabIndex = 5;
-			this.IconBox4.TabStop = false;
+			this.DifferentCodeIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("DifferentCodeIconBox.BackgroundImage")));
+			this.DifferentCodeIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.DifferentCodeIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.DifferentCodeIconBox.Location = new System.Drawing.Point(390, 0);
+			this.DifferentCodeIconBox.Margin = new System.Windows.Forms.Padding(0);
+			this.DifferentCodeIconBox.Name = "DifferentCodeIconBox";
+			this.DifferentCodeIconBox.Size = new System.Drawing.Size(24, 29);
+			this.DifferentCodeIconBox.TabIndex = 5;
+			this.DifferentCodeIconBox.TabStop = false;
 			// 
 			// CancelDialogButton
 			// 
@@ -680,21 +680,21 @@ namespace EvvaNix
 			this.OKButton.UseVisualStyleBackColor = true;
 			this.OKButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// Table3
+			// NewCode1Table
 			// 
-			this.Table3.ColumnCount = 2;
-			this.Table3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			this.Table3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table3.Controls.Add(this.NewCodeBox1, 1, 0);
-			this.Table3.Controls.Add(this.IconBox5, 0, 0);
-			this.Table3.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table3.Location = new System.Drawing.Point(0, 104);
-			this.Table3.Margin = new System.Windows.Forms.Padding(0);
-			this.Table3.Name = "Table3";
-			this.Table3.RowCount = 1;
-			this.Table3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table3.Size = new System.Drawing.Size(396, 48);
-			this.Table3.TabIndex = 13;
+			this.NewCode1Table.ColumnCount = 2;
+			this.NewCode1Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			this.NewCode1Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.NewCode1Table.Controls.Add(this.NewCodeBox1, 1, 0);
+			this.NewCode1Table.Controls.Add(this.NewCode1IconBox, 0, 0);
+			this.NewCode1Table.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.NewCode1Table.Location = new System.Drawing.Point(0, 104);
+			this.NewCode1Table.Margin = new System.Windows.Forms.Padding(0);
+			this.NewCode1Table.Name = "NewCode1Table";
+			this.NewCode1Table.RowCount = 1;
+			this.NewCode1Table.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.NewCode1Table.Size = new System.Drawing.Size(396, 48);
+			this.NewCode1Table.TabIndex = 13;
 			// 
 			// NewCodeBox1
 			// 
@@ -719,48 +719,48 @@ namespace EvvaNix
 			this.EncryptionCode1Edit.TextChanged += new System.EventHandler(this.OnTextChanged);
 			this.EncryptionCode1Edit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// IconBox5
+			// NewCode1IconBox
 			// 
-			this.IconBox5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox5.BackgroundImage")));
-			this.IconBox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox5.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox5.Location = new System.Drawing.Point(5, 11);
-			this.IconBox5.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			this.IconBox5.Name = "IconBox5";
-			this.IconBox5.Size = new System.Drawing.Size(24, 34);
-			this.IconBox5.TabIndex = 7;
-			this.IconBox5.TabStop = false;
+			this.NewCode1IconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("NewCode1IconBox.BackgroundImage")));
+			this.NewCode1IconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.NewCode1IconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.NewCode1IconBox.Location = new System.Drawing.Point(5, 11);
+			this.NewCode1IconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			this.NewCode1IconBox.Name = "NewCode1IconBox";
+			this.NewCode1IconBox.Size = new System.Drawing.Size(24, 34);
+			this.NewCode1IconBox.TabIndex = 7;
+			this.NewCode1IconBox.TabStop = false;
 			// 
-			// Table5
+			// SecurityTable
 			// 
-			this.Table5.ColumnCount = 3;
-			this.MainTable.SetColumnSpan(this.Table5, 2);
-			this.Table5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			this.Table5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-			this.Table5.Controls.Add(this.IconBox7, 0, 0);
-			this.Table5.Controls.Add(this.AccessCodeSecurityBox, 1, 0);
-			this.Table5.Controls.Add(this.DialogHelpButton, 2, 0);
-			this.Table5.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table5.Location = new System.Drawing.Point(0, 152);
-			this.Table5.Margin = new System.Windows.Forms.Padding(0);
-			this.Table5.Name = "Table5";
-			this.Table5.RowCount = 1;
-			this.Table5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table5.Size = new System.Drawing.Size(793, 40);
-			this.Table5.TabIndex = 15;
+			this.SecurityTable.ColumnCount = 3;
+			this.MainTable.SetColumnSpan(this.SecurityTable, 2);
+			this.SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			this.SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.SecurityTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
+			this.SecurityTable.Controls.Add(this.SecurityIconBox, 0, 0);
+			this.SecurityTable.Controls.Add(this.AccessCodeSecurityBox, 1, 0);
+			this.SecurityTable.Controls.Add(this.DialogHelpButton, 2, 0);
+			this.SecurityTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.SecurityTable.Location = new System.Drawing.Point(0, 152);
+			this.SecurityTable.Margin = new System.Windows.Forms.Padding(0);
+			this.SecurityTable.Name = "SecurityTable";
+			this.SecurityTable.RowCount = 1;
+			this.SecurityTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.SecurityTable.Size = new System.Drawing.Size(793, 40);
+			this.SecurityTable.TabIndex = 15;
 			// 
-			// IconBox7
+			// SecurityIconBox
 			// 
-			this.IconBox7.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox7.BackgroundImage")));
-			this.IconBox7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox7.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox7.Location = new System.Drawing.Point(5, 11);
-			this.IconBox7.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			this.IconBox7.Name = "IconBox7";
-			this.IconBox7.Size = new System.Drawing.Size(24, 26);
-			this.IconBox7.TabIndex = 9;
-			this.IconBox7.TabStop = false;
+			this.SecurityIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("SecurityIconBox.BackgroundImage")));
+			this.SecurityIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.SecurityIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.SecurityIconBox.Location = new System.Drawing.Point(5, 11);
+			this.SecurityIconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			this.SecurityIconBox.Name = "SecurityIconBox";
+			this.SecurityIconBox.Size = new System.Drawing.Size(24, 26);
+			this.SecurityIconBox.TabIndex = 9;
+			this.SecurityIconBox.TabStop = false;
 			// 
 			// AccessCodeSecurityBox
 			// 
@@ -798,33 +798,33 @@ namespace EvvaNix
 			this.DialogHelpButton.UseVisualStyleBackColor = true;
 			this.DialogHelpButton.Click += new System.EventHandler(this.OnDisplayHelp);
 			// 
-			// Table6
+			// VersionsTable
 			// 
-			this.Table6.ColumnCount = 2;
-			this.Table6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			this.Table6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table6.Controls.Add(this.GroupBox3, 1, 0);
-			this.Table6.Controls.Add(this.IconBox8, 0, 0);
-			this.Table6.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table6.Location = new System.Drawing.Point(0, 192);
-			this.Table6.Margin = new System.Windows.Forms.Padding(0);
-			this.Table6.Name = "Table6";
-			this.Table6.RowCount = 1;
-			this.Table6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
-			this.Table6.Size = new System.Drawing.Size(396, 46);
-			this.Table6.TabIndex = 16;
+			this.VersionsTable.ColumnCount = 2;
+			this.VersionsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			this.VersionsTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.VersionsTable.Controls.Add(this.VersionsGroupBox, 1, 0);
+			this.VersionsTable.Controls.Add(this.VersionsIconBox, 0, 0);
+			this.VersionsTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.VersionsTable.Location = new System.Drawing.Point(0, 192);
+			this.VersionsTable.Margin = new System.Windows.Forms.Padding(0);
+			this.VersionsTable.Name = "VersionsTable";
+			this.VersionsTable.RowCount = 1;
+			this.VersionsTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.VersionsTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
+			this.VersionsTable.Size = new System.Drawing.Size(396, 46);
+			this.VersionsTable.TabIndex = 16;
 			// 
-			// GroupBox3
+			// VersionsGroupBox
 			// 
-			this.GroupBox3.Controls.Add(this.IncludeVersionsBox);
-			this.GroupBox3.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.GroupBox3.Location = new System.Drawing.Point(33, 3);
-			this.GroupBox3.Name = "GroupBox3";
-			this.GroupBox3.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
-			this.GroupBox3.Size = new System.Drawing.Size(360, 40);
-			this.GroupBox3.TabIndex = 9;
-			this.GroupBox3.TabStop = false;
+			this.VersionsGroupBox.Controls.Add(this.IncludeVersionsBox);
+			this.VersionsGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.VersionsGroupBox.Location = new System.Drawing.Point(33, 3);
+			this.VersionsGroupBox.Name = "VersionsGroupBox";
+			this.VersionsGroupBox.Padding = new System.Windows.Forms.Padding(3, 1, 3, 3);
+			this.VersionsGroupBox.Size = new System.Drawing.Size(360, 40);
+			this.VersionsGroupBox.TabIndex = 9;
+			this.VersionsGroupBox.TabStop = false;
 			// 
 			// IncludeVersionsBox
 			// 
@@ -840,47 +840,47 @@ namespace EvvaNix
 			this.IncludeVersionsBox.UseVisualStyleBackColor = true;
 			this.IncludeVersionsBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// IconBox8
+			// VersionsIconBox
 			// 
-			this.IconBox8.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox8.BackgroundImage")));
-			this.IconBox8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox8.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox8.Location = new System.Drawing.Point(5, 11);
-			this.IconBox8.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			this.IconBox8.Name = "IconBox8";
-			this.IconBox8.Size = new System.Drawing.Size(24, 32);
-			this.IconBox8.TabIndex = 10;
-			this.IconBox8.TabStop = false;
+			this.VersionsIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("VersionsIconBox.BackgroundImage")));
+			this.VersionsIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.VersionsIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.VersionsIconBox.Location = new System.Drawing.Point(5, 11);
+			this.VersionsIconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			this.VersionsIconBox.Name = "VersionsIconBox";
+			this.VersionsIconBox.Size = new System.Drawing.Size(24, 32);
+			this.VersionsIconBox.TabIndex = 10;
+			this.VersionsIconBox.TabStop = false;
 			// 
-			// Table7
+			// SpacerTable
 			// 
-			this.Table7.ColumnCount = 2;
-			this.Table7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			this.Table7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table7.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table7.Location = new System.Drawing.Point(396, 192);
-			this.Table7.Margin = new System.Windows.Forms.Padding(0);
-			this.Table7.Name = "Table7";
-			this.Table7.RowCount = 1;
-			this.Table7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table7.Size = new System.Drawing.Size(397, 46);
-			this.Table7.TabIndex = 17;
+			this.SpacerTable.ColumnCount = 2;
+			this.SpacerTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			this.SpacerTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.SpacerTable.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.SpacerTable.Location = new System.Drawing.Point(396, 192);
+			this.SpacerTable.Margin = new System.Windows.Forms.Padding(0);
+			this.SpacerTable.Name = "SpacerTable";
+			this.SpacerTable.RowCount = 1;
+			this.SpacerTable.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.SpacerTable.Size = new System.Drawing.Size(397, 46);
+			this.SpacerTable.TabIndex = 17;
 			// 
-			// Table4
+			// NewCode2Table
 			// 
-			this.Table4.ColumnCount = 2;
-			this.Table4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-			this.Table4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table4.Controls.Add(this.NewCodeBox2, 1, 0);
-			this.Table4.Controls.Add(this.IconBox6, 0, 0);
-			this.Table4.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Table4.Location = new System.Drawing.Point(396, 104);
-			this.Table4.Margin = new System.Windows.Forms.Padding(0);
-			this.Table4.Name = "Table4";
-			this.Table4.RowCount = 1;
-			this.Table4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-			this.Table4.Size = new System.Drawing.Size(397, 48);
-			this.Table4.TabIndex = 14;
+			this.NewCode2Table.ColumnCount = 2;
+			this.NewCode2Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+			this.NewCode2Table.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.NewCode2Table.Controls.Add(this.NewCodeBox2, 1, 0);
+			this.NewCode2Table.Controls.Add(this.NewCode2IconBox, 0, 0);
+			this.NewCode2Table.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.NewCode2Table.Location = new System.Drawing.Point(396, 104);
+			this.NewCode2Table.Margin = new System.Windows.Forms.Padding(0);
+			this.NewCode2Table.Name = "NewCode2Table";
+			this.NewCode2Table.RowCount = 1;
+			this.NewCode2Table.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.NewCode2Table.Size = new System.Drawing.Size(397, 48);
+			this.NewCode2Table.TabIndex = 14;
 			// 
 			// NewCodeBox2
 			// 
@@ -905,17 +905,17 @@ namespace EvvaNix
 			this.EncryptionCode2Edit.TextChanged += new System.EventHandler(this.OnTextChanged);
 			this.EncryptionCode2Edit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			// 
-			// IconBox6
+			// NewCode2IconBox
 			// 
-			this.IconBox6.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("IconBox6.BackgroundImage")));
-			this.IconBox6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-			this.IconBox6.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.IconBox6.Location = new System.Drawing.Point(5, 11);
-			this.IconBox6.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
-			this.IconBox6.Name = "IconBox6";
-			this.IconBox6.Size = new System.Drawing.Size(24, 34);
-			this.IconBox6.TabIndex = 8;
-			this.IconBox6.TabStop = false;
+			this.NewCode2IconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("NewCode2IconBox.BackgroundImage")));
+			this.NewCode2IconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+			this.NewCode2IconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.NewCode2IconBox.Location = new System.Drawing.Point(5, 11);
+			this.NewCode2IconBox.Margin = new System.Windows.Forms.Padding(5, 11, 1, 3);
+			this.NewCode2IconBox.Name = "NewCode2IconBox";
+			this.NewCode2IconBox.Size = new System.Drawing.Size(24, 34);
+			this.NewCode2IconBox.TabIndex = 8;
+			this.NewCode2IconBox.TabStop = false;
 			// 
 			// ExportDialog
 			// 
@@ -932,32 +932,32 @@ namespace EvvaNix
 			this.Text = "Export options";
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
 			this.MainTable.ResumeLayout(false);
-			this.GroupBox1.ResumeLayout(false);
-			this.Table1.ResumeLayout(false);
-			this.Table1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox2)).EndInit();
-			this.GroupBox2.ResumeLayout(false);
-			this.Table2.ResumeLayout(false);
-			this.Table2.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox3)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox4)).EndInit();
-			this.Table3.ResumeLayout(false);
+			this.EncryptionModeBox.ResumeLayout(false);
+			this.EncryptionModeTable.ResumeLayout(false);
+			this.EncryptionModeTable.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.EncryptedIconBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.UnencryptedIconBox)).EndInit();
+			this.CodeChoiceBox.ResumeLayout(false);
+			this.CodeChoiceTable.ResumeLayout(false);
+			this.CodeChoiceTable.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AccessCodeIconBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.DifferentCodeIconBox)).EndInit();
+			this.NewCode1Table.ResumeLayout(false);
 			this.NewCodeBox1.ResumeLayout(false);
 			this.NewCodeBox1.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox5)).EndInit();
-			this.Table5.ResumeLayout(false);
-			this.Table5.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox7)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NewCode1IconBox)).EndInit();
+			this.SecurityTable.ResumeLayout(false);
+			this.SecurityTable.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.SecurityIconBox)).EndInit();
 			this.AccessCodeSecurityBox.ResumeLayout(false);
-			this.Table6.ResumeLayout(false);
-			this.GroupBox3.ResumeLayout(false);
-			this.GroupBox3.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox8)).EndInit();
-			this.Table4.ResumeLayout(false);
+			this.VersionsTable.ResumeLayout(false);
+			this.VersionsGroupBox.ResumeLayout(false);
+			this.VersionsGroupBox.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.VersionsIconBox)).EndInit();
+			this.NewCode2Table.ResumeLayout(false);
 			this.NewCodeBox2.ResumeLayout(false);
 			this.NewCodeBox2.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.IconBox6)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NewCode2IconBox)).EndInit();
 			this.ResumeLayout(false);
 		}
 		#endregion
