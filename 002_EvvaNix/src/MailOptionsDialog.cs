@@ -686,7 +686,6 @@ namespace EvvaNix
 		private void
 		SetControlsStatus()
 		{
-		// Done
 		this.OKButton.Enabled		= true;
 		// Computed before the unencrypted return but only acted on in encrypted mode.
 		bool namevalid = true;
@@ -724,7 +723,7 @@ namespace EvvaNix
 		// Update entry
 		SetNewCodeEntryStatus(true);
 
-		// Restore default backgroud colors
+		// Green backgrounds show a match
 		this.EncryptionCode1Edit.BackColor = Color.LightGreen;
 		this.EncryptionCode2Edit.BackColor = Color.LightGreen;
 
