@@ -58,7 +58,7 @@ namespace EvvaNix
 			string filename = Path.Combine(PathFactory.PasswordDirectory,"data0.ppdf");
 			string backup = Path.Combine(PathFactory.PasswordDirectory,"data1.ppdf");
 			
-			// Backup previous version - -- - - 
+			// Backup previous version
 			if (File.Exists(backup)) File.Delete(backup);
 			if (File.Exists(filename))
 				File.Move(filename,backup);
