@@ -106,30 +106,28 @@ namespace EvvaNix
 			{
 				// note that _xoffset and _yoffset are set to location from
 				// OnMouseDown.
-				int x2 = e.X;
-				int y2 = e.Y;
-				int xx;
-				int yy;
+				int newx;
+				int newy;
 
 				// e.X and e.Y are client coordinates, so subtracting the grab offset keeps the
 				// grabbed point under the cursor. Grabbed at (40,10) and now at (45,12), the pad
 				// moves 5 right and 2 down.
-				xx = this.Location.X + (x2 - _xoffset);
-				yy = this.Location.Y + (y2 - _yoffset);
+				newx = this.Location.X + (e.X - _xoffset);
+				newy = this.Location.Y + (e.Y - _yoffset);
 
 				// Horizontal screen docking
-				if (xx < 25)
-					xx = 0;
-				if (yy < 25)
-					yy = 0;
+				if (newx < 25)
+					newx = 0;
+				if (newy < 25)
+					newy = 0;
 
-				if (xx > System.Windows.Forms.Screen.GetWorkingArea(this).Width - this.Width - 25)
-					xx = System.Windows.Forms.Screen.GetWorkingArea(this).Width - this.Width;
+				if (newx > System.Windows.Forms.Screen.GetWorkingArea(this).Width - this.Width - 25)
+					newx = System.Windows.Forms.Screen.GetWorkingArea(this).Width - this.Width;
 
-				if (yy > System.Windows.Forms.Screen.GetWorkingArea(this).Height - this.Height - 25 )
-					yy = System.Windows.Forms.Screen.GetWorkingArea(this).Height - this.Height;
+				if (newy > System.Windows.Forms.Screen.GetWorkingArea(this).Height - this.Height - 25 )
+					newy = System.Windows.Forms.Screen.GetWorkingArea(this).Height - this.Height;
 
-				this.Location = new Point(xx, yy);
+				this.Location = new Point(newx, newy);
 			}
 		}
 
