@@ -115,7 +115,7 @@ namespace EvvaNix
 				newx = this.Location.X + (e.X - _xoffset);
 				newy = this.Location.Y + (e.Y - _yoffset);
 
-				// Horizontal screen docking
+				// Docking to the screen edges
 				if (newx < 25)
 					newx = 0;
 				if (newy < 25)
