@@ -14,7 +14,7 @@ namespace EvvaNix
         private int _oldvalue;
         private Brush BGBrush;
         private Brush OrangeBrush = new SolidBrush(Color.FromArgb(255, 250, 180, 20));
-        private Brush BlackBrush = new SolidBrush(Color.FromArgb(255, 83,110,150));
+        private Brush BlueBrush = new SolidBrush(Color.FromArgb(255, 83,110,150));
         private Pen OrangePen = new Pen(Color.FromArgb(255, 250, 180, 20));
         private bool _changecolor = true;
         private bool _marquee;
@@ -42,7 +42,7 @@ namespace EvvaNix
         {
             if (Marquee)
             {
-                e.Graphics.FillRectangle(BlackBrush, ClientRectangle);
+                e.Graphics.FillRectangle(BlueBrush, ClientRectangle);
                 e.Graphics.DrawRectangle(OrangePen, 0, 0, (this.Width - 2), (this.Height - 3));
 
                 // The 40 pixel block is centred and offset by MarqueePosition percent of the
@@ -100,7 +100,7 @@ namespace EvvaNix
                 else
                 {
 
-                    e.Graphics.FillRectangle(BlackBrush, ClientRectangle);
+                    e.Graphics.FillRectangle(BlueBrush, ClientRectangle);
 
 
                     e.Graphics.DrawRectangle(OrangePen, xl, yb, (this.Width - 2), (this.Height - 3));
@@ -139,7 +139,7 @@ namespace EvvaNix
             {
                 MarqueeTimer.Dispose();
                 OrangeBrush.Dispose();
-                BlackBrush.Dispose();
+                BlueBrush.Dispose();
                 OrangePen.Dispose();
             }
             base.Dispose(disposing);
