@@ -57,8 +57,8 @@ namespace EvvaNix
                 float yb = 0;
                 // Width scales with Value as a percentage; Value 50 on a 200 pixel panel fills 100
                 // pixels.
-                float w = (float)((Value) * (this.Width)) / 100.0f;
-                float h = (float)(this.Height - 3);
+                float w = ((Value) * (this.Width)) / 100.0f;
+                float h = this.Height - 3;
 
                 if (ChangeColor)
                 {
