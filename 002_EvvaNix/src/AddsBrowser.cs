@@ -14,13 +14,13 @@ namespace EvvaNix
         #region Form Variables
 
         /// <summary>
-        /// Owns Timer1, so disposing the form also stops the close-polling timer.
+        /// Owns CloseTimer, so disposing the form also stops the close-polling timer.
         /// </summary>
         private System.ComponentModel.IContainer components;
 
         private System.Windows.Forms.Panel AddsPanel;
         private System.Windows.Forms.WebBrowser AddsWebBrowser;
-        private System.Windows.Forms.Timer Timer1;
+        private System.Windows.Forms.Timer CloseTimer;
 
         #endregion
 
@@ -51,7 +51,7 @@ namespace EvvaNix
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddsBrowser));
             this.AddsPanel = new System.Windows.Forms.Panel();
             this.AddsWebBrowser = new System.Windows.Forms.WebBrowser();
-            this.Timer1 = new System.Windows.Forms.Timer(this.components);
+            this.CloseTimer = new System.Windows.Forms.Timer(this.components);
             this.AddsPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -81,11 +81,11 @@ namespace EvvaNix
             this.AddsWebBrowser.ScriptErrorsSuppressed = true;
             this.AddsWebBrowser.ScrollBarsEnabled = false;
             // 
-            // Timer1
+            // CloseTimer
             // 
-            this.Timer1.Enabled = true;
-            this.Timer1.Interval = 200;
-            this.Timer1.Tick += new System.EventHandler(OnCloseMe);
+            this.CloseTimer.Enabled = true;
+            this.CloseTimer.Interval = 200;
+            this.CloseTimer.Tick += new System.EventHandler(OnCloseMe);
             //
             // AddsBrowser
             //
@@ -113,7 +113,7 @@ namespace EvvaNix
         #region Class Variables
 
         /// <summary>
-        /// Set from outside to request closing. The request is acted on at the next Timer1 tick,
+        /// Set from outside to request closing. The request is acted on at the next CloseTimer tick,
         /// within about 200 ms.
         /// </summary>
         public bool CloseMe = false;
