@@ -1686,15 +1686,15 @@ namespace EvvaNix
             string dst = "";
 
             // show dialog
-            FolderSelectDialog inviteDialog = new FolderSelectDialog();
-            inviteDialog.Title = "";
-            inviteDialog.InitialDirectory = @"::{20D04FE0-3AEA-1069-A2D8-08002B30309D}";
+            FolderSelectDialog folderDialog = new FolderSelectDialog();
+            folderDialog.Title = "";
+            folderDialog.InitialDirectory = @"::{20D04FE0-3AEA-1069-A2D8-08002B30309D}";
 
-            if (inviteDialog.ShowDialog())
+            if (folderDialog.ShowDialog())
             {
                 // The source path is relative to the current working directory.
                 src = Path.GetFullPath(@".\bin\RaldevanToGo.exe");
-                dst = Path.Combine(inviteDialog.FileName, "RaldevanToGo.exe");
+                dst = Path.Combine(folderDialog.FileName, "RaldevanToGo.exe");
         
                 try
                 {
