@@ -419,7 +419,7 @@ namespace EvvaNix
             if (inviteDialog.ShowDialog() == DialogResult.OK)
             {
                 // create path
-                String pathToDecrypt = Path.Combine(BrowserManager.Browsers[index].BaseDirectory, 
+                String invitationPath = Path.Combine(BrowserManager.Browsers[index].BaseDirectory, 
                                                      "Etc\\i08n.conf");
                 // The safe code and the transfer code are written to Etc\i08n.conf under the
                 // safe's base directory. The transfer code is then shown so the user can pass it
@@ -428,7 +428,7 @@ namespace EvvaNix
                 String emailTransferCode = inviteDialog.TransferCode;
 
                 // write it to pack
-                FileManager.WritePPDF(pathToDecrypt, cipherSafeCode, emailTransferCode);
+                FileManager.WritePPDF(invitationPath, cipherSafeCode, emailTransferCode);
 
                 // show dialog
                 ShowInvitationCodeDialog codeDialog = new ShowInvitationCodeDialog();
