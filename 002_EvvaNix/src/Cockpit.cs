@@ -1915,9 +1915,6 @@ namespace EvvaNix
         /// </summary>
         public void UnregisterContextMenu()
         {
-            String ModPathName  = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            String IconName = Path.Combine(Path.GetDirectoryName(ModPathName), "Raldevan.ico");
-
             // This must run before the process exits, or the numbered shell entries stay in the
             // per-user registry.
             ClearContextMenu();
