@@ -523,7 +523,7 @@ namespace EvvaNix
             UpdateSafeList();
         }
 
-        private void OnShowSafeCodeSummary(object senter, EventArgs e)
+        private void OnShowSafeCodeSummary(object sender, EventArgs e)
         {
             KeyringSetupDialog dialog = new KeyringSetupDialog();
 
