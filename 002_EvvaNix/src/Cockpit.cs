@@ -12,7 +12,7 @@ namespace EvvaNix
     public class Cockpit : Form
     {
         AddsPopup                AddsBrowserDialog = new AddsPopup();
-        static UpdateNotificationPopup UpdateNotificationBrowserInst = null;
+        static UpdateNotificationPopup UpdateNotificationPopupInst = null;
 
         /// <summary>
         /// Tray items per safe, indexed by the registration count 1 to 99. Slot 0 stays unused.
@@ -1096,11 +1096,11 @@ namespace EvvaNix
         /// <summary>
         /// Static method to be passed to thread
         /// </summary>
-        private static void ShowUpdateNotificationBrowser()
+        private static void ShowUpdateNotificationPopup()
         {
             try
             {
-                if (UpdateNotificationBrowserInst != null && UpdateNotificationBrowserInst.Visible == true)
+                if (UpdateNotificationPopupInst != null && UpdateNotificationPopupInst.Visible == true)
                 {
                     return;
                 }
@@ -1111,12 +1111,12 @@ namespace EvvaNix
 
             // The popup is disposed when Start returns, and the static reference is cleared after
             // that.
-            using (UpdateNotificationBrowserInst = new UpdateNotificationPopup())
+            using (UpdateNotificationPopupInst = new UpdateNotificationPopup())
             {
-                UpdateNotificationBrowserInst.Start();
+                UpdateNotificationPopupInst.Start();
             }
 
-            UpdateNotificationBrowserInst = null;
+            UpdateNotificationPopupInst = null;
         }
 
         /// <summary>
@@ -1125,7 +1125,7 @@ namespace EvvaNix
         public void ShowUpdateNotificationWindow()
         {
             // show it
-            Thread startPopupThread = new Thread(new ThreadStart(ShowUpdateNotificationBrowser));
+            Thread startPopupThread = new Thread(new ThreadStart(ShowUpdateNotificationPopup));
             // The popup gets its own STA thread for the same reason as the ads window.
             startPopupThread.SetApartmentState(ApartmentState.STA);
             startPopupThread.Start();        
