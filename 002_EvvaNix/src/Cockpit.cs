@@ -26,7 +26,7 @@ namespace EvvaNix
         /// <summary>
         /// False until the first SetVisibleCore call.
         /// </summary>
-        bool InitialShow;
+        bool InitialShowDone;
 
         /// <summary>
         /// True while EnterLockCode shows its prompt.
@@ -1876,8 +1876,8 @@ namespace EvvaNix
             // The first call is always forced to false, whatever value it asks for. Every later
             // call passes its value through. So the first attempt to make the window visible
             // leaves it hidden, and only later Show calls take effect.
-            base.SetVisibleCore(InitialShow ? value : InitialShow);
-            InitialShow = true;
+            base.SetVisibleCore(InitialShowDone ? value : InitialShowDone);
+            InitialShowDone = true;
         }
 
         /// <summary>
