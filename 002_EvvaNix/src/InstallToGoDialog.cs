@@ -28,7 +28,7 @@ namespace EvvaNix
 		}
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new global::System.ComponentModel.ComponentResourceManager(typeof(global::EvvaNix.InstallToGoDialog));
+			System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(global::EvvaNix.InstallToGoDialog));
 			this.MainTable = new global::System.Windows.Forms.TableLayoutPanel();
 			this.InfoBox = new global::System.Windows.Forms.GroupBox();
 			this.InfoLabel = new global::System.Windows.Forms.Label();
@@ -81,8 +81,8 @@ namespace EvvaNix
 			this.InfoLabel.Name = "InfoLabel";
 			this.InfoLabel.Size = new global::System.Drawing.Size(376, 78);
 			this.InfoLabel.TabIndex = 0;
-			this.InfoLabel.Text = componentResourceManager.GetString("InfoLabel.Text");
-			this.InfoIconBox.BackgroundImage = (global::System.Drawing.Image)componentResourceManager.GetObject("InfoIconBox.BackgroundImage");
+			this.InfoLabel.Text = resources.GetString("InfoLabel.Text");
+			this.InfoIconBox.BackgroundImage = (global::System.Drawing.Image)resources.GetObject("InfoIconBox.BackgroundImage");
 			this.InfoIconBox.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
 			this.InfoIconBox.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.InfoIconBox.Location = new global::System.Drawing.Point(5, 13);
@@ -129,7 +129,7 @@ namespace EvvaNix
 			this.InstallLocationButton.Text = "...";
 			this.InstallLocationButton.UseVisualStyleBackColor = true;
 			this.InstallLocationButton.Click += new System.EventHandler(this.InstallLocationButton_Click);
-			this.LocationIconBox.BackgroundImage = (global::System.Drawing.Image)componentResourceManager.GetObject("LocationIconBox.BackgroundImage");
+			this.LocationIconBox.BackgroundImage = (global::System.Drawing.Image)resources.GetObject("LocationIconBox.BackgroundImage");
 			this.LocationIconBox.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.None;
 			this.LocationIconBox.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.LocationIconBox.Location = new global::System.Drawing.Point(5, 147);
@@ -162,7 +162,7 @@ namespace EvvaNix
 			this.ClientSize = new global::System.Drawing.Size(590, 208);
 			this.Controls.Add(this.MainTable);
 			this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = (global::System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			this.Icon = (global::System.Drawing.Icon)resources.GetObject("$this.Icon");
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "InstallToGoDialog";
