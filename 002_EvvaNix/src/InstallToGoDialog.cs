@@ -6,7 +6,7 @@ namespace EvvaNix
 {
 	public class InstallToGoDialog : global::System.Windows.Forms.Form
 	{
-		private IContainer components = (IContainer)null;
+		private IContainer components = null;
 		private TableLayoutPanel MainTable;
 		private GroupBox InfoBox;
 		private PictureBox InfoIconBox;
