@@ -299,24 +299,24 @@ namespace EvvaNix {
 				StatusLabel.Text = Program.LA.PRDScanCompleted;
 			}
 			long size = 0;
-			int num = 0;
+			int count = 0;
 			if(InterfaceMode) {
 				// Size rows
 				size = rfi.DocumentsSize;
-				num = rfi.NumDocuments;
+				count = rfi.NumDocuments;
 				// Sizes above 10000 bytes go through MetaData.ToMBSizeString. Smaller ones read
 				// "less than 0.01 MB" if the row has items and "0.00 MB" if it has none. For
 				// example, 5000 bytes over 3 files gives the former, and 0 files gives the latter.
-				PropertiesListView.Groups[0].Items[0].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				PropertiesListView.Groups[0].Items[0].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.UnencryptedSize;
-				num = rfi.NumUnencrypted;
-				PropertiesListView.Groups[0].Items[1].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumUnencrypted;
+				PropertiesListView.Groups[0].Items[1].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.VersionsSize;
-				num = rfi.NumVersions;
-				PropertiesListView.Groups[0].Items[2].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumVersions;
+				PropertiesListView.Groups[0].Items[2].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.UnencryptedSize + rfi.DocumentsSize + rfi.VersionsSize;
-				num = rfi.NumUnencrypted + rfi.NumDocuments + rfi.NumVersions;
-				PropertiesListView.Groups[0].Items[3].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumUnencrypted + rfi.NumDocuments + rfi.NumVersions;
+				PropertiesListView.Groups[0].Items[3].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				// Number rows
 				PropertiesListView.Groups[1].Items[0].SubItems[1].Text = (rfi.NumDocuments).ToString();
 				PropertiesListView.Groups[1].Items[1].SubItems[1].Text = rfi.NumUnencrypted.ToString();
@@ -326,17 +326,17 @@ namespace EvvaNix {
 				// Size rows
 				// Here the document figures include the unencrypted ones (see the number rows).
 				size = rfi.DocumentsSize - rfi.UnencryptedSize;
-				num = rfi.NumDocuments - rfi.NumUnencrypted;
-				PropertiesListView.Groups[0].Items[0].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumDocuments - rfi.NumUnencrypted;
+				PropertiesListView.Groups[0].Items[0].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.UnencryptedSize;
-				num = rfi.NumUnencrypted;
-				PropertiesListView.Groups[0].Items[1].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumUnencrypted;
+				PropertiesListView.Groups[0].Items[1].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.VersionsSize;
-				num = rfi.NumVersions;
-				PropertiesListView.Groups[0].Items[2].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumVersions;
+				PropertiesListView.Groups[0].Items[2].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				size = rfi.DocumentsSize + rfi.VersionsSize;
-				num = rfi.NumDocuments + rfi.NumVersions;
-				PropertiesListView.Groups[0].Items[3].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : num > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
+				count = rfi.NumDocuments + rfi.NumVersions;
+				PropertiesListView.Groups[0].Items[3].SubItems[1].Text = size > 10000 ? MetaData.ToMBSizeString(size) : count > 0 ? Program.LA.PRDLessThan + " 0.01 MB" : "0.00 MB";
 				// Number rows
 				PropertiesListView.Groups[1].Items[0].SubItems[1].Text = (rfi.NumDocuments - rfi.NumUnencrypted).ToString();
 				PropertiesListView.Groups[1].Items[1].SubItems[1].Text = rfi.NumUnencrypted.ToString();
