@@ -979,8 +979,7 @@ namespace EvvaNix
                 // Only CRLF pairs are replaced, so "Tel 1\r\nMail x" becomes "Tel 1%0AMail x" and
                 // a lone "\n" is left as it is. This encoded form, not the raw box text, goes into
                 // the invitation.
-                string ret = ContactInformationEdit1.Text.Replace( "\r\n", "%0A" );
-                return ret;
+                return ContactInformationEdit1.Text.Replace( "\r\n", "%0A" );
             }
             set
             {
@@ -1026,8 +1025,7 @@ namespace EvvaNix
         {
             get
             {
-                string ret = ContactInformationEdit2.Text.Replace( "\r\n", "%0A" );
-                return ret;
+                return ContactInformationEdit2.Text.Replace( "\r\n", "%0A" );
             }
             set
             {
