@@ -376,42 +376,42 @@ namespace EvvaNix
             if (security == 0)
             {
                 AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating2 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating2 + note;
             }
             else if (security < 20)
             {
                 AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating3 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating3 + note;
             }
             else if (security < 40)
             {
                 AccessCodeSecurityBox.ForeColor = Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating4 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating4 + note;
             }
             else if (security < 60)
             {
                 AccessCodeSecurityBox.ForeColor = Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating5 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating5 + note;
             }
             else if (security < 80)
             {
                 AccessCodeSecurityBox.ForeColor = Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating6 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating6 + note;
             }
             else if (security < 100)
             {
                 AccessCodeSecurityBox.ForeColor = Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating7 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating7 + note;
             }
             else
             {
                 AccessCodeSecurityBox.ForeColor = Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating8 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating8 + note;
             }
             // At 32 characters or more the text becomes Rating9, but the colour from the band
             // above stays.
             if (AccessCode1Edit.Text.Length >= 32)
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating9 + note;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating9 + note;
         }
         private void SetControlsStatus()
         {
