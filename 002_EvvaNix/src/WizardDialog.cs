@@ -250,37 +250,37 @@ namespace EvvaNix
             if (security == 0)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating2 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating2 + matchcheck;
             }
             else if (security < 20)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating3 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating3 + matchcheck;
             }
             else if (security < 40)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.DarkRed;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating4 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating4 + matchcheck;
             }
             else if (security < 60)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating5 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating5 + matchcheck;
             }
             else if (security < 80)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating6 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating6 + matchcheck;
             }
             else if (security < 100)
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating7 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating7 + matchcheck;
             }
             else
             {
                 AccessCodeSecurityBox.ForeColor = System.Drawing.Color.Green;
-                AccessCodeSecurityBox.Text = AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating8 + matchcheck;
+                AccessCodeSecurityBox.Text = Program.LA.GACSecurityRating8 + matchcheck;
             }
         }
 
