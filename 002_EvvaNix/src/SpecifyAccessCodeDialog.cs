@@ -22,7 +22,7 @@ namespace EvvaNix
         private TextBox AccessCode2Edit;
         private Label InfoLabel;
         private PictureBox PictureBox2;
-        private TableLayoutPanel tableLayoutPanel1;
+        private TableLayoutPanel AccessCodeTable;
         private Panel SecurityIndexPanel;
         private PictureBox LogoBox;
         private Label BuildLabel;
@@ -71,7 +71,7 @@ namespace EvvaNix
             this.AccessCode2Edit = new TextBox();
             this.CancelDialogButton = new Button();
             this.OKButton = new Button();
-            this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.AccessCodeTable = new TableLayoutPanel();
             this.AccessCodeSecurityBox = new GroupBox();
             this.SecurityIndexPanel = new Panel();
             this.LogoBox = new PictureBox();
@@ -83,7 +83,7 @@ namespace EvvaNix
             this.CopyrightLabel = new Label();
             this.MainTable.SuspendLayout();
             this.AccessCode2Box.SuspendLayout();
-            this.tableLayoutPanel1.SuspendLayout();
+            this.AccessCodeTable.SuspendLayout();
             this.AccessCodeSecurityBox.SuspendLayout();
             ((ISupportInitialize)(this.LogoBox)).BeginInit();
             this.AccessCode1Box.SuspendLayout();
@@ -103,7 +103,7 @@ namespace EvvaNix
             this.MainTable.Controls.Add(this.AccessCode2Box, 4, 3);
             this.MainTable.Controls.Add(this.CancelDialogButton, 1, 5);
             this.MainTable.Controls.Add(this.OKButton, 3, 5);
-            this.MainTable.Controls.Add(this.tableLayoutPanel1, 1, 4);
+            this.MainTable.Controls.Add(this.AccessCodeTable, 1, 4);
             this.MainTable.Controls.Add(this.LogoBox, 0, 0);
             this.MainTable.Controls.Add(this.InfoLabel, 1, 2);
             this.MainTable.Controls.Add(this.AccessCode1Box, 1, 3);
@@ -174,25 +174,25 @@ namespace EvvaNix
             this.OKButton.UseVisualStyleBackColor = true;
             this.OKButton.KeyDown += new KeyEventHandler(this.OnKeyDown);
             // 
-            // tableLayoutPanel1
+            // AccessCodeTable
             // 
-            this.tableLayoutPanel1.ColumnCount = 2;
-            this.MainTable.SetColumnSpan(this.tableLayoutPanel1, 4);
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.AccessCodeSecurityBox, 0, 0);
-            this.tableLayoutPanel1.Dock = DockStyle.Fill;
-            this.tableLayoutPanel1.Location = new Point(20, 359);
-            this.tableLayoutPanel1.Margin = new Padding(0);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 1;
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Size = new Size(536, 37);
-            this.tableLayoutPanel1.TabIndex = 10;
+            this.AccessCodeTable.ColumnCount = 2;
+            this.MainTable.SetColumnSpan(this.AccessCodeTable, 4);
+            this.AccessCodeTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.AccessCodeTable.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
+            this.AccessCodeTable.Controls.Add(this.AccessCodeSecurityBox, 0, 0);
+            this.AccessCodeTable.Dock = DockStyle.Fill;
+            this.AccessCodeTable.Location = new Point(20, 359);
+            this.AccessCodeTable.Margin = new Padding(0);
+            this.AccessCodeTable.Name = "AccessCodeTable";
+            this.AccessCodeTable.RowCount = 1;
+            this.AccessCodeTable.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.AccessCodeTable.Size = new Size(536, 37);
+            this.AccessCodeTable.TabIndex = 10;
             // 
             // AccessCodeSecurityBox
             // 
-            this.tableLayoutPanel1.SetColumnSpan(this.AccessCodeSecurityBox, 2);
+            this.AccessCodeTable.SetColumnSpan(this.AccessCodeSecurityBox, 2);
             this.AccessCodeSecurityBox.Controls.Add(this.SecurityIndexPanel);
             this.AccessCodeSecurityBox.Dock = DockStyle.Fill;
             this.AccessCodeSecurityBox.ForeColor = SystemColors.ControlText;
@@ -330,7 +330,7 @@ namespace EvvaNix
             this.MainTable.PerformLayout();
             this.AccessCode2Box.ResumeLayout(false);
             this.AccessCode2Box.PerformLayout();
-            this.tableLayoutPanel1.ResumeLayout(false);
+            this.AccessCodeTable.ResumeLayout(false);
             this.AccessCodeSecurityBox.ResumeLayout(false);
             ((ISupportInitialize)(this.LogoBox)).EndInit();
             this.AccessCode1Box.ResumeLayout(false);
