@@ -22,7 +22,7 @@ namespace EvvaNix
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.NameBox = new System.Windows.Forms.GroupBox();
             this.NameEdit = new System.Windows.Forms.TextBox();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.Page1PictureBox = new System.Windows.Forms.PictureBox();
             this.PasswordHintBox = new System.Windows.Forms.GroupBox();
             this.PasswordHintEdit = new System.Windows.Forms.TextBox();
             this.Page1Label3 = new System.Windows.Forms.Label();
@@ -40,7 +40,7 @@ namespace EvvaNix
             this.SafeContextBox = new System.Windows.Forms.GroupBox();
             this.SafeContextComboBox = new System.Windows.Forms.ComboBox();
             this.Page2Label2 = new System.Windows.Forms.Label();
-            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.Page2PictureBox = new System.Windows.Forms.PictureBox();
             this.SafeLocationButton = new System.Windows.Forms.Button();
             this.SafeLocationBox = new System.Windows.Forms.GroupBox();
             this.SafeLocationEdit = new System.Windows.Forms.Label();
@@ -51,14 +51,14 @@ namespace EvvaNix
             this.MainTabControl.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.NameBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Page1PictureBox)).BeginInit();
             this.PasswordHintBox.SuspendLayout();
             this.AccessCodeSecurityBox.SuspendLayout();
             this.AccessCode2Box.SuspendLayout();
             this.AccessCode1Box.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.SafeContextBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Page2PictureBox)).BeginInit();
             this.SafeLocationBox.SuspendLayout();
             this.SafeNameBox.SuspendLayout();
             this.SuspendLayout();
@@ -108,7 +108,7 @@ namespace EvvaNix
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.NameBox);
-            this.tabPage1.Controls.Add(this.pictureBox2);
+            this.tabPage1.Controls.Add(this.Page1PictureBox);
             this.tabPage1.Controls.Add(this.PasswordHintBox);
             this.tabPage1.Controls.Add(this.Page1Label3);
             this.tabPage1.Controls.Add(this.AccessCodeSecurityBox);
@@ -145,14 +145,14 @@ namespace EvvaNix
             this.NameEdit.TabIndex = 0;
             this.NameEdit.TextChanged += new System.EventHandler(this.OnUserNameTextChanged);
             // 
-            // pictureBox2
+            // Page1PictureBox
             // 
-            this.pictureBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox2.BackgroundImage")));
-            this.pictureBox2.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(200, 410);
-            this.pictureBox2.TabIndex = 10;
-            this.pictureBox2.TabStop = false;
+            this.Page1PictureBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Page1PictureBox.BackgroundImage")));
+            this.Page1PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.Page1PictureBox.Name = "Page1PictureBox";
+            this.Page1PictureBox.Size = new System.Drawing.Size(200, 410);
+            this.Page1PictureBox.TabIndex = 10;
+            this.Page1PictureBox.TabStop = false;
             // 
             // PasswordHintBox
             // 
@@ -277,7 +277,7 @@ namespace EvvaNix
             this.tabPage2.Controls.Add(this.ShowSafeConfigurationCheckBox);
             this.tabPage2.Controls.Add(this.SafeContextBox);
             this.tabPage2.Controls.Add(this.Page2Label2);
-            this.tabPage2.Controls.Add(this.pictureBox3);
+            this.tabPage2.Controls.Add(this.Page2PictureBox);
             this.tabPage2.Controls.Add(this.SafeLocationButton);
             this.tabPage2.Controls.Add(this.SafeLocationBox);
             this.tabPage2.Controls.Add(this.SafeNameBox);
@@ -330,14 +330,14 @@ namespace EvvaNix
             this.Page2Label2.TabIndex = 7;
             this.Page2Label2.Text = "Choose an appropriate folder";
             // 
-            // pictureBox3
+            // Page2PictureBox
             // 
-            this.pictureBox3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox3.BackgroundImage")));
-            this.pictureBox3.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(200, 410);
-            this.pictureBox3.TabIndex = 6;
-            this.pictureBox3.TabStop = false;
+            this.Page2PictureBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Page2PictureBox.BackgroundImage")));
+            this.Page2PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.Page2PictureBox.Name = "Page2PictureBox";
+            this.Page2PictureBox.Size = new System.Drawing.Size(200, 410);
+            this.Page2PictureBox.TabIndex = 6;
+            this.Page2PictureBox.TabStop = false;
             // 
             // SafeLocationButton
             // 
@@ -421,7 +421,7 @@ namespace EvvaNix
             this.tabPage1.PerformLayout();
             this.NameBox.ResumeLayout(false);
             this.NameBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Page1PictureBox)).EndInit();
             this.PasswordHintBox.ResumeLayout(false);
             this.PasswordHintBox.PerformLayout();
             this.AccessCodeSecurityBox.ResumeLayout(false);
@@ -432,7 +432,7 @@ namespace EvvaNix
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
             this.SafeContextBox.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Page2PictureBox)).EndInit();
             this.SafeLocationBox.ResumeLayout(false);
             this.SafeNameBox.ResumeLayout(false);
             this.SafeNameBox.PerformLayout();
@@ -461,8 +461,8 @@ namespace EvvaNix
         private System.Windows.Forms.TextBox SafeNameEdit;
         private System.Windows.Forms.Button SafeLocationButton;
         private System.Windows.Forms.GroupBox SafeLocationBox;
-        private System.Windows.Forms.PictureBox pictureBox2;
-        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox Page1PictureBox;
+        private System.Windows.Forms.PictureBox Page2PictureBox;
         private System.Windows.Forms.GroupBox NameBox;
         private System.Windows.Forms.TextBox NameEdit;
         private System.Windows.Forms.Label SafeLocationEdit;
