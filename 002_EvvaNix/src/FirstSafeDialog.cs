@@ -11,7 +11,7 @@ namespace EvvaNix
     public class FirstSafeDialog : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        private PictureBox pictureBox2;
+        private PictureBox PictureBox;
         private Label HeadlineLabel;
         private Label HelpTextLabel;
         private RadioButton CreateSafeRadioButton;
@@ -90,24 +90,24 @@ namespace EvvaNix
 		/// </summary>
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FirstSafeDialog));
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.PictureBox = new System.Windows.Forms.PictureBox();
             this.HeadlineLabel = new System.Windows.Forms.Label();
             this.HelpTextLabel = new System.Windows.Forms.Label();
             this.CreateSafeRadioButton = new System.Windows.Forms.RadioButton();
             this.ConnectToSafeRadioButton = new System.Windows.Forms.RadioButton();
             this.StartEmptyRadioButton = new System.Windows.Forms.RadioButton();
             this.OKButton = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // pictureBox2
+            // PictureBox
             // 
-            this.pictureBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox2.BackgroundImage")));
-            this.pictureBox2.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(200, 410);
-            this.pictureBox2.TabIndex = 11;
-            this.pictureBox2.TabStop = false;
+            this.PictureBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("PictureBox.BackgroundImage")));
+            this.PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.PictureBox.Name = "PictureBox";
+            this.PictureBox.Size = new System.Drawing.Size(200, 410);
+            this.PictureBox.TabIndex = 11;
+            this.PictureBox.TabStop = false;
             // 
             // HeadlineLabel
             // 
@@ -183,13 +183,13 @@ namespace EvvaNix
             this.Controls.Add(this.CreateSafeRadioButton);
             this.Controls.Add(this.HelpTextLabel);
             this.Controls.Add(this.HeadlineLabel);
-            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.PictureBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FirstSafeDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Protectorion Encryption Suite";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
