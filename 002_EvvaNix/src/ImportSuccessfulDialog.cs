@@ -75,19 +75,19 @@ namespace EvvaNix
             this.StatusLabel1 = new System.Windows.Forms.Label();
             this.StatusLabel2 = new System.Windows.Forms.Label();
             this.Headline2Label = new System.Windows.Forms.Label();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.StatusIconBox = new System.Windows.Forms.PictureBox();
             this.IconBox = new System.Windows.Forms.PictureBox();
             this.Headline1Label = new System.Windows.Forms.Label();
-            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.DeleteIconBox = new System.Windows.Forms.PictureBox();
             this.DeleteDataButton = new System.Windows.Forms.RadioButton();
             this.DontDeleteButton = new System.Windows.Forms.RadioButton();
             this.Headline3Label = new System.Windows.Forms.Label();
             this.MainTable.SuspendLayout();
             this.QuestionTable.SuspendLayout();
             this.StatusTable.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIconBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IconBox)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DeleteIconBox)).BeginInit();
             this.SuspendLayout();
             // 
             // MainTable
@@ -127,10 +127,10 @@ namespace EvvaNix
             this.QuestionTable.Controls.Add(this.MessageLabel, 1, 1);
             this.QuestionTable.Controls.Add(this.StatusTable, 1, 3);
             this.QuestionTable.Controls.Add(this.Headline2Label, 1, 2);
-            this.QuestionTable.Controls.Add(this.pictureBox2, 0, 3);
+            this.QuestionTable.Controls.Add(this.StatusIconBox, 0, 3);
             this.QuestionTable.Controls.Add(this.IconBox, 0, 0);
             this.QuestionTable.Controls.Add(this.Headline1Label, 1, 0);
-            this.QuestionTable.Controls.Add(this.pictureBox3, 0, 4);
+            this.QuestionTable.Controls.Add(this.DeleteIconBox, 0, 4);
             this.QuestionTable.Controls.Add(this.DeleteDataButton, 2, 5);
             this.QuestionTable.Controls.Add(this.DontDeleteButton, 1, 5);
             this.QuestionTable.Controls.Add(this.Headline3Label, 1, 4);
@@ -212,17 +212,17 @@ namespace EvvaNix
             this.Headline2Label.Text = "Status of imported data";
             this.Headline2Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // pictureBox2
+            // StatusIconBox
             // 
-            this.pictureBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox2.BackgroundImage")));
-            this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox2.Location = new System.Drawing.Point(0, 114);
-            this.pictureBox2.Margin = new System.Windows.Forms.Padding(0, 0, 0, 26);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(50, 38);
-            this.pictureBox2.TabIndex = 4;
-            this.pictureBox2.TabStop = false;
+            this.StatusIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("StatusIconBox.BackgroundImage")));
+            this.StatusIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.StatusIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.StatusIconBox.Location = new System.Drawing.Point(0, 114);
+            this.StatusIconBox.Margin = new System.Windows.Forms.Padding(0, 0, 0, 26);
+            this.StatusIconBox.Name = "StatusIconBox";
+            this.StatusIconBox.Size = new System.Drawing.Size(50, 38);
+            this.StatusIconBox.TabIndex = 4;
+            this.StatusIconBox.TabStop = false;
             // 
             // IconBox
             // 
@@ -250,18 +250,18 @@ namespace EvvaNix
             this.Headline1Label.Text = "Import completed";
             this.Headline1Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // pictureBox3
+            // DeleteIconBox
             // 
-            this.pictureBox3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox3.BackgroundImage")));
-            this.pictureBox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox3.Location = new System.Drawing.Point(0, 202);
-            this.pictureBox3.Margin = new System.Windows.Forms.Padding(0, 24, 0, 0);
-            this.pictureBox3.Name = "pictureBox3";
-            this.QuestionTable.SetRowSpan(this.pictureBox3, 2);
-            this.pictureBox3.Size = new System.Drawing.Size(50, 29);
-            this.pictureBox3.TabIndex = 10;
-            this.pictureBox3.TabStop = false;
+            this.DeleteIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("DeleteIconBox.BackgroundImage")));
+            this.DeleteIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.DeleteIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DeleteIconBox.Location = new System.Drawing.Point(0, 202);
+            this.DeleteIconBox.Margin = new System.Windows.Forms.Padding(0, 24, 0, 0);
+            this.DeleteIconBox.Name = "DeleteIconBox";
+            this.QuestionTable.SetRowSpan(this.DeleteIconBox, 2);
+            this.DeleteIconBox.Size = new System.Drawing.Size(50, 29);
+            this.DeleteIconBox.TabIndex = 10;
+            this.DeleteIconBox.TabStop = false;
             // 
             // DeleteDataButton
             // 
@@ -322,9 +322,9 @@ namespace EvvaNix
             this.QuestionTable.PerformLayout();
             this.StatusTable.ResumeLayout(false);
             this.StatusTable.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIconBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.IconBox)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DeleteIconBox)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -348,10 +348,10 @@ namespace EvvaNix
         private System.Windows.Forms.Label StatusLabel1;
         private System.Windows.Forms.Label StatusLabel2;
         private System.Windows.Forms.Label Headline2Label;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox StatusIconBox;
         private System.Windows.Forms.PictureBox IconBox;
         private System.Windows.Forms.Label Headline1Label;
-        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox DeleteIconBox;
         private System.Windows.Forms.RadioButton DeleteDataButton;
         private System.Windows.Forms.RadioButton DontDeleteButton;
         private System.Windows.Forms.Label Headline3Label;
