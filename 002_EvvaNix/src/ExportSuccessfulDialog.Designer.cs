@@ -11,7 +11,7 @@ namespace EvvaNix
         private System.Windows.Forms.Label StatusLabel1;
         private System.Windows.Forms.Label StatusLabel2;
         private System.Windows.Forms.Label Headline2Label;
-        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox StatusIconBox;
         private System.Windows.Forms.PictureBox IconBox;
         private System.Windows.Forms.Label Headline1Label;
         private System.Windows.Forms.Button CancelDialogButton;
@@ -43,14 +43,14 @@ namespace EvvaNix
             this.StatusLabel1 = new System.Windows.Forms.Label();
             this.StatusLabel2 = new System.Windows.Forms.Label();
             this.Headline2Label = new System.Windows.Forms.Label();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.StatusIconBox = new System.Windows.Forms.PictureBox();
             this.IconBox = new System.Windows.Forms.PictureBox();
             this.Headline1Label = new System.Windows.Forms.Label();
             this.CancelDialogButton = new System.Windows.Forms.Button();
             this.MainTable.SuspendLayout();
             this.QuestionTable.SuspendLayout();
             this.StatusTable.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIconBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IconBox)).BeginInit();
             this.SuspendLayout();
             // 
@@ -78,7 +78,7 @@ namespace EvvaNix
             this.QuestionTable.Controls.Add(this.MessageLabel, 1, 1);
             this.QuestionTable.Controls.Add(this.StatusTable, 1, 3);
             this.QuestionTable.Controls.Add(this.Headline2Label, 1, 2);
-            this.QuestionTable.Controls.Add(this.pictureBox2, 0, 3);
+            this.QuestionTable.Controls.Add(this.StatusIconBox, 0, 3);
             this.QuestionTable.Controls.Add(this.IconBox, 0, 0);
             this.QuestionTable.Controls.Add(this.Headline1Label, 1, 0);
             this.QuestionTable.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -160,17 +160,17 @@ namespace EvvaNix
             this.Headline2Label.Text = "Status of exported data";
             this.Headline2Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // pictureBox2
+            // StatusIconBox
             // 
-            this.pictureBox2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox2.BackgroundImage")));
-            this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBox2.Location = new System.Drawing.Point(0, 99);
-            this.pictureBox2.Margin = new System.Windows.Forms.Padding(0, 0, 0, 20);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(50, 38);
-            this.pictureBox2.TabIndex = 4;
-            this.pictureBox2.TabStop = false;
+            this.StatusIconBox.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("StatusIconBox.BackgroundImage")));
+            this.StatusIconBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.StatusIconBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.StatusIconBox.Location = new System.Drawing.Point(0, 99);
+            this.StatusIconBox.Margin = new System.Windows.Forms.Padding(0, 0, 0, 20);
+            this.StatusIconBox.Name = "StatusIconBox";
+            this.StatusIconBox.Size = new System.Drawing.Size(50, 38);
+            this.StatusIconBox.TabIndex = 4;
+            this.StatusIconBox.TabStop = false;
             // 
             // IconBox
             // 
@@ -228,7 +228,7 @@ namespace EvvaNix
             this.QuestionTable.PerformLayout();
             this.StatusTable.ResumeLayout(false);
             this.StatusTable.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.StatusIconBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.IconBox)).EndInit();
             this.ResumeLayout(false);
 
