@@ -24,7 +24,7 @@ namespace EvvaNix
 		private System.Windows.Forms.RadioButton OpenReadOnlyRadioButton;
 		private System.Windows.Forms.RadioButton CreateWorkingCopyRadioButton;
 		private string FileOwner="";
-		private string Filename="";
+		private string OriginalFileName="";
 		private string Extension="";
 		/// <summary>
 		/// The caller fills this before showing the dialog. If it is empty, every name is accepted.
@@ -34,7 +34,7 @@ namespace EvvaNix
 		public CreateWorkingCopyDialog(string owner, string filename)
 		{
 			FileOwner=owner;
-			Filename=filename;
+			OriginalFileName=filename;
 			InitializeComponent();
 
 			InitializeLanguage();
