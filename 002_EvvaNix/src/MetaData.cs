@@ -141,9 +141,11 @@ namespace EvvaNix
             {
                 byte[] header = new byte[Math.Min(HeaderSize, fs.Length)];
                 int read = 0;
-                while (read < header.Length)
+                int count;
+                // A file that shrinks while it is read ends the loop; the header then fails its check.
+                while (read < header.Length && (count = fs.Read(header, read, header.Length - read)) > 0)
                 {
-                    read += fs.Read(header, read, header.Length - read);
+                    read += count;
                 }
                 return header;
             }
